@@ -1,0 +1,14 @@
+using IdeaBlade.EntityModel;
+using IdeaBlade.EntityModel.Linq;
+
+namespace braneTra.Common
+{
+    /// <summary>
+    /// Implementers hold a currency manager and set up their settings through InitializeSettings.
+    /// </summary>
+    public interface IMultiCurrency
+    {
+        CurrencyManager MultiCurrencyManager { get; set; }
+        void InitializeSettings();
+    }
+}

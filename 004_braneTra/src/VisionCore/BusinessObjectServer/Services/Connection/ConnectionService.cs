@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.ServiceModel;
+using System.ServiceModel.Activation;
+using System.ServiceModel.Web;
+using braneTra.BusinessObjectServer.ConnectionService;
+using braneTra.BusinessObjectServer.AuthenticationService;
+using braneTra.BusinessObjectServer.Services.AuthenticationService;
+using braneTra.ConnectionManager.ADLogin;
+using braneTra.Exceptions;
+using braneTra.Model;
+using System.IO;
+using System.Xml.Linq;
+
+namespace braneTra.VisionCore.BusinessObjectServer.Services.Connection
+{
+    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
+    public class ConnectionService : IConnectionService
+    {
+        public IEnumerable<string> GetConnectionKeys()
+        {
+            string result;
+            FileInfo m_FileInfo = new FileInfo((System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\braneTra\Connection.xml"));
+
+            // Send empty file back.
+            if (!m_FileInfo.Exists) { yield return ""; yield break; }
+
+            XDocument m_Document = XDocument.Load(m_FileInfo.FullName);
+            var connections = m_Document.Descendants("Connection").Descendants("ConnectionKey");
+            foreach (var connection in connections)
+            {
+                foreach (var item in connection.Elements())
+                {
+                    result = item.Name.ToString();
+                    yield return result;
+                }
+            }
+        }
+    }
+}

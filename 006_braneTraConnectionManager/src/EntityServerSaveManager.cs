@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using System.Security.Principal;
+using System.ServiceModel;
+using braneTra.BaseModel;
+using braneTra.Common;
+using braneTra.ConnectionManager.AuditProxy;
+using braneTra.TokenManager;
+using IdeaBlade.EntityModel.Server;
+
+namespace braneTra.ConnectionManager
+{
+    public class EntityServerSaveManager : EntityServerSaveInterceptor
+    {
+        protected override bool DefaultAuthorization
+        {
+            get { return Principal.IsInRole("admin"); }
+        }
+
+        protected override void OnError(Exception e, IdeaBlade.EntityModel.PersistenceFailure failureType)
+        {
+        }
+
+        protected override bool ExecuteSave()
+        {
+            TokenProxy.TokenResult tResult;
+            var stoken = "";
+            var qTrail = "";
+
+            try
+            {
+                //Get Credentials
+                var sname = Principal.Identity.Name;
+                var scredentials = Principal.Identity.AuthenticationType;
+                if(scredentials.Split('_').Length < 4)
+                    throw new Exception("Invalid credentials!");
+
+                var iapp = int.Parse(scredentials.Split('_')[0]);
+                var iconnection = int.Parse(scredentials.Split('_')[1]);
+                var sconnection = scredentials.Split('_')[2];
+                var smachine = scredentials.Split('_')[3];
+                var syear = scredentials.Split('_')[5];
+                if (scredentials.Split('_').Count() > 4)
+                    qTrail = scredentials.Split('_')[4];
+                
+                tResult = Server.ProcessToken(smachine, iconnection, iapp, sconnection, syear, sname, false);
+                stoken = tResult.Token;
+
+                if (tResult.Token == "")
+                     new Exception("No available Token!");
+                
+                if (!tResult.HasError)
+                {
+                    base.ExecuteSave();
+                }
+                else
+                    throw tResult.Exception;
+
+                var entities = EntityManager.FindEntities(IdeaBlade.EntityModel.EntityState.Added | IdeaBlade.EntityModel.EntityState.Deleted | IdeaBlade.EntityModel.EntityState.Modified).Cast<EntityBase>();
+
+                var composer = new AuditLogComposer();
+                composer.Compose(entities, iapp, sconnection, iconnection, qTrail);
+            }
+            catch (Exception error)
+            {
+                throw error;
+            }
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,456 @@
+using System;
+using System.Linq;
+using System.ComponentModel.DataAnnotations;
+using IdeaBlade.EntityModel;
+using IdeaBlade.Aop;
+using IdeaBlade.Validation;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+namespace braneTra.Model {
+[global::System.ComponentModel.DataAnnotations.TableAttribute((string)("tblSMSearchMatching"), Schema = "dbo")]
+    public class tblSMSearchMatching : global::braneTra.BaseModel.braneTraEntity {
+        
+        /// <summary>
+        /// The aspect holds a reference back to this entity and is rebuilt at initialization, so it
+        /// is kept out of both serializers' output.
+        /// </summary>
+        [global::PostSharp.Aspects.SerializeIgnore()]
+        
+        [global::System.NonSerialized()]
+        
+        private global::IdeaBlade.Aop.ProvideEntityAspect _providedEntityAspect;
+        
+        public tblSMSearchMatching() : 
+                base() {
+            // Creates the entity aspect before any property can be read or written; the property
+            // accessors depend on it being present.
+            this.InitializeAspects_InstanceConstructors();
+        }
+        
+        #region 
+        
+        /// <summary>
+        /// Key column filled in by the database as an identity, so a new entity holds the int
+        /// default of zero until it is saved.
+        /// </summary>
+        [global::IdeaBlade.Validation.RequiredValueVerifierAttribute(ErrorMessageResourceName = "tblSMSearchMatching_intSearchMatchingID")]
+        [global::System.ComponentModel.DataAnnotations.KeyAttribute()]
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        
+        [global::System.ComponentModel.DataAnnotations.DatabaseGeneratedAttribute(global::System.ComponentModel.DataAnnotations.DatabaseGeneratedOption.Identity)]
+        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intSearchMatchingID")]
+        [global::System.ComponentModel.Bindable(true, global::System.ComponentModel.BindingDirection.TwoWay)]
+        [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
+        [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "intSearchMatchingID", AutoGenerateField = true)]
+        public int intSearchMatchingID {
+            get {
+                return this.GetAspectValue(__Aspects0_00.Singleton, "intSearchMatchingID");
+            }
+            set {
+                this.SetAspectValue(__Aspects0_00.Singleton, "intSearchMatchingID", value);
+            }
+        }
+        
+        #endregion
+        
+        #region 
+        
+        /// <summary>
+        /// Holds the same key as the tblSMSearch navigation property; the foreign key attribute
+        /// ties the two together, so both describe one relationship.
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.ForeignKeyAttribute("tblSMSearch")]
+        [global::IdeaBlade.Validation.RequiredValueVerifierAttribute(ErrorMessageResourceName = "tblSMSearchMatching_intSearchID")]
+        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intSearchID")]
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        
+        [global::System.ComponentModel.Bindable(false)]
+        [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
+        [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "intSearchID", AutoGenerateField = false)]
+        public int intSearchID {
+            get {
+                return this.GetAspectValue(__Aspects0_01.Singleton, "intSearchID");
+            }
+            set {
+                this.SetAspectValue(__Aspects0_01.Singleton, "intSearchID", value);
+            }
+        }
+        
+        #endregion
+        
+        #region 
+        
+        /// <summary>
+        /// Holds the same key as the tblSMSearchDetail navigation property and links the match to a
+        /// single detail line.
+        /// </summary>
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        
+        [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
+        [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "intSearchDetailID", AutoGenerateField = false)]
+        [global::IdeaBlade.Validation.RequiredValueVerifierAttribute(ErrorMessageResourceName = "tblSMSearchMatching_intSearchDetailID")]
+        [global::System.ComponentModel.DataAnnotations.ForeignKeyAttribute("tblSMSearchDetail")]
+        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intSearchDetailID")]
+        [global::System.ComponentModel.Bindable(false)]
+        public int intSearchDetailID {
+            get {
+                return this.GetAspectValue(__Aspects0_02.Singleton, "intSearchDetailID");
+            }
+            set {
+                this.SetAspectValue(__Aspects0_02.Singleton, "intSearchDetailID", value);
+            }
+        }
+        
+        #endregion
+        
+        #region 
+        
+        /// <summary>
+        /// Required and at most 50 characters; a null value or one of 51 or more characters fails
+        /// validation.
+        /// </summary>
+        [global::IdeaBlade.Validation.StringLengthVerifierAttribute(MaxValue = 50, IsRequired = true, ErrorMessageResourceName = "tblSMSearchMatching_strMatchType")]
+        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("strMatchType")]
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        
+        [global::System.ComponentModel.Bindable(true, global::System.ComponentModel.BindingDirection.TwoWay)]
+        [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
+        [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "strMatchType", AutoGenerateField = true)]
+        public string strMatchType {
+            get {
+                return this.GetAspectValue(__Aspects0_03.Singleton, "strMatchType");
+            }
+            set {
+                this.SetAspectValue(__Aspects0_03.Singleton, "strMatchType", value);
+            }
+        }
+        
+        #endregion
+        
+        #region 
+        
+        /// <summary>
+        /// The other end of this relationship is the tblSMSearchMatchings collection on
+        /// tblSMSearch.
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "tblSMSearch", AutoGenerateField = false)]
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        
+        [global::System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMSearchMatchings")]
+        [global::System.ComponentModel.Bindable(false)]
+        public global::braneTra.Model.tblSMSearch tblSMSearch {
+            get {
+                return this.GetAspectValue(__Aspects0_04.Singleton, "tblSMSearch");
+            }
+            set {
+                this.SetAspectValue(__Aspects0_04.Singleton, "tblSMSearch", value);
+            }
+        }
+        
+        #endregion
+        
+        #region 
+        
+        /// <summary>
+        /// The other end of this relationship is the tblSMSearchMatchings collection on
+        /// tblSMSearchDetail.
+        /// </summary>
+        [global::System.ComponentModel.Bindable(false)]
+        [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "tblSMSearchDetail", AutoGenerateField = false)]
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        
+        [global::System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMSearchMatchings")]
+        public global::braneTra.Model.tblSMSearchDetail tblSMSearchDetail {
+            get {
+                return this.GetAspectValue(__Aspects0_05.Singleton, "tblSMSearchDetail");
+            }
+            set {
+                this.SetAspectValue(__Aspects0_05.Singleton, "tblSMSearchDetail", value);
+            }
+        }
+        #endregion
+        
+        /// <summary>
+        /// Backing fields reached only through the binding classes below; the public properties
+        /// never read or write them directly.
+        /// </summary>
+        private int _Aspects1_00_IntValue;
+        
+        private int _Aspects1_01_IntValue;
+        
+        private int _Aspects1_02_IntValue;
+        
+        private string _Aspects1_03_StringValue;
+        
+        private global::braneTra.Model.tblSMSearch _Aspects1_04_ReferenceValue;
+        
+        private global::braneTra.Model.tblSMSearchDetail _Aspects1_05_ReferenceValue;
+        
+        
+        /// <summary>
+        /// Holds no members, so it offers no property name constants for this entity.
+        /// </summary>
+        public class EntityPropertyNames {
+            
+            public EntityPropertyNames() {
+            }
+        }
+        
+        /// <summary>
+        /// Method called to initialize aspects.
+        /// </summary>
+        protected override void InitializeAspects() {
+            // The base initialization runs first, then this entity's own aspect is created again,
+            // so an entity set up through this path gets a fresh aspect instance, not the one made
+            // in the constructor.
+            base.InitializeAspects();
+            this.InitializeAspects_InstanceConstructors();
+        }
+        
+        /// <summary>
+        /// Method called from the constructor to initialize instance constructors.
+        /// </summary>
+        private void InitializeAspects_InstanceConstructors() {
+            // The aspect instance is built per entity from the shared aspect template and then
+            // runtime-initialized; every property accessor routes through it, so a get or set
+            // before this runs would dereference a null field.
+            this._providedEntityAspect = ((global::IdeaBlade.Aop.ProvideEntityAspect)(__Aspects.aspects_ProvideEntityAspect[0].CreateInstance(new global::PostSharp.Aspects.AdviceArgs(this))));
+            this._providedEntityAspect.RuntimeInitializeInstance();
+        }
+        
+        /// <summary>
+        /// Reads a property through the entity aspect rather than from the backing field. The
+        /// binding tells the aspect how to reach the raw field, and the name identifies the
+        /// property, so the aspect can supply the value it tracks for the entity state.
+        /// </summary>
+        private T GetAspectValue<T>(global::PostSharp.Aspects.Internals.LocationBinding<T> binding, string locationName) {
+            var args = new global::PostSharp.Aspects.Internals.LocationInterceptionArgsImpl<T>(this, global::PostSharp.Aspects.Arguments.Empty);
+            args.TypedBinding = binding;
+            args.LocationName = locationName;
+            this._providedEntityAspect.PropertyGetInterceptor(args);
+            // The value comes back on the arguments object after the interceptor has run, not from
+            // the binding directly, so whatever the aspect puts there is what callers see.
+            return args.TypedValue;
+        }
+        
+        /// <summary>
+        /// Writes a property through the entity aspect, which decides whether and when the backing
+        /// field is updated through the binding; assigning the field directly would bypass the
+        /// aspect's change tracking.
+        /// </summary>
+        private void SetAspectValue<T>(global::PostSharp.Aspects.Internals.LocationBinding<T> binding, string locationName, T value) {
+            var args = new global::PostSharp.Aspects.Internals.LocationInterceptionArgsImpl<T>(this, global::PostSharp.Aspects.Arguments.Empty);
+            args.TypedBinding = binding;
+            // The value is placed on the arguments before the interceptor is called so the aspect
+            // sees the incoming value together with the property name.
+            args.TypedValue = value;
+            args.LocationName = locationName;
+            this._providedEntityAspect.PropertySetInterceptor(args);
+        }
+        
+        private int _Aspects1_00_GetValue() {
+            return this._Aspects1_00_IntValue;
+        }
+        
+        private void _Aspects1_00_SetValue(int value) {
+            this._Aspects1_00_IntValue = value;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCode()]
+        internal sealed class __Aspects {
+            
+            internal static readonly global::IdeaBlade.Aop.ProvideEntityAspect[] aspects_ProvideEntityAspect;
+            
+            static __Aspects() {
+                // Every entity of this type shares one aspect template, taken once in the static
+                // constructor; per-entity instances are created from it.
+                global::braneTra.Model.tblSMSearchMatching.__Aspects.aspects_ProvideEntityAspect = new global::IdeaBlade.Aop.ProvideEntityAspect[] {
+                        ((global::IdeaBlade.Aop.ProvideEntityAspect)(qq.aspects1[44]))};
+            }
+        }
+        
+        /// <summary>
+        /// Gives the aspect raw access to the key's backing field. A single shared instance serves
+        /// every entity because the target entity arrives as the instance argument.
+        /// </summary>
+        private sealed class __Aspects0_00 : global::PostSharp.Aspects.Internals.LocationBinding<int> {
+            
+            
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            private __Aspects0_00() {
+            }
+            
+            public static readonly global::braneTra.Model.tblSMSearchMatching.__Aspects0_00 Singleton = new global::braneTra.Model.tblSMSearchMatching.__Aspects0_00();
+            
+            
+            /// <summary>
+            /// The instance argument must be a tblSMSearchMatching; any other object fails the
+            /// cast.
+            /// </summary>
+            public override int GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs) {
+                return ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_00_GetValue();
+            }
+            
+            public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, int value, object aspectArgs) {
+                ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_00_SetValue(value);
+            }
+        }
+        
+        private int _Aspects1_01_GetValue() {
+            return this._Aspects1_01_IntValue;
+        }
+        
+        private void _Aspects1_01_SetValue(int value) {
+            this._Aspects1_01_IntValue = value;
+        }
+        
+        /// <summary>
+        /// Raw field access for intSearchID, shared by all entities in the same way as the key
+        /// binding.
+        /// </summary>
+        private sealed class __Aspects0_01 : global::PostSharp.Aspects.Internals.LocationBinding<int> {
+            
+            
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            private __Aspects0_01() {
+            }
+            
+            public static readonly global::braneTra.Model.tblSMSearchMatching.__Aspects0_01 Singleton = new global::braneTra.Model.tblSMSearchMatching.__Aspects0_01();
+            
+            
+            public override int GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs) {
+                return ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_01_GetValue();
+            }
+            
+            public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, int value, object aspectArgs) {
+                ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_01_SetValue(value);
+            }
+        }
+        
+        private int _Aspects1_02_GetValue() {
+            return this._Aspects1_02_IntValue;
+        }
+        
+        private void _Aspects1_02_SetValue(int value) {
+            this._Aspects1_02_IntValue = value;
+        }
+        
+        /// <summary>
+        /// Raw field access for intSearchDetailID, shared by all entities.
+        /// </summary>
+        private sealed class __Aspects0_02 : global::PostSharp.Aspects.Internals.LocationBinding<int> {
+            
+            
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            private __Aspects0_02() {
+            }
+            
+            public static readonly global::braneTra.Model.tblSMSearchMatching.__Aspects0_02 Singleton = new global::braneTra.Model.tblSMSearchMatching.__Aspects0_02();
+            
+            
+            public override int GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs) {
+                return ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_02_GetValue();
+            }
+            
+            public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, int value, object aspectArgs) {
+                ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_02_SetValue(value);
+            }
+        }
+        
+        private string _Aspects1_03_GetValue() {
+            return this._Aspects1_03_StringValue;
+        }
+        
+        private void _Aspects1_03_SetValue(string value) {
+            this._Aspects1_03_StringValue = value;
+        }
+        
+        /// <summary>
+        /// Raw field access for strMatchType; the length and required checks are not applied at
+        /// this level.
+        /// </summary>
+        private sealed class __Aspects0_03 : global::PostSharp.Aspects.Internals.LocationBinding<string> {
+            
+            
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            private __Aspects0_03() {
+            }
+            
+            public static readonly global::braneTra.Model.tblSMSearchMatching.__Aspects0_03 Singleton = new global::braneTra.Model.tblSMSearchMatching.__Aspects0_03();
+            
+            
+            public override string GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs) {
+                return ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_03_GetValue();
+            }
+            
+            public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, string value, object aspectArgs) {
+                ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_03_SetValue(value);
+            }
+        }
+        
+        private global::braneTra.Model.tblSMSearch _Aspects1_04_GetValue() {
+            return this._Aspects1_04_ReferenceValue;
+        }
+        
+        private void _Aspects1_04_SetValue(global::braneTra.Model.tblSMSearch value) {
+            this._Aspects1_04_ReferenceValue = value;
+        }
+        
+        /// <summary>
+        /// Raw field access for the tblSMSearch reference.
+        /// </summary>
+        private sealed class __Aspects0_04 : global::PostSharp.Aspects.Internals.LocationBinding<global::braneTra.Model.tblSMSearch> {
+            
+            
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            private __Aspects0_04() {
+            }
+            
+            public static readonly global::braneTra.Model.tblSMSearchMatching.__Aspects0_04 Singleton = new global::braneTra.Model.tblSMSearchMatching.__Aspects0_04();
+            
+            
+            public override global::braneTra.Model.tblSMSearch GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs) {
+                return ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_04_GetValue();
+            }
+            
+            public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, global::braneTra.Model.tblSMSearch value, object aspectArgs) {
+                ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_04_SetValue(value);
+            }
+        }
+        
+        private global::braneTra.Model.tblSMSearchDetail _Aspects1_05_GetValue() {
+            return this._Aspects1_05_ReferenceValue;
+        }
+        
+        private void _Aspects1_05_SetValue(global::braneTra.Model.tblSMSearchDetail value) {
+            this._Aspects1_05_ReferenceValue = value;
+        }
+        
+        /// <summary>
+        /// Raw field access for the tblSMSearchDetail reference.
+        /// </summary>
+        private sealed class __Aspects0_05 : global::PostSharp.Aspects.Internals.LocationBinding<global::braneTra.Model.tblSMSearchDetail> {
+            
+            
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            private __Aspects0_05() {
+            }
+            
+            public static readonly global::braneTra.Model.tblSMSearchMatching.__Aspects0_05 Singleton = new global::braneTra.Model.tblSMSearchMatching.__Aspects0_05();
+            
+            
+            public override global::braneTra.Model.tblSMSearchDetail GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs) {
+                return ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_05_GetValue();
+            }
+            
+            public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, global::braneTra.Model.tblSMSearchDetail value, object aspectArgs) {
+                ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_05_SetValue(value);
+            }
+        }
+    }
+}

@@ -1,0 +1,78 @@
+namespace braneTra.SuiteManager.BRL
+{
+    using System;
+    using System.Linq;
+
+    using IdeaBlade.Core;
+    using IdeaBlade.EntityModel;
+    using IdeaBlade.Linq;
+    using IdeaBlade.Linq.Filters;
+
+    using braneTra.Model;
+    using braneTra.DataAccessLayer;
+
+    using System.ComponentModel;
+    using System.Configuration;
+    using braneTra.Common;
+
+    using braneTra.Configuration;
+    
+    using braneTra.BR;
+
+    public class CurrencyBRL : SuiteBRLManagerBase<tblSMCurrency>
+    {
+        public CurrencyBRL()
+            : base(new SortSelector(typeof(tblSMCurrency), "intCurrencyID", ListSortDirection.Descending), false, Convert.ToInt32(ConfigurationManager.AppSettings["PageSize"]))
+        { }
+
+        protected override void BRLCore_EntityChanged(object sender, EntityChangedEventArgs e)
+        {
+            if (e.Action == IdeaBlade.EntityModel.EntityAction.AddToManager)
+            {
+                if (e.Entity is tblSMCurrency)
+                {
+                }
+            }
+        }
+
+        protected override void BRLCore_EntityChanging(object sender, EntityChangingEventArgs e)
+        {
+            if (e.Action == IdeaBlade.EntityModel.EntityAction.AddToManager)
+            {
+                if (e.Entity is tblSMCurrency)
+                {
+                    tblSMCurrency entity = (e.Entity as tblSMCurrency);
+                    entity.intSort = EntityResult.Max(p => p.intSort) + 1;
+                    (e.Entity as tblSMCurrency).dblBuy = 1.00M;
+                    (e.Entity as tblSMCurrency).dblSell = 1.00M;
+                    (e.Entity as tblSMCurrency).dblExchangeRate = 1.00M;
+                    (e.Entity as tblSMCurrency).dtmDate = DateTime.Today;
+                }
+            }
+        }
+
+        protected override void BRLCore_DataSaved(object sender, EntitySavedEventArgs e)
+        {
+        }
+
+        public override void Load(int primaryKey)
+        {
+            Load(p => p.intCurrencyID == primaryKey);
+        }
+
+        public decimal BaseCurrencyActualRate()
+        {
+            decimal retValue = 0;
+
+            IEntityQuery<decimal> query = ContextManager.GetCustomQuery<tblSMCurrency>()
+                .Where(p => p.intCurrencyID == CompanyPreference.DefaultCurrency)
+                .Select(field => field.dblActualRate);
+            foreach (decimal item in query)
+            {
+                retValue = item;
+            }
+
+            return retValue;
+        }
+    }
+}
