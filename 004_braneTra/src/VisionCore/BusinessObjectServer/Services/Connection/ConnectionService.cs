@@ -3,12 +3,6 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.ServiceModel.Web;
-using braneTra.BusinessObjectServer.ConnectionService;
-using braneTra.BusinessObjectServer.AuthenticationService;
-using braneTra.BusinessObjectServer.Services.AuthenticationService;
-using braneTra.ConnectionManager.ADLogin;
-using braneTra.Exceptions;
-using braneTra.Model;
 using System.IO;
 using System.Xml.Linq;
 
