@@ -1,0 +1,1 @@
+namespace braneTra.Stubs.ServicesHost { public static class Program { public static void Main() { } } }
