@@ -38,12 +38,27 @@ namespace braneTra.Tests
         }
 
         [Fact]
-        public void ProcessToken_returns_the_failure_in_its_result()
+        public void ProcessToken_gets_the_users_seat_and_returns_failures_in_its_result()
         {
-            var result = Server.ProcessToken("pc1", 7, 1, "Demo", "SM", "", false);
-            Assert.True(result.HasError);
-            Assert.NotNull(result.Exception);
-            Assert.Equal("", result.Token);
+            var unreachable = Server.ProcessToken("pc1", 7, 1, "Demo", "SM", "", false);
+            Assert.True(unreachable.HasError);
+            Assert.NotNull(unreachable.Exception);
+            Assert.Equal("", unreachable.Token);
+
+            var hosts = braneTra.Stubs.ServicesHost.Program.Open();
+            try
+            {
+                new TokenServiceClient().GenerateTokens("portal", 7, 1);
+                var token = Server.ProcessToken("pc1", 7, 1, "Demo", "SM", "", false).Token;
+                Assert.Equal(token, Server.ProcessToken("pc1", 7, 1, "Demo", "SM", token, false).Token);
+                Assert.True(Server.ProcessToken("pc2", 7, 2, "Demo", "SM", "", false).HasError);
+                Server.ProcessToken("pc1", 7, 1, "Demo", "SM", token, true);
+                Assert.False(Server.ProcessToken("pc2", 7, 2, "Demo", "SM", "", false).HasError);
+            }
+            finally
+            {
+                foreach (var host in hosts) host.Close();
+            }
         }
     }
 }
