@@ -11,8 +11,8 @@ namespace braneTra.TokenManager
 	public static class Server
 	{
 		/// <summary>
-		/// Gets the token of the seat held by companyID on machine for the connection (keeping token when it is
-		/// still that seat's), or with release set, gives back that user's seats on the machine.
+		/// Gets the token of the seat that companyID holds on machine for the connection (the service allocates
+		/// one when it holds none), or with release set, gives back that user's seats on the machine.
 		/// </summary>
 		public static TokenResult ProcessToken(string machine, int connectionID, int companyID, string connectionName, string connectionType, string token, bool release)
 		{
