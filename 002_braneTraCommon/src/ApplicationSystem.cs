@@ -1,7 +1,6 @@
 using System;
 using IdeaBlade.Validation;
 using IdeaBlade.EntityModel;
-using braneTra.Configuration;
 
 namespace braneTra.Common
 {

@@ -28,7 +28,7 @@ namespace braneTra.Common
         }
 
         [HttpGet]
-        public virtual async System.Threading.Tasks.Task<HttpResponseMessage> Get([ModelBinder(typeof(GetDataBinder))] GetParameter param)
+        public virtual async System.Threading.Tasks.Task<HttpResponseMessage> Get([ModelBinder(typeof(GetParameterBinder))] GetParameter param)
         {
             // The async business method is used only when the business layer overrides it;
             // otherwise the synchronous Get is awaited instead.
@@ -45,14 +45,14 @@ namespace braneTra.Common
         }
 
         [HttpGet]
-        public virtual async System.Threading.Tasks.Task<HttpResponseMessage> GetEmpty([ModelBinder(typeof(GetDataBinder))] GetParameter param)
+        public virtual async System.Threading.Tasks.Task<HttpResponseMessage> GetEmpty([ModelBinder(typeof(GetParameterBinder))] GetParameter param)
         {
             var result = await _bl.GetEmpty(param);
             return Request.CreateResponse(HttpStatusCode.OK, result);
         }
 
         [HttpGet]
-        public virtual async System.Threading.Tasks.Task<HttpResponseMessage> Search([ModelBinder(typeof(GetDataBinder))] GetParameter param)
+        public virtual async System.Threading.Tasks.Task<HttpResponseMessage> Search([ModelBinder(typeof(GetParameterBinder))] GetParameter param)
         {
             var result = await _bl.Search(param);
             return Request.CreateResponse(HttpStatusCode.OK, result);

@@ -242,7 +242,7 @@ namespace braneTra.Common
                     
                     (entity as BaseEntity).ModifiedFields.ToArray();
                     var validationResult = new FluentValidation.Results.ValidationResult();
-                    validationResult = (_validator as IValidator).Validate(entity);
+                    validationResult = (_validator as IValidator).Validate(new ValidationContext<Y>(entity));
 
                     if (validationResult.Errors.Count() > 0)
                     {

@@ -23,8 +23,8 @@ namespace braneTra.Common
             string codeBase = Assembly.GetCallingAssembly().EscapedCodeBase;
             string HomeDirectory = Path.GetDirectoryName(new Uri(codeBase).LocalPath);
             // Two levels above the assembly folder, e.g. C:\web\app\bin\x.dll gives C:\web.
-            HomeDirectory = HomeDirectory.Substring(0, (HomeDirectory.LastIndexOf("\\")));
-            HomeDirectory = HomeDirectory.Substring(0, (HomeDirectory.LastIndexOf("\\")));
+            HomeDirectory = HomeDirectory.Substring(0, (HomeDirectory.LastIndexOf(Path.DirectorySeparatorChar)));
+            HomeDirectory = HomeDirectory.Substring(0, (HomeDirectory.LastIndexOf(Path.DirectorySeparatorChar)));
 
             return HomeDirectory;
         }

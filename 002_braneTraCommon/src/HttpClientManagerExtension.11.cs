@@ -21,12 +21,7 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using iTextSharp.tool.xml;
 using System.Text.RegularExpressions;
-using MailBee.Mime;
-using MailBee.SmtpMail;
-using AttachmentCollection = MailBee.Mime.AttachmentCollection;
-using Attachment = MailBee.Mime.Attachment;
 using IdeaBlade.Core;
-using braneTra.Common.Crypto;
 using Twilio;
 
 namespace braneTra.Common
@@ -354,7 +349,7 @@ namespace braneTra.Common
             return true;
         }
 
-        private static string ReplaceInvalidFileNameCharaters(string fileName)
+        private static string ReplaceInvalidFileNameCharaters(this string fileName)
         {
             // The hyphen at the end of the class is literal. Example: "Q1/Report - Final" becomes
             // "Q1 Report Final" once the spaces are collapsed.

@@ -6,7 +6,6 @@ using System.IO;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using braneTra.Common.Validators;
 using Newtonsoft.Json;
 namespace braneTra.Common
 {

@@ -17,8 +17,6 @@ using System.Web.Http;
 using System.Web.Http.Controllers;
 using System.Web.Http.Filters;
 using System.Web.Http.ModelBinding;
-using braneTra.Licensing;
-using Helpers;
 
 
 namespace braneTra.Common

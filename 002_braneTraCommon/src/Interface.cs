@@ -39,6 +39,10 @@ namespace braneTra.Common
         Task<BusinessResult<T>> ProcessDeleteAsync(IEnumerable<T> entities, string deleteAction, bool continueOnConflict);
     }
 
+    public interface IGetParameter : IFilter, IPaging, IProjection, IEagerLoad, IAggregates
+    {
+    }
+
     public interface IEagerLoad
     {
         IEnumerable<string> include { get; set; }

@@ -1,5 +1,4 @@
 using Autofac;
-using Autofac.Integration.WebApi;
 using IdeaBlade.Core.ExtensionMethods;
 using IdeaBlade.Linq;
 using IdeaBlade.Persistence;
@@ -301,7 +300,7 @@ namespace braneTra.Common
                 {
                     client.BaseAddress = new Uri(string.Format("{0}://{1}", scheme, authority));
                     client.DefaultRequestHeaders.Accept.Clear();
-                    client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Security.Security.GetAuthorizationToken());
+                    client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Security.GetAuthorizationToken());
                     HttpResponseMessage response = await client.GetAsync(string.Format("{0}/i21/api/startingnumber/getnext?id={1}&locationId={2}", path, id, locationId)).ConfigureAwait(false); 
 
                     if (response.IsSuccessStatusCode)

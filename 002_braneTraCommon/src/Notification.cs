@@ -129,7 +129,7 @@ namespace braneTra.Common
                     message.MethodName = methodName;
                     message.Data = data;
 
-                    HttpResponseMessage response = await client.PostAsJsonAsync(string.Format("{0}/servicepack/api/hub/sendToUser", appPath), message)
+                    HttpResponseMessage response = await client.PostAsJsonAsync(string.Format("{0}/servicepack/api/hub/sendToUser", appPath), (object)message)
                         .ConfigureAwait(false);  //Make sure to add a reference to System.Net.Http.Formatting.dll
 
                     result = response.IsSuccessStatusCode;
@@ -166,7 +166,7 @@ namespace braneTra.Common
                     message.MethodName = methodName;
                     message.Data = data;
 
-                    HttpResponseMessage response = await client.PostAsJsonAsync(string.Format("{0}/servicepack/api/hub/sendToAll", appPath), message)
+                    HttpResponseMessage response = await client.PostAsJsonAsync(string.Format("{0}/servicepack/api/hub/sendToAll", appPath), (object)message)
                         .ConfigureAwait(false);  //Make sure to add a reference to System.Net.Http.Formatting.dll
 
                     result = response.IsSuccessStatusCode;

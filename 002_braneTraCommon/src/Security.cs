@@ -1,6 +1,7 @@
 namespace braneTra.Common
 {
 	using System;
+    using System.Net.Http;
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
 	
@@ -329,6 +330,13 @@ namespace braneTra.Common
                 }
             }
             return currencyDecimals;
+        }
+
+        public class SecurityAccess
+        {
+            public enum Module { }
+            public enum Form { }
+            public enum Control { }
         }
     }
 }

@@ -48,6 +48,14 @@ namespace braneTra.Common.PushNotification
 		public PushNotification notification { get; set; }
 	}
 
+	public class PushNotification
+	{
+		public string title { get; set; }
+		public string message { get; set; }
+		public IosNotification ios { get; set; }
+		public AndroidNotification android { get; set; }
+	}
+
 	public class IosNotification
 	{
 		public string title { get; set; }
