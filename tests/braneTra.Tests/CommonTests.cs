@@ -1,0 +1,91 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Web;
+using System.Web.Http.Controllers;
+using System.Web.Http.Metadata.Providers;
+using System.Web.Http.ModelBinding;
+using System.Web.Http.ValueProviders.Providers;
+using braneTra.Common;
+using Xunit;
+
+namespace braneTra.Tests
+{
+    public class CommonTests
+    {
+        [Fact]
+        public void GetParameter_binds_page_limit_filter_and_sort_from_the_query_string()
+        {
+            var query = "page=2&limit=25&filter=" + Uri.EscapeDataString("[{\"c\":\"strName\",\"v\":\"ac\",\"co\":\"ct\"}]")
+                + "&sort=" + Uri.EscapeDataString("[{\"property\":\"strName\",\"direction\":\"DESC\"}]");
+            var action = new HttpActionContext { ControllerContext = new HttpControllerContext { Request = new HttpRequestMessage(HttpMethod.Get, "http://127.0.0.1/api/entity/get?" + query) } };
+            var context = new ModelBindingContext
+            {
+                ModelMetadata = new EmptyModelMetadataProvider().GetMetadataForType(null, typeof(GetParameter)),
+                ValueProvider = new QueryStringValueProvider(action, CultureInfo.InvariantCulture)
+            };
+            var binder = (IModelBinder)Activator.CreateInstance(typeof(GetParameter).GetCustomAttribute<ModelBinderAttribute>().BinderType);
+
+            Assert.True(binder.BindModel(action, context));
+            var param = (GetParameter)context.Model;
+            Assert.Equal(2, param.page);
+            Assert.Equal(25, param.limit);
+            Assert.Null(param.start);
+            Assert.Equal(new[] { "strName", "ac", "ct" }, param.filter.Select(f => new[] { f.c, f.v, f.co }).Single());
+            Assert.Equal("DESC", param.sort.Single().direction);
+            Assert.Empty(param.include);
+        }
+
+        [Fact]
+        public void AESencryption_round_trips_with_its_password_and_not_with_another()
+        {
+            var cipher = new AESencryption("s3cret").EncryptTextRandomIV("seats=5");
+            Assert.NotEqual(cipher, new AESencryption("s3cret").EncryptTextRandomIV("seats=5"));
+            Assert.Equal("seats=5", new AESencryption("s3cret").DecryptTextRandomIV(cipher));
+            string other;
+            try { other = new AESencryption("other").DecryptTextRandomIV(cipher); }
+            catch (CryptographicException) { other = null; }
+            Assert.NotEqual("seats=5", other);
+            Assert.Equal("Password should not be empty", Assert.Throws<Exception>(() => new AESencryption("").EncryptTextRandomIV("seats=5")).Message);
+            Assert.Equal("seats=5", Security.Decrypt(Security.Encrypt("seats=5")));
+        }
+
+        [Fact]
+        public void Sanitize_refuses_a_path_that_walks_out_of_the_application_folder()
+        {
+            var inside = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "report.txt");
+            Assert.Equal(inside, Sanitize.ValidatePath(inside));
+            var walking = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "etc", "passwd");
+            Assert.Equal("Restricted path.", Assert.Throws<Exception>(() => Sanitize.ValidatePath(walking)).Message);
+            Assert.DoesNotContain("../", Sanitizer.ReadIO(Sanitizer.WritePath("../../etc/passwd")));
+        }
+
+        [Fact]
+        public void Licence_is_refused_without_the_key_of_the_stored_procedure()
+        {
+            // A request context switches Mono's configuration to the web's, so it gets a domain of its own.
+            var domain = AppDomain.CreateDomain("licence", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(LoadLicence);
+                Assert.Equal("Key cannot be empty", domain.GetData("error"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void LoadLicence()
+        {
+            // No Authorization header: the company is "Z", for which no key is read.
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/i21/api/license", ""), new HttpResponse(TextWriter.Null));
+            try { new i21License(); }
+            catch (Exception e) { AppDomain.CurrentDomain.SetData("error", e.Message); }
+        }
+    }
+}
