@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using braneTra.Common;
+using braneTra.Common.Entities;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace braneTra.Tests
@@ -34,6 +36,14 @@ namespace braneTra.Tests
             var result = new SaveResult { BaseException = error, Exception = new ServerException(error, Error.UniqueViolation, Button.Ok) };
             Assert.Equal("Entity No already exists!", ValidateStatusMessage.ValidateErrorMessage(result, "Entity", "Entity No"));
             Assert.Equal("Entity already exists!", ValidateStatusMessage.ValidateErrorMessage(result, "Entity", "Name"));
+        }
+
+        [Fact]
+        public void ModifiedDataResolver_writes_only_the_modified_fields()
+        {
+            var link = new tblEMEntityToContact { intEntityId = 5, strUserType = "User", ModifiedFields = { "strUserType" } };
+            var settings = new JsonSerializerSettings { ContractResolver = new ModifiedDataResolver() };
+            Assert.Equal("{\"strUserType\":\"User\"}", JsonConvert.SerializeObject(link, settings));
         }
     }
 }
