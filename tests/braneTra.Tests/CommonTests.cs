@@ -6,7 +6,9 @@ using System.Net.Http;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Web;
+using System.Web.Http;
 using System.Web.Http.Controllers;
+using System.Web.Http.Routing;
 using System.Web.Http.Metadata.Providers;
 using System.Web.Http.ModelBinding;
 using System.Web.Http.ValueProviders.Providers;
@@ -38,6 +40,47 @@ namespace braneTra.Tests
             Assert.Equal(new[] { "strName", "ac", "ct" }, param.filter.Select(f => new[] { f.c, f.v, f.co }).Single());
             Assert.Equal("DESC", param.sort.Single().direction);
             Assert.Empty(param.include);
+        }
+
+        public class PingController : ApiController
+        {
+            public string Get() { return "pong"; }
+        }
+
+        [Fact]
+        public void HttpOptionsMessageHandler_answers_OPTIONS_itself_and_passes_the_rest_on()
+        {
+            // The web host's configuration switches Mono's configuration to the web's: a domain of its own.
+            var domain = AppDomain.CreateDomain("web", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(SendThroughOptionsHandler);
+                Assert.Equal("OK NotFound OK \"pong\"", domain.GetData("result"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void SendThroughOptionsHandler()
+        {
+            var config = GlobalConfiguration.Configuration;
+            config.Routes.MapHttpRoute("api", "api/{controller}");
+            config.MessageHandlers.Add(new HttpOptionsMessageHandler());
+            // Outside IIS the web host finds no application assemblies: look in the loaded ones.
+            config.Services.Replace(typeof(System.Web.Http.Dispatcher.IAssembliesResolver), new System.Web.Http.Dispatcher.DefaultAssembliesResolver());
+            var client = new HttpClient(new HttpServer(config));
+            Func<HttpMethod, string, HttpResponseMessage> send = (method, controller) =>
+            {
+                var request = new HttpRequestMessage(method, "http://127.0.0.1/api/" + controller);
+                // The web host routes the request before the message handlers run.
+                request.SetRouteData(new HttpRouteData(new HttpRoute("api/{controller}"), new HttpRouteValueDictionary { { "controller", controller } }));
+                return client.SendAsync(request).Result;
+            };
+            var get = send(HttpMethod.Get, "ping");
+            AppDomain.CurrentDomain.SetData("result", string.Join(" ", send(HttpMethod.Options, "Ping").StatusCode, send(HttpMethod.Options, "none").StatusCode,
+                get.StatusCode, get.Content.ReadAsStringAsync().Result));
         }
 
         [Fact]
