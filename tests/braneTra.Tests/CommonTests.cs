@@ -12,7 +12,11 @@ using System.Web.Http.Routing;
 using System.Web.Http.Metadata.Providers;
 using System.Web.Http.ModelBinding;
 using System.Web.Http.ValueProviders.Providers;
+using Autofac;
 using braneTra.Common;
+using braneTra.Common.Entities;
+using braneTra.Common.Ioc;
+using FluentValidation;
 using Xunit;
 
 namespace braneTra.Tests
@@ -81,6 +85,38 @@ namespace braneTra.Tests
             var get = send(HttpMethod.Get, "ping");
             AppDomain.CurrentDomain.SetData("result", string.Join(" ", send(HttpMethod.Options, "Ping").StatusCode, send(HttpMethod.Options, "none").StatusCode,
                 get.StatusCode, get.Content.ReadAsStringAsync().Result));
+        }
+
+        public class ContactLinkValidator : AbstractValidator<tblEMEntityToContact>
+        {
+            public ContactLinkValidator() { RuleFor(x => x.strUserType).NotEmpty(); }
+        }
+
+        [Fact]
+        public void ValidationModule_registers_the_configured_validator_for_its_entity()
+        {
+            var config = Path.Combine(Path.GetTempPath(), "braneTra-ioc-" + Guid.NewGuid().ToString("N") + ".config");
+            File.WriteAllText(config, "<configuration><configSections><section name=\"Validation\" type=\"braneTra.Common.Ioc.AutofacConfigurationSection, braneTra.Common\"/></configSections>"
+                + "<Validation><Providers><add key=\"" + typeof(ContactLinkValidator).FullName + "\" assembly=\"braneTra.Tests\"/></Providers></Validation></configuration>");
+            var domain = AppDomain.CreateDomain("ioc", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                domain.DoCallBack(ValidateThroughContainer);
+                Assert.Equal("False strUserType", domain.GetData("result"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.Delete(config);
+            }
+        }
+
+        static void ValidateThroughContainer()
+        {
+            var builder = new ContainerBuilder();
+            builder.RegisterModule(new ValidationModule());
+            var result = builder.Build().Resolve<IValidator<tblEMEntityToContact>>().Validate(new tblEMEntityToContact());
+            AppDomain.CurrentDomain.SetData("result", result.IsValid + " " + string.Join(",", result.Errors.Select(e => e.PropertyName)));
         }
 
         [Fact]
