@@ -1,0 +1,170 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Web;
+using System.Web.Http;
+using System.Web.Http.Controllers;
+using System.Web.Http.Routing;
+using System.Web.Http.Metadata.Providers;
+using System.Web.Http.ModelBinding;
+using System.Web.Http.ValueProviders.Providers;
+using Autofac;
+using braneTra.Common;
+using braneTra.Common.Entities;
+using braneTra.Common.Ioc;
+using FluentValidation;
+using Xunit;
+
+namespace braneTra.Tests
+{
+    public class CommonTests
+    {
+        [Fact]
+        public void GetParameter_binds_page_limit_filter_and_sort_from_the_query_string()
+        {
+            var query = "page=2&limit=25&filter=" + Uri.EscapeDataString("[{\"c\":\"strName\",\"v\":\"ac\",\"co\":\"ct\"}]")
+                + "&sort=" + Uri.EscapeDataString("[{\"property\":\"strName\",\"direction\":\"DESC\"}]");
+            var action = new HttpActionContext { ControllerContext = new HttpControllerContext { Request = new HttpRequestMessage(HttpMethod.Get, "http://127.0.0.1/api/entity/get?" + query) } };
+            var context = new ModelBindingContext
+            {
+                ModelMetadata = new EmptyModelMetadataProvider().GetMetadataForType(null, typeof(GetParameter)),
+                ValueProvider = new QueryStringValueProvider(action, CultureInfo.InvariantCulture)
+            };
+            var binder = (IModelBinder)Activator.CreateInstance(typeof(GetParameter).GetCustomAttribute<ModelBinderAttribute>().BinderType);
+
+            Assert.True(binder.BindModel(action, context));
+            var param = (GetParameter)context.Model;
+            Assert.Equal(2, param.page);
+            Assert.Equal(25, param.limit);
+            Assert.Null(param.start);
+            Assert.Equal(new[] { "strName", "ac", "ct" }, param.filter.Select(f => new[] { f.c, f.v, f.co }).Single());
+            Assert.Equal("DESC", param.sort.Single().direction);
+            Assert.Empty(param.include);
+        }
+
+        public class PingController : ApiController
+        {
+            public string Get() { return "pong"; }
+        }
+
+        [Fact]
+        public void HttpOptionsMessageHandler_answers_OPTIONS_itself_and_passes_the_rest_on()
+        {
+            // The web host's configuration switches Mono's configuration to the web's: a domain of its own.
+            var domain = AppDomain.CreateDomain("web", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(SendThroughOptionsHandler);
+                Assert.Equal("OK NotFound OK \"pong\"", domain.GetData("result"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void SendThroughOptionsHandler()
+        {
+            var config = GlobalConfiguration.Configuration;
+            config.Routes.MapHttpRoute("api", "api/{controller}");
+            config.MessageHandlers.Add(new HttpOptionsMessageHandler());
+            // Outside IIS the web host finds no application assemblies: look in the loaded ones.
+            config.Services.Replace(typeof(System.Web.Http.Dispatcher.IAssembliesResolver), new System.Web.Http.Dispatcher.DefaultAssembliesResolver());
+            var client = new HttpClient(new HttpServer(config));
+            Func<HttpMethod, string, HttpResponseMessage> send = (method, controller) =>
+            {
+                var request = new HttpRequestMessage(method, "http://127.0.0.1/api/" + controller);
+                // The web host routes the request before the message handlers run.
+                request.SetRouteData(new HttpRouteData(new HttpRoute("api/{controller}"), new HttpRouteValueDictionary { { "controller", controller } }));
+                return client.SendAsync(request).Result;
+            };
+            var get = send(HttpMethod.Get, "ping");
+            AppDomain.CurrentDomain.SetData("result", string.Join(" ", send(HttpMethod.Options, "Ping").StatusCode, send(HttpMethod.Options, "none").StatusCode,
+                get.StatusCode, get.Content.ReadAsStringAsync().Result));
+        }
+
+        public class ContactLinkValidator : AbstractValidator<tblEMEntityToContact>
+        {
+            public ContactLinkValidator() { RuleFor(x => x.strUserType).NotEmpty(); }
+        }
+
+        [Fact]
+        public void ValidationModule_registers_the_configured_validator_for_its_entity()
+        {
+            var config = Path.Combine(Path.GetTempPath(), "braneTra-ioc-" + Guid.NewGuid().ToString("N") + ".config");
+            File.WriteAllText(config, "<configuration><configSections><section name=\"Validation\" type=\"braneTra.Common.Ioc.AutofacConfigurationSection, braneTra.Common\"/></configSections>"
+                + "<Validation><Providers><add key=\"" + typeof(ContactLinkValidator).FullName + "\" assembly=\"braneTra.Tests\"/></Providers></Validation></configuration>");
+            var domain = AppDomain.CreateDomain("ioc", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                domain.DoCallBack(ValidateThroughContainer);
+                Assert.Equal("False strUserType", domain.GetData("result"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.Delete(config);
+            }
+        }
+
+        static void ValidateThroughContainer()
+        {
+            var builder = new ContainerBuilder();
+            builder.RegisterModule(new ValidationModule());
+            var result = builder.Build().Resolve<IValidator<tblEMEntityToContact>>().Validate(new tblEMEntityToContact());
+            AppDomain.CurrentDomain.SetData("result", result.IsValid + " " + string.Join(",", result.Errors.Select(e => e.PropertyName)));
+        }
+
+        [Fact]
+        public void AESencryption_round_trips_with_its_password_and_not_with_another()
+        {
+            var cipher = new AESencryption("s3cret").EncryptTextRandomIV("seats=5");
+            Assert.NotEqual(cipher, new AESencryption("s3cret").EncryptTextRandomIV("seats=5"));
+            Assert.Equal("seats=5", new AESencryption("s3cret").DecryptTextRandomIV(cipher));
+            string other;
+            try { other = new AESencryption("other").DecryptTextRandomIV(cipher); }
+            catch (CryptographicException) { other = null; }
+            Assert.NotEqual("seats=5", other);
+            Assert.Equal("Password should not be empty", Assert.Throws<Exception>(() => new AESencryption("").EncryptTextRandomIV("seats=5")).Message);
+            Assert.Equal("seats=5", Security.Decrypt(Security.Encrypt("seats=5")));
+        }
+
+        [Fact]
+        public void Sanitize_refuses_a_path_that_walks_out_of_the_application_folder()
+        {
+            var inside = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "report.txt");
+            Assert.Equal(inside, Sanitize.ValidatePath(inside));
+            var walking = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "etc", "passwd");
+            Assert.Equal("Restricted path.", Assert.Throws<Exception>(() => Sanitize.ValidatePath(walking)).Message);
+            Assert.DoesNotContain("../", Sanitizer.ReadIO(Sanitizer.WritePath("../../etc/passwd")));
+        }
+
+        [Fact]
+        public void Licence_is_refused_without_the_key_of_the_stored_procedure()
+        {
+            // A request context switches Mono's configuration to the web's, so it gets a domain of its own.
+            var domain = AppDomain.CreateDomain("licence", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(LoadLicence);
+                Assert.Equal("Key cannot be empty", domain.GetData("error"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void LoadLicence()
+        {
+            // No Authorization header: the company is "Z", for which no key is read.
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/i21/api/license", ""), new HttpResponse(TextWriter.Null));
+            try { new i21License(); }
+            catch (Exception e) { AppDomain.CurrentDomain.SetData("error", e.Message); }
+        }
+    }
+}
