@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.Serialization;
 using IdeaBlade.EntityModel;
 using IdeaBlade.Aop;
@@ -19,5 +20,11 @@ namespace braneTra.BaseModel
 			get { return this._concurrencyID; }
 			set { this._concurrencyID = value; }
 		}
+
+		/// <summary>Woven entities rebuild their aspects here; it runs again for an entity that was deserialized, not constructed.</summary>
+		protected virtual void InitializeAspects() { }
+
+		[OnDeserializing]
+		private void OnDeserializing(StreamingContext context) { InitializeAspects(); }
 	}
 }
