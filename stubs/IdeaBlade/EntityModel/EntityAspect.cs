@@ -23,6 +23,7 @@ namespace IdeaBlade.EntityModel
 
         public object Entity { get; private set; }
         public EntityState EntityState { get; internal set; }
+        public EntityManager EntityManager { get; internal set; }
         public EntityMetadata EntityMetadata => EntityMetadata.For(Entity.GetType());
 
         public EntityKey EntityKey =>
