@@ -4,7 +4,7 @@ namespace braneTra.Model
     /// <summary>
     /// Represents an entity bound to the [tblSMSecurityUserGroupMenu] DB table.
     /// </summary>
-    [System.ComponentModel.DataAnnotations.TableAttribute("tblSMSecurityUserGroupMenu", Schema = "dbo")]
+    [System.ComponentModel.DataAnnotations.Schema.TableAttribute("tblSMSecurityUserGroupMenu", Schema = "dbo")]
     [PostSharp.Extensibility.HasInheritedAttributeAttribute(new long[] {
         -2977576326764022516L})]
     public class tblSMSecurityUserGroupMenu : braneTra.BaseModel.braneTraEntity
@@ -34,10 +34,10 @@ private IdeaBlade.Aop.ProvideEntityAspect _entityAspect;
         /// <summary>
         /// The entity bound database column intSecurityUserGroupMenuID.
         /// </summary>
-        [System.ComponentModel.DataAnnotations.ColumnAttribute("intSecurityUserGroupMenuID")]
+        [System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intSecurityUserGroupMenuID")]
         [System.ComponentModel.Bindable(true, System.ComponentModel.BindingDirection.TwoWay)]
         [System.ComponentModel.DataAnnotations.KeyAttribute()]
-        [System.ComponentModel.DataAnnotations.DatabaseGeneratedAttribute(System.ComponentModel.DataAnnotations.DatabaseGeneratedOption.Identity)]
+        [System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedAttribute(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         [System.ComponentModel.DataAnnotations.EditableAttribute(true)]
         [System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "intSecurityUserGroupMenuID", AutoGenerateField = true)]
@@ -88,10 +88,10 @@ private IdeaBlade.Aop.ProvideEntityAspect _entityAspect;
         /// The entity bound database column intSecurityUserGroupID.
         /// </summary>
         [System.ComponentModel.Bindable(false)]
-        [System.ComponentModel.DataAnnotations.ColumnAttribute("intSecurityUserGroupID")]
+        [System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intSecurityUserGroupID")]
         [System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "intSecurityUserGroupID", AutoGenerateField = false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        [System.ComponentModel.DataAnnotations.ForeignKeyAttribute("tblSMSecurityUserGroup")]
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKeyAttribute("tblSMSecurityUserGroup")]
         [System.ComponentModel.DataAnnotations.EditableAttribute(true)]
         public System.Nullable<int> intSecurityUserGroupID
         {
@@ -127,8 +127,8 @@ private IdeaBlade.Aop.ProvideEntityAspect _entityAspect;
         /// <summary>
         /// The entity bound database column intMenuID.
         /// </summary>
-        [System.ComponentModel.DataAnnotations.ColumnAttribute("intMenuID")]
-        [System.ComponentModel.DataAnnotations.ForeignKeyAttribute("tblSMSecurityMenuList")]
+        [System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intMenuID")]
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKeyAttribute("tblSMSecurityMenuList")]
         [System.Runtime.Serialization.DataMemberAttribute()]
         [System.ComponentModel.Bindable(false)]
         [System.ComponentModel.DataAnnotations.EditableAttribute(true)]
@@ -171,7 +171,7 @@ private IdeaBlade.Aop.ProvideEntityAspect _entityAspect;
         [System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "strPermission", AutoGenerateField = true)]
         [System.ComponentModel.DataAnnotations.EditableAttribute(true)]
         [IdeaBlade.Validation.StringLengthVerifierAttribute(MaxValue = 50, IsRequired = false, ErrorMessageResourceName = "tblSMSecurityUserGroupMenu_strPermission")]
-        [System.ComponentModel.DataAnnotations.ColumnAttribute("strPermission")]
+        [System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strPermission")]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string strPermission
         {
@@ -209,7 +209,7 @@ private IdeaBlade.Aop.ProvideEntityAspect _entityAspect;
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()]
         [System.ComponentModel.Bindable(false)]
-        [System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMSecurityUserGroupMenus")]
+        [System.ComponentModel.DataAnnotations.Schema.InversePropertyAttribute("tblSMSecurityUserGroupMenus")]
         [System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "tblSMSecurityMenuList", AutoGenerateField = false)]
         public tblSMSecurityMenuList tblSMSecurityMenuList
         {
@@ -248,7 +248,7 @@ private IdeaBlade.Aop.ProvideEntityAspect _entityAspect;
         [System.ComponentModel.Bindable(false)]
         [System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "tblSMSecurityUserGroup", AutoGenerateField = false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        [System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMSecurityUserGroupMenus")]
+        [System.ComponentModel.DataAnnotations.Schema.InversePropertyAttribute("tblSMSecurityUserGroupMenus")]
         public tblSMSecurityUserGroup tblSMSecurityUserGroup
         {
             // The InverseProperty attribute names the tblSMSecurityUserGroupMenus collection on

@@ -9,6 +9,7 @@ namespace braneTra.Model {
     using System;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     using System.Diagnostics;
     using System.Runtime.Serialization;
 

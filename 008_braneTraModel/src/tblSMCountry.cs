@@ -12,6 +12,7 @@ namespace braneTra.Model
     using IdeaBlade.Validation;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     using System.Runtime.Serialization;
     #region Entity Class
     // ReSharper disable EmptyNamespace

@@ -5,14 +5,13 @@ namespace braneTra.Model {
     using System.Security.Permissions;
     using System.Runtime.Serialization;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     using IdeaBlade.EntityModel;
     using IdeaBlade.Validation;
     using PostSharp.Aspects;
     using PostSharp.Aspects.Internals;
     using PostSharp.Extensibility;
     using IdeaBlade.Aop;
-    using PostSharp.Aspects.Dependencies;
-    using PostSharp.Aspects.Advices;
     using braneTra.BaseModel;
 
     [Table("tblSMCurrency", Schema="dbo")]

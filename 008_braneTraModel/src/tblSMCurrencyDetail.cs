@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using IdeaBlade.Validation;
 using System.Resources;
 using System.ComponentModel;

@@ -10,7 +10,7 @@ namespace braneTra.Model {
   /// <summary>
   /// Represents the POCO entity definition for the 'tblSMImageFile' resource.
   /// </summary>
-  [System.ComponentModel.DataAnnotations.TableAttribute("tblSMImageFile", Schema="dbo")]
+  [System.ComponentModel.DataAnnotations.Schema.TableAttribute("tblSMImageFile", Schema="dbo")]
   public class tblSMImageFile : braneTraEntity {
 
   #region Primitive Properties
@@ -22,10 +22,10 @@ namespace braneTra.Model {
   /// </summary>
   [global::System.Runtime.Serialization.DataMemberAttribute()]
   [global::System.ComponentModel.Bindable(false)]
-  [global::System.ComponentModel.DataAnnotations.DatabaseGeneratedAttribute(global::System.ComponentModel.DataAnnotations.DatabaseGeneratedOption.None)]
+  [global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedAttribute(global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.None)]
   [global::System.ComponentModel.DataAnnotations.KeyAttribute()]
   [global::System.ComponentModel.DataAnnotations.DisplayAttribute(AutoGenerateField = (false), Name = "intImageFileID")]
-  [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intImageFileID")]
+  [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intImageFileID")]
   [global::IdeaBlade.Validation.RequiredValueVerifierAttribute(ErrorMessageResourceName = "tblSMImageFile_intImageFileID")]
   [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
   public int intImageFileID {
@@ -40,7 +40,7 @@ namespace braneTra.Model {
   [global::System.Runtime.Serialization.DataMemberAttribute()]
   [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
   [global::System.ComponentModel.DataAnnotations.DisplayAttribute(AutoGenerateField = (true), Name = "imgFile")]
-  [global::System.ComponentModel.DataAnnotations.ColumnAttribute("imgFile")]
+  [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("imgFile")]
   [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
   public byte[] imgFile {
     get;
@@ -54,10 +54,10 @@ namespace braneTra.Model {
   [global::System.Runtime.Serialization.DataMemberAttribute()]
   [global::System.ComponentModel.Bindable(false)]
   [global::System.ComponentModel.DataAnnotations.DisplayAttribute(AutoGenerateField = (false), Name = "intMenuID")]
-  [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intMenuID")]
+  [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intMenuID")]
   [global::IdeaBlade.Validation.RequiredValueVerifierAttribute(ErrorMessageResourceName = "tblSMImageFile_intMenuID")]
   [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-  [global::System.ComponentModel.DataAnnotations.ForeignKeyAttribute("tblSMSecurityMenuList")]
+  [global::System.ComponentModel.DataAnnotations.Schema.ForeignKeyAttribute("tblSMSecurityMenuList")]
   public int intMenuID {
     get;
     set;
@@ -72,7 +72,7 @@ namespace braneTra.Model {
   /// </summary>
   [global::System.Runtime.Serialization.DataMemberAttribute()]
   [global::System.ComponentModel.Bindable(false)]
-  [global::System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMImageFiles")]
+  [global::System.ComponentModel.DataAnnotations.Schema.InversePropertyAttribute("tblSMImageFiles")]
   [global::System.ComponentModel.DataAnnotations.DisplayAttribute(AutoGenerateField = (false), Name = "tblSMSecurityMenuList")]
   public global::braneTra.Model.tblSMSecurityMenuList tblSMSecurityMenuList {
     get;

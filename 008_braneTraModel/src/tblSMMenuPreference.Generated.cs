@@ -4,6 +4,7 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using IdeaBlade.Validation;
 using IdeaBlade.EntityModel;
 using IdeaBlade.Aop;
@@ -17,7 +18,7 @@ namespace braneTra.Model {
 	/// Maps the entity to table dbo.tblSMMenuPreference; every property below is bound by its
 	/// ColumnAttribute name, so renaming a property does not rename its column.
 	/// </summary>
-	[global::System.ComponentModel.DataAnnotations.TableAttribute("tblSMMenuPreference", Schema="dbo")]
+	[global::System.ComponentModel.DataAnnotations.Schema.TableAttribute("tblSMMenuPreference", Schema="dbo")]
 	public class tblSMMenuPreference : braneTra.BaseModel.braneTraEntity {
 		/// <summary>
 		/// The key is an identity column, so the database assigns the value on insert; a new entity

@@ -5,6 +5,7 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Transactions;
 using System.Runtime.Serialization;
 using IdeaBlade.Aop;

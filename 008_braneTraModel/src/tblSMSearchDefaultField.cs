@@ -4,6 +4,7 @@ using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.CompilerServices;
 using IdeaBlade.Aop;
 using IdeaBlade.Validation;

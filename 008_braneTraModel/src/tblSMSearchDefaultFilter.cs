@@ -15,7 +15,7 @@ namespace braneTra.Model
     /// tblSMSearchDetail, and holds a condition, one or two criteria values and the join to the
     /// next filter. Mapped to dbo.tblSMSearchDefaultFilter.
     /// </summary>
-    [global::System.ComponentModel.DataAnnotations.TableAttribute("tblSMSearchDefaultFilter", Schema="dbo")]
+    [global::System.ComponentModel.DataAnnotations.Schema.TableAttribute("tblSMSearchDefaultFilter", Schema="dbo")]
     public class tblSMSearchDefaultFilter : braneTra.BaseModel.braneTraEntity
     {
         public class EntityPropertyNames
@@ -33,8 +33,8 @@ namespace braneTra.Model
         /// constraint; an int always has a value, so it does not reject 0.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intSearchDefaultFilterID")]
-        [global::System.ComponentModel.DataAnnotations.DatabaseGeneratedAttribute(global::System.ComponentModel.DataAnnotations.DatabaseGeneratedOption.Identity)]
+        [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intSearchDefaultFilterID")]
+        [global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedAttribute(global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name="intSearchDefaultFilterID", AutoGenerateField=true)]
         [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
         [global::System.ComponentModel.DataAnnotations.KeyAttribute()]
@@ -60,10 +60,10 @@ namespace braneTra.Model
         /// generated UI and not bindable, so it is set in code rather than through a form.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intSearchID")]
+        [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intSearchID")]
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name="intSearchID", AutoGenerateField=false)]
         [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-        [global::System.ComponentModel.DataAnnotations.ForeignKeyAttribute("tblSMSearch")]
+        [global::System.ComponentModel.DataAnnotations.Schema.ForeignKeyAttribute("tblSMSearch")]
         [global::System.ComponentModel.Bindable(false)]
         [global::IdeaBlade.Validation.RequiredValueVerifierAttribute(ErrorMessageResourceName="tblSMSearchDefaultFilter_intSearchID")]
         public int intSearchID
@@ -87,10 +87,10 @@ namespace braneTra.Model
         /// required check.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intSearchDetailID")]
+        [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intSearchDetailID")]
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name="intSearchDetailID", AutoGenerateField=false)]
         [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-        [global::System.ComponentModel.DataAnnotations.ForeignKeyAttribute("tblSMSearchDetail")]
+        [global::System.ComponentModel.DataAnnotations.Schema.ForeignKeyAttribute("tblSMSearchDetail")]
         [global::System.ComponentModel.Bindable(false)]
         [global::IdeaBlade.Validation.RequiredValueVerifierAttribute(ErrorMessageResourceName="tblSMSearchDefaultFilter_intSearchDetailID")]
         public int intSearchDetailID
@@ -113,7 +113,7 @@ namespace braneTra.Model
         private string strConditionBackingField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("strCondition")]
+        [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strCondition")]
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name="strCondition", AutoGenerateField=true)]
         [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
         [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
@@ -137,7 +137,7 @@ namespace braneTra.Model
         private string strCriteriaBackingField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("strCriteria")]
+        [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strCriteria")]
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name="strCriteria", AutoGenerateField=true)]
         [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
         [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
@@ -161,7 +161,7 @@ namespace braneTra.Model
         private string strCriteriaBetweenBackingField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("strCriteriaBetween")]
+        [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strCriteriaBetween")]
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name="strCriteriaBetween", AutoGenerateField=true)]
         [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
         [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
@@ -185,7 +185,7 @@ namespace braneTra.Model
         /// characters, so a value of 11 characters fails IdeaBlade validation before saving.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("strJoin")]
+        [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strJoin")]
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name="strJoin", AutoGenerateField=true)]
         [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
         [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
@@ -211,7 +211,7 @@ namespace braneTra.Model
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name="tblSMSearch", AutoGenerateField=false)]
-        [global::System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMSearchDefaultFilters")]
+        [global::System.ComponentModel.DataAnnotations.Schema.InversePropertyAttribute("tblSMSearchDefaultFilters")]
         [global::System.ComponentModel.Bindable(false)]
         public tblSMSearch tblSMSearch
         {
@@ -235,7 +235,7 @@ namespace braneTra.Model
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name="tblSMSearchDetail", AutoGenerateField=false)]
-        [global::System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMSearchDefaultFilters")]
+        [global::System.ComponentModel.DataAnnotations.Schema.InversePropertyAttribute("tblSMSearchDefaultFilters")]
         [global::System.ComponentModel.Bindable(false)]
         public tblSMSearchDetail tblSMSearchDetail
         {

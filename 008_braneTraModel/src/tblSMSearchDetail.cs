@@ -3,6 +3,7 @@ namespace braneTra.Model
 	using System.Diagnostics.CodeAnalysis;
 	using System.ComponentModel;
 	using System.ComponentModel.DataAnnotations;
+	using System.ComponentModel.DataAnnotations.Schema;
 	using System.Runtime.Serialization;
 	using PostSharp.Extensibility;
 	using IdeaBlade.EntityModel;

@@ -4,6 +4,7 @@ using IdeaBlade.EntityModel;
 using IdeaBlade.Validation;
 using braneTra.BaseModel;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using PostSharp.Extensibility;
 
 

@@ -7,7 +7,7 @@ using IdeaBlade.Validation;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 namespace braneTra.Model {
-[global::System.ComponentModel.DataAnnotations.TableAttribute((string)("tblSMSearchMatching"), Schema = "dbo")]
+[global::System.ComponentModel.DataAnnotations.Schema.TableAttribute((string)("tblSMSearchMatching"), Schema = "dbo")]
     public class tblSMSearchMatching : global::braneTra.BaseModel.braneTraEntity {
         
         /// <summary>
@@ -38,8 +38,8 @@ namespace braneTra.Model {
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         
-        [global::System.ComponentModel.DataAnnotations.DatabaseGeneratedAttribute(global::System.ComponentModel.DataAnnotations.DatabaseGeneratedOption.Identity)]
-        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intSearchMatchingID")]
+        [global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedAttribute(global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
+        [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intSearchMatchingID")]
         [global::System.ComponentModel.Bindable(true, global::System.ComponentModel.BindingDirection.TwoWay)]
         [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "intSearchMatchingID", AutoGenerateField = true)]
@@ -60,9 +60,9 @@ namespace braneTra.Model {
         /// Holds the same key as the tblSMSearch navigation property; the foreign key attribute
         /// ties the two together, so both describe one relationship.
         /// </summary>
-        [global::System.ComponentModel.DataAnnotations.ForeignKeyAttribute("tblSMSearch")]
+        [global::System.ComponentModel.DataAnnotations.Schema.ForeignKeyAttribute("tblSMSearch")]
         [global::IdeaBlade.Validation.RequiredValueVerifierAttribute(ErrorMessageResourceName = "tblSMSearchMatching_intSearchID")]
-        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intSearchID")]
+        [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intSearchID")]
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         
@@ -91,8 +91,8 @@ namespace braneTra.Model {
         [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "intSearchDetailID", AutoGenerateField = false)]
         [global::IdeaBlade.Validation.RequiredValueVerifierAttribute(ErrorMessageResourceName = "tblSMSearchMatching_intSearchDetailID")]
-        [global::System.ComponentModel.DataAnnotations.ForeignKeyAttribute("tblSMSearchDetail")]
-        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intSearchDetailID")]
+        [global::System.ComponentModel.DataAnnotations.Schema.ForeignKeyAttribute("tblSMSearchDetail")]
+        [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intSearchDetailID")]
         [global::System.ComponentModel.Bindable(false)]
         public int intSearchDetailID {
             get {
@@ -112,7 +112,7 @@ namespace braneTra.Model {
         /// validation.
         /// </summary>
         [global::IdeaBlade.Validation.StringLengthVerifierAttribute(MaxValue = 50, IsRequired = true, ErrorMessageResourceName = "tblSMSearchMatching_strMatchType")]
-        [global::System.ComponentModel.DataAnnotations.ColumnAttribute("strMatchType")]
+        [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strMatchType")]
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         
@@ -140,7 +140,7 @@ namespace braneTra.Model {
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         
-        [global::System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMSearchMatchings")]
+        [global::System.ComponentModel.DataAnnotations.Schema.InversePropertyAttribute("tblSMSearchMatchings")]
         [global::System.ComponentModel.Bindable(false)]
         public global::braneTra.Model.tblSMSearch tblSMSearch {
             get {
@@ -164,7 +164,7 @@ namespace braneTra.Model {
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         
-        [global::System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMSearchMatchings")]
+        [global::System.ComponentModel.DataAnnotations.Schema.InversePropertyAttribute("tblSMSearchMatchings")]
         public global::braneTra.Model.tblSMSearchDetail tblSMSearchDetail {
             get {
                 return this.GetAspectValue(__Aspects0_05.Singleton, "tblSMSearchDetail");

@@ -12,7 +12,7 @@ namespace braneTra.Model
 	[global::PostSharp.Extensibility.HasInheritedAttributeAttribute(new[]{ 
 	 -2977576326764022516L
 	 })]
-	[global::System.ComponentModel.DataAnnotations.TableAttribute("tblSMSearchSavedSearch", Schema = "dbo")]
+	[global::System.ComponentModel.DataAnnotations.Schema.TableAttribute("tblSMSearchSavedSearch", Schema = "dbo")]
 	public class tblSMSearchSavedSearch : global::braneTra.BaseModel.braneTraEntity
 	{
 
@@ -42,8 +42,8 @@ namespace braneTra.Model
 		[global::System.ComponentModel.DataAnnotations.KeyAttribute]
 		[global::System.Runtime.Serialization.DataMemberAttribute]
 		[global::System.ComponentModel.Bindable(true, global::System.ComponentModel.BindingDirection.TwoWay)]
-		[global::System.ComponentModel.DataAnnotations.DatabaseGeneratedAttribute(global::System.ComponentModel.DataAnnotations.DatabaseGeneratedOption.Identity)]
-		[global::System.ComponentModel.DataAnnotations.ColumnAttribute("intSMSearchSavedSearch")]
+		[global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedAttribute(global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
+		[global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intSMSearchSavedSearch")]
 		public int intSMSearchSavedSearch
 		{
 			get
@@ -80,7 +80,7 @@ namespace braneTra.Model
 		[global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
 		[global::System.ComponentModel.Bindable(true, global::System.ComponentModel.BindingDirection.TwoWay)]
 		[global::System.Runtime.Serialization.DataMemberAttribute]
-		[global::System.ComponentModel.DataAnnotations.ColumnAttribute("strDescription")]
+		[global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strDescription")]
 		public string strDescription
 		{
 			get
@@ -110,7 +110,7 @@ namespace braneTra.Model
 		[global::IdeaBlade.Validation.StringLengthVerifierAttribute(MaxValue = 50, IsRequired = true, ErrorMessageResourceName = "tblSMSearchSavedSearch_strName")]
 		[global::System.Runtime.Serialization.DataMemberAttribute]
 		[global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-		[global::System.ComponentModel.DataAnnotations.ColumnAttribute("strName")]
+		[global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strName")]
 		public string strName
 		{
 			get
@@ -141,7 +141,7 @@ namespace braneTra.Model
 		[global::System.Runtime.Serialization.DataMemberAttribute]
 		[global::System.ComponentModel.Bindable(true, global::System.ComponentModel.BindingDirection.TwoWay)]
 		[global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "dtmDateSaved", AutoGenerateField = true)]
-		[global::System.ComponentModel.DataAnnotations.ColumnAttribute("dtmDateSaved")]
+		[global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("dtmDateSaved")]
 		public System.Nullable<global::System.DateTime> dtmDateSaved
 		{
 			get
@@ -171,8 +171,8 @@ namespace braneTra.Model
 		[global::System.ComponentModel.Bindable(false)]
 		[global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute]
-		[global::System.ComponentModel.DataAnnotations.ColumnAttribute("intSearchID")]
-		[global::System.ComponentModel.DataAnnotations.ForeignKeyAttribute("tblSMSearch")]
+		[global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intSearchID")]
+		[global::System.ComponentModel.DataAnnotations.Schema.ForeignKeyAttribute("tblSMSearch")]
 		public System.Nullable<int> intSearchID
 		{
 			get
@@ -202,7 +202,7 @@ namespace braneTra.Model
 		[global::System.ComponentModel.Bindable(true, global::System.ComponentModel.BindingDirection.TwoWay)]
 		[global::System.Runtime.Serialization.DataMemberAttribute]
 		[global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "strFilter", AutoGenerateField = true)]
-		[global::System.ComponentModel.DataAnnotations.ColumnAttribute("strFilter")]
+		[global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strFilter")]
 		public string strFilter
 		{
 			get
@@ -227,7 +227,7 @@ namespace braneTra.Model
     
 		// This reference pairs with the tblSMSearchSavedSearches collection on tblSMSearch, so the
 		// two ends describe one relationship keyed by intSearchID.
-		[global::System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMSearchSavedSearches")]
+		[global::System.ComponentModel.DataAnnotations.Schema.InversePropertyAttribute("tblSMSearchSavedSearches")]
 		[global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "tblSMSearch", AutoGenerateField = false)]
 		[global::System.ComponentModel.Bindable(false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute]

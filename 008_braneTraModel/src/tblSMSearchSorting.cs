@@ -6,6 +6,7 @@ namespace braneTra.Model
     using global::System.ComponentModel;
 
     using global::System.ComponentModel.DataAnnotations;
+    using global::System.ComponentModel.DataAnnotations.Schema;
 
     using global::System.Diagnostics;
 
@@ -27,7 +28,7 @@ namespace braneTra.Model
 
     using global::PostSharp.Aspects.Internals;
 
-    [global::System.ComponentModel.DataAnnotations.TableAttribute("tblSMSearchSorting", Schema = "dbo")]
+    [global::System.ComponentModel.DataAnnotations.Schema.TableAttribute("tblSMSearchSorting", Schema = "dbo")]
     [global::PostSharp.Extensibility.HasInheritedAttribute(new long[] { -2977576326764022516L })]
     public class tblSMSearchSorting : braneTraEntity
     {

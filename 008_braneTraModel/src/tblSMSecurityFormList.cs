@@ -2,6 +2,7 @@ namespace braneTra.Model
 {
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     using System.Runtime.Serialization;
     using IdeaBlade.EntityModel;
     using IdeaBlade.Validation;

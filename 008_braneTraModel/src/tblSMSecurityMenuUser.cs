@@ -10,7 +10,7 @@ namespace braneTra.Model {
   /// <summary>
   /// Represents the POCO entity definition for the 'tblSMSecurityMenuUser' resource.
   /// </summary>
-  [System.ComponentModel.DataAnnotations.TableAttribute("tblSMSecurityMenuUser", Schema="dbo")]
+  [System.ComponentModel.DataAnnotations.Schema.TableAttribute("tblSMSecurityMenuUser", Schema="dbo")]
   public class tblSMSecurityMenuUser : braneTraEntity {
 
   #region Primitive Properties
@@ -21,11 +21,11 @@ namespace braneTra.Model {
   /// replaced after saving; the required verifier still runs on the client before that.
   /// </summary>
   [global::System.Runtime.Serialization.DataMemberAttribute()]
-  [global::System.ComponentModel.DataAnnotations.DatabaseGeneratedAttribute(global::System.ComponentModel.DataAnnotations.DatabaseGeneratedOption.Identity)]
+  [global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedAttribute(global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
   [global::System.ComponentModel.DataAnnotations.KeyAttribute()]
   [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
   [global::System.ComponentModel.DataAnnotations.DisplayAttribute(AutoGenerateField = (true), Name = "intSecurityMenuUserID")]
-  [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intSecurityMenuUserID")]
+  [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intSecurityMenuUserID")]
   [global::IdeaBlade.Validation.RequiredValueVerifierAttribute(ErrorMessageResourceName = "tblSMSecurityMenuUser_intSecurityMenuUserID")]
   [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
   public int intSecurityMenuUserID {
@@ -39,7 +39,7 @@ namespace braneTra.Model {
   [global::System.Runtime.Serialization.DataMemberAttribute()]
   [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
   [global::System.ComponentModel.DataAnnotations.DisplayAttribute(AutoGenerateField = (true), Name = "strMenuUser")]
-  [global::System.ComponentModel.DataAnnotations.ColumnAttribute("strMenuUser")]
+  [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strMenuUser")]
   [global::IdeaBlade.Validation.StringLengthVerifierAttribute(IsRequired = (false), MaxValue = (50), ErrorMessageResourceName = "tblSMSecurityMenuUser_strMenuUser")]
   [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
   public string strMenuUser {
@@ -53,7 +53,7 @@ namespace braneTra.Model {
   [global::System.Runtime.Serialization.DataMemberAttribute()]
   [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
   [global::System.ComponentModel.DataAnnotations.DisplayAttribute(AutoGenerateField = (true), Name = "strDescription")]
-  [global::System.ComponentModel.DataAnnotations.ColumnAttribute("strDescription")]
+  [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strDescription")]
   [global::IdeaBlade.Validation.StringLengthVerifierAttribute(IsRequired = (false), MaxValue = (50), ErrorMessageResourceName = "tblSMSecurityMenuUser_strDescription")]
   [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
   public string strDescription {
@@ -70,7 +70,7 @@ namespace braneTra.Model {
   /// </summary>
   [global::System.Runtime.Serialization.DataMemberAttribute()]
   [global::System.ComponentModel.Bindable(false)]
-  [global::System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMSecurityMenuUser")]
+  [global::System.ComponentModel.DataAnnotations.Schema.InversePropertyAttribute("tblSMSecurityMenuUser")]
   [global::System.ComponentModel.DataAnnotations.DisplayAttribute(AutoGenerateField = (false), Name = "tblSMSecurityMenuUserDetails")]
   public IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMSecurityMenuUserDetail> tblSMSecurityMenuUserDetails {
     get;
@@ -83,7 +83,7 @@ namespace braneTra.Model {
   /// </summary>
   [global::System.Runtime.Serialization.DataMemberAttribute()]
   [global::System.ComponentModel.Bindable(false)]
-  [global::System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMSecurityMenuUser")]
+  [global::System.ComponentModel.DataAnnotations.Schema.InversePropertyAttribute("tblSMSecurityMenuUser")]
   [global::System.ComponentModel.DataAnnotations.DisplayAttribute(AutoGenerateField = (false), Name = "tblSMSecurityUsers")]
   public IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMSecurityUser> tblSMSecurityUsers {
     get;

@@ -4,6 +4,7 @@ namespace braneTra.Model
 {
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     using System.Runtime.Serialization;
     using System.Transactions;
     using IdeaBlade.Aop;

@@ -1,6 +1,7 @@
 namespace braneTra.Model
 {
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     using System.ComponentModel;
     using System.Runtime.Serialization;
 

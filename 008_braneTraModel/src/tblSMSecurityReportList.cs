@@ -4,6 +4,7 @@ using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;

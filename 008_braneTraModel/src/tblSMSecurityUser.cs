@@ -3,16 +3,11 @@
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.Serialization;
 using System.Transactions;
-using IdeaBlade.Aop.Validation;
 using IdeaBlade.Core;
-using IdeaBlade.Core.Composition;
-using IdeaBlade.Core.Serialization;
-using IdeaBlade.Core.Validation;
 using IdeaBlade.EntityModel;
-using IdeaBlade.EntityModel.Security;
-using IdeaBlade.EntityModel.Validation;
 using IdeaBlade.Validation;
 
 using System.Data.Objects;
@@ -20,9 +15,6 @@ using System.Data.Objects.DataClasses;
 
 using PostSharp.Extensibility;
 using PostSharp.Aspects;
-using PostSharp.Aspects.Advices;
-using PostSharp.Aspects.Dependencies;
-using PostSharp.Serialization;
 
 #endregion
 
@@ -42,7 +34,7 @@ namespace braneTra.Model {
         [RequiredValueVerifier(ErrorMessageResourceName="tblSMSecurityUser_intUserID")]
         [DataMember]
         [System.ComponentModel.DataAnnotations.Display(Name="intUserID", AutoGenerateField = true)]
-        [System.ComponentModel.DataAnnotations.DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        [System.ComponentModel.DataAnnotations.Schema.DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [System.ComponentModel.DataAnnotations.Editable(true)]
         [Column("intUserID")]
         public int intUserID { get; set; }

@@ -3,6 +3,7 @@ namespace braneTra.Model
     using System;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     using System.Runtime.Serialization;
     using IdeaBlade.Aop;
     using IdeaBlade.EntityModel;

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.Serialization;
 using IdeaBlade.Validation;
 
@@ -16,7 +17,7 @@ namespace braneTra.Model
     /// before save, and error messages are looked up by the ErrorMessageResourceName keys, so those
     /// keys must stay in step with the resource file.
     /// </summary>
-    [global::System.ComponentModel.DataAnnotations.TableAttribute("tblSMSecurityUserGroupControl", Schema="dbo")]
+    [global::System.ComponentModel.DataAnnotations.Schema.TableAttribute("tblSMSecurityUserGroupControl", Schema="dbo")]
     public class tblSMSecurityUserGroupControl : braneTra.BaseModel.braneTraEntity
     {
         /// <summary>

@@ -4,6 +4,7 @@ namespace braneTra.Model
     using System;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     using IdeaBlade.Aop;
@@ -31,7 +32,7 @@ namespace braneTra.Model
         [Display(Name="intSecurityUserGroupFormID", AutoGenerateField=true)]
         [Bindable(true, BindingDirection.TwoWay)]
         [RequiredValueVerifier(ErrorMessageResourceName="tblSMSecurityUserGroupForm_intSecurityUserGroupFormID")]
-        [global::System.ComponentModel.DataAnnotations.DatabaseGeneratedAttribute(global::System.ComponentModel.DataAnnotations.DatabaseGeneratedOption.Identity)]
+        [global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedAttribute(global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
         public int intSecurityUserGroupFormID
         {
             // Identity column: the database assigns this key on insert, so a value set here on a

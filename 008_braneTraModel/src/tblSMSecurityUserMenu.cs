@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
@@ -8,13 +9,8 @@ using System.Runtime.Serialization;
 
 using IdeaBlade.EntityModel;
 using IdeaBlade.Core;
-using IdeaBlade.Core.Composition;
-using IdeaBlade.Rdb;
-using IdeaBlade.Rdb.Vendor.SqlServer;
-using IdeaBlade.Design;
 using IdeaBlade.Validation;
 using IdeaBlade.Linq;
-using IdeaBlade.Linq.Expressions;
 using IdeaBlade.Aop;
 
 using PostSharp.Aspects;

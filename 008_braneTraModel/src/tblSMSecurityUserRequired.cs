@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.Serialization;
 using IdeaBlade.Validation;
 using braneTra.BaseModel;
@@ -70,13 +71,13 @@ namespace braneTra.Model {
         public Nullable<int> intUserID { get; set; }
   
         [DataMember()]
-        [System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMSecurityUserRequireds")]
+        [System.ComponentModel.DataAnnotations.Schema.InversePropertyAttribute("tblSMSecurityUserRequireds")]
         [Bindable(false)]
         [Display(Name="tblSMSecurityControlList", AutoGenerateField=false)]
         public tblSMSecurityControlList tblSMSecurityControlList { get; set; }
 
         [DataMember()]
-        [System.ComponentModel.DataAnnotations.InversePropertyAttribute("tblSMSecurityUserRequireds")]
+        [System.ComponentModel.DataAnnotations.Schema.InversePropertyAttribute("tblSMSecurityUserRequireds")]
         [Bindable(false)]
         [Display(Name="tblSMSecurityUser", AutoGenerateField=false)]
         public tblSMSecurityUser tblSMSecurityUser { get; set; }

@@ -4,6 +4,7 @@ namespace braneTra.Model
     using System.ComponentModel;
     using System.Runtime.Serialization;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     using IdeaBlade.Aop;
     using IdeaBlade.EntityModel;
     using IdeaBlade.Validation;
@@ -14,7 +15,7 @@ namespace braneTra.Model
     /// Maps to table tblSMTerm in the dbo schema. Column names on the properties must match that
     /// table exactly.
     /// </summary>
-    [global::System.ComponentModel.DataAnnotations.TableAttribute("tblSMTerm", Schema = "dbo")]
+    [global::System.ComponentModel.DataAnnotations.Schema.TableAttribute("tblSMTerm", Schema = "dbo")]
       [global::PostSharp.Extensibility.HasInheritedAttributeAttribute(new long[] {
     -2977576326764022516L})]
     public  class tblSMTerm : braneTra.BaseModel.braneTraEntity
@@ -74,9 +75,9 @@ namespace braneTra.Model
           [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name="intTermID", AutoGenerateField=true)]
           [global::System.ComponentModel.DataAnnotations.KeyAttribute()]
           [global::System.Runtime.Serialization.DataMemberAttribute()]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intTermID")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intTermID")]
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
-          [global::System.ComponentModel.DataAnnotations.DatabaseGeneratedAttribute(DatabaseGeneratedOption.Identity)]
+          [global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedAttribute(DatabaseGeneratedOption.Identity)]
           public   int intTermID
         {
             get
@@ -163,7 +164,7 @@ namespace braneTra.Model
           [global::System.Runtime.Serialization.DataMemberAttribute()]
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("strTerm")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strTerm")]
           public   string strTerm
         {
             get
@@ -226,7 +227,7 @@ namespace braneTra.Model
           [global::System.Runtime.Serialization.DataMemberAttribute()]
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("dblDiscount")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("dblDiscount")]
           public   Nullable<decimal> dblDiscount
         {
             get
@@ -287,7 +288,7 @@ namespace braneTra.Model
           [global::System.Runtime.Serialization.DataMemberAttribute()]
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intDay")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intDay")]
           public   Nullable<int> intDay
         {
             get
@@ -349,7 +350,7 @@ namespace braneTra.Model
           [global::System.Runtime.Serialization.DataMemberAttribute()]
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intDaysDue")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intDaysDue")]
           public   Nullable<int> intDaysDue
         {
             get
@@ -411,7 +412,7 @@ namespace braneTra.Model
           [global::System.Runtime.Serialization.DataMemberAttribute()]
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("dblInterest")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("dblInterest")]
           public   Nullable<decimal> dblInterest
         {
             get
@@ -474,7 +475,7 @@ namespace braneTra.Model
           [global::System.Runtime.Serialization.DataMemberAttribute()]
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("ysnShowOnRetail")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("ysnShowOnRetail")]
           public   bool ysnShowOnRetail
         {
             get
@@ -537,7 +538,7 @@ namespace braneTra.Model
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
           [global::IdeaBlade.Validation.RequiredValueVerifierAttribute(ErrorMessageResourceName="tblSMTerm_ysnShowOnWhsle")]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("ysnShowOnWhsle")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("ysnShowOnWhsle")]
           public   bool ysnShowOnWhsle
         {
             get
@@ -599,7 +600,7 @@ namespace braneTra.Model
           [global::System.Runtime.Serialization.DataMemberAttribute()]
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intSort")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intSort")]
           public   Nullable<int> intSort
         {
             get
@@ -662,7 +663,7 @@ namespace braneTra.Model
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
           [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name="strType", AutoGenerateField=true)]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("strType")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strType")]
           public   string strType
         {
             get
@@ -724,7 +725,7 @@ namespace braneTra.Model
           [global::System.Runtime.Serialization.DataMemberAttribute()]
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("dblDayOfMonth")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("dblDayOfMonth")]
           public   Nullable<decimal> dblDayOfMonth
         {
             get
@@ -786,7 +787,7 @@ namespace braneTra.Model
           [global::System.Runtime.Serialization.DataMemberAttribute()]
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("dblDiscountDay")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("dblDiscountDay")]
           public   Nullable<decimal> dblDiscountDay
         {
             get
@@ -848,7 +849,7 @@ namespace braneTra.Model
           [global::System.Runtime.Serialization.DataMemberAttribute()]
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("intMinDay")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("intMinDay")]
           public   Nullable<int> intMinDay
         {
             get
@@ -910,7 +911,7 @@ namespace braneTra.Model
           [global::System.Runtime.Serialization.DataMemberAttribute()]
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("ysnActive")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("ysnActive")]
           public   Nullable<bool> ysnActive
         {
             get
@@ -973,7 +974,7 @@ namespace braneTra.Model
           [global::System.Runtime.Serialization.DataMemberAttribute()]
           [global::System.ComponentModel.Bindable(true, BindingDirection.TwoWay)]
           [global::System.ComponentModel.DataAnnotations.EditableAttribute(true)]
-          [global::System.ComponentModel.DataAnnotations.ColumnAttribute("strDescription")]
+          [global::System.ComponentModel.DataAnnotations.Schema.ColumnAttribute("strDescription")]
           public   string strDescription
         {
             get
