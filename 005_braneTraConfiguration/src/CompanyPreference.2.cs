@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using PostSharp.Aspects.Dependencies;
+using braneTra.Configuration.Aspects;
 using PostSharp.Aspects;
 using Gibraltar.Agent.PostSharp;
 

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Gibraltar.Monitor;
 using Gibraltar.Agent;
 using System.Drawing.Design;
 using PostSharp.Aspects;

@@ -2,7 +2,6 @@ using System.Linq;
 using braneTra.Common;
 using Gibraltar.Agent;
 using System.ComponentModel;
-using braneTra.CyberSource;
 
 
 

@@ -1,6 +1,5 @@
 using PostSharp.Aspects;
 using System.ComponentModel;
-using Configuration;
 using System.Data.SqlClient;
 namespace braneTra.Configuration
 {

@@ -1,5 +1,4 @@
 using PostSharp.Aspects;
-using PostSharp.Aspects.Dependencies;
 using PostSharp.Extensibility;
 using Gibraltar.Agent;
 
