@@ -6,6 +6,7 @@ using braneTra.BaseModel;
 using braneTra.Common;
 using braneTra.ConnectionManager.AuditProxy;
 using braneTra.TokenManager;
+using TokenProxy = braneTra.TokenManager.TokenProxy;
 using IdeaBlade.EntityModel.Server;
 
 namespace braneTra.ConnectionManager

@@ -5,7 +5,6 @@ using IdeaBlade.EntityModel;
 using IdeaBlade.EntityModel.Server;
 using IdeaBlade.Core;
 using System.Security.Principal;
-using IdeaBlade.Core.Util;
 using PostSharp.Aspects;
 using Gibraltar.Agent.PostSharp;
 using braneTra.TokenManager;
