@@ -1,2 +1,22 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+using Xunit.Abstractions;
+
 // The tests share the process-wide entity store and the services on 127.0.0.1: run them one at a time.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("braneTra.Tests.ServicesLast", "braneTra.Tests")]
+
+namespace braneTra.Tests
+{
+    /// <summary>
+    /// Once the 006 assembly is loaded (services host, login), its server hooks act on every EntityManager
+    /// of the process, as on the EntityServer, and refuse a manager that has not logged in: the "services"
+    /// collection, which loads them, runs last.
+    /// </summary>
+    public class ServicesLast : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections) =>
+            testCollections.OrderBy(c => c.DisplayName == "services" ? 1 : 0);
+    }
+}
