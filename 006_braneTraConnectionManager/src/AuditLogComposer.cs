@@ -91,10 +91,10 @@ namespace braneTra.ConnectionManager
                     entry.Details = details.ToArray();
 
                     //Log to audittrail server
-                    Process(entry, auditTrailUri);
+                    Task.Factory.StartNew(() => Process(entry, auditTrailUri));
                 });
 
-            Task.Factory.StartNew(task);
+            task();
         }
 
         [SuppressError]

@@ -33,7 +33,7 @@ namespace braneTra.ConnectionManager
                 //Get Credentials
                 var sname = Principal.Identity.Name;
                 var scredentials = Principal.Identity.AuthenticationType;
-                if(scredentials.Split('_').Length < 4)
+                if(scredentials.Split('_').Length < 6)
                     throw new Exception("Invalid credentials!");
 
                 var iapp = int.Parse(scredentials.Split('_')[0]);
@@ -48,8 +48,9 @@ namespace braneTra.ConnectionManager
                 stoken = tResult.Token;
 
                 if (tResult.Token == "")
-                     new Exception("No available Token!");
+                     throw new Exception("No available Token!");
                 
+                var entities = EntityManager.FindEntities(IdeaBlade.EntityModel.EntityState.Added | IdeaBlade.EntityModel.EntityState.Deleted | IdeaBlade.EntityModel.EntityState.Modified).Cast<EntityBase>();
                 if (!tResult.HasError)
                 {
                     base.ExecuteSave();
@@ -57,10 +58,8 @@ namespace braneTra.ConnectionManager
                 else
                     throw tResult.Exception;
 
-                var entities = EntityManager.FindEntities(IdeaBlade.EntityModel.EntityState.Added | IdeaBlade.EntityModel.EntityState.Deleted | IdeaBlade.EntityModel.EntityState.Modified).Cast<EntityBase>();
-
                 var composer = new AuditLogComposer();
-                composer.Compose(entities, iapp, sconnection, iconnection, qTrail);
+                composer.Compose(entities, iapp, smachine, iconnection, qTrail);
             }
             catch (Exception error)
             {

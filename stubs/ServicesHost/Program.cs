@@ -1,4 +1,4 @@
-// Stand-in for the services that the server calls and can't have here (TokenService, AuditService): one console host on 127.0.0.1.
+// Stand-in for the services that the server calls and can't have here (portal ConnectionService, TokenService, AuditService): one console host on 127.0.0.1.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -8,7 +8,7 @@ namespace braneTra.Stubs.ServicesHost
 {
     public static class Program
     {
-        public static readonly Type[] Services = { typeof(TokenService), typeof(AuditService) };
+        public static readonly Type[] Services = { typeof(ConnectionService), typeof(TokenService), typeof(AuditService) };
 
         /// <summary>Opens each service at the addresses of this program's own App.config (appSettings), whichever process runs it.</summary>
         public static List<ServiceHost> Open()

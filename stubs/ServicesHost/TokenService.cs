@@ -15,6 +15,13 @@ namespace braneTra.Stubs.ServicesHost
 
         readonly Dictionary<int, List<Seat>> seats = new Dictionary<int, List<Seat>>();
 
+        /// <summary>Starts with the seats that each connection of Connections.xml holds.</summary>
+        public TokenService()
+        {
+            foreach (var connection in ConnectionService.Connections())
+                GenerateTokens("portal", (int)connection.Attribute("ID"), (int?)connection.Attribute("Seats") ?? 0);
+        }
+
         /// <summary>The seat that the user holds on the machine for the connection, else a free one; an error when none is left.</summary>
         public TokenResult ManageToken(TokenArgs tokenArgs)
         {

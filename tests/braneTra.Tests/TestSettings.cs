@@ -10,13 +10,13 @@ using Xunit.Abstractions;
 namespace braneTra.Tests
 {
     /// <summary>
-    /// Once the 006 assembly is loaded (services host, login), its server hooks act on every EntityManager
-    /// of the process, as on the EntityServer, and refuse a manager that has not logged in: the "services"
-    /// collection, which loads them, runs last.
+    /// Once the 006 assembly is loaded (the server's start, the services host, login), its server hooks act on
+    /// every EntityManager of the process, as on the EntityServer, and refuse a manager that has not logged in:
+    /// the "server" and "services" collections, which load them, run last.
     /// </summary>
     public class ServicesLast : ITestCollectionOrderer
     {
         public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections) =>
-            testCollections.OrderBy(c => c.DisplayName == "services" ? 1 : 0);
+            testCollections.OrderBy(c => c.DisplayName == "server" || c.DisplayName == "services" ? 1 : 0);
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.ServiceModel;
+using IdeaBlade.EntityModel.Server;
 using braneTra.VisionCore.BusinessObjectServer.Services.Connection;
 
 namespace braneTra.Host
@@ -15,11 +17,14 @@ namespace braneTra.Host
 
         public static List<ServiceHost> Open()
         {
+            // The DevForce server hooks (006), which the EntityServer finds among the loaded assemblies.
+            Assembly.Load("braneTra.ConnectionManager");
             var hosts = new List<ServiceHost>();
             foreach (var service in Services)
             {
                 var host = new ServiceHost(service);
                 host.Open();
+                ServiceHostEvents.HostOpened(host);
                 hosts.Add(host);
             }
             return hosts;
