@@ -1,7 +1,6 @@
 using braneTra.BaseModel;
 using IdeaBlade.EntityModel;
 using IdeaBlade.Core;
-using IdeaBlade.Util;
 
 namespace braneTra.Common
 {

@@ -1,5 +1,4 @@
 using IdeaBlade.EntityModel;
-using IdeaBlade.EntityModel.Linq;
 
 namespace braneTra.Common
 {

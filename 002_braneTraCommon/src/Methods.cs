@@ -1,7 +1,5 @@
 using Autofac;
-using IdeaBlade.Core.ExtensionMethods;
 using IdeaBlade.Linq;
-using IdeaBlade.Persistence;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

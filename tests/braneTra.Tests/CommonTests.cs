@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -17,6 +18,7 @@ using braneTra.Common;
 using braneTra.Common.Entities;
 using braneTra.Common.Ioc;
 using FluentValidation;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace braneTra.Tests
@@ -44,6 +46,72 @@ namespace braneTra.Tests
             Assert.Equal(new[] { "strName", "ac", "ct" }, param.filter.Select(f => new[] { f.c, f.v, f.co }).Single());
             Assert.Equal("DESC", param.sort.Single().direction);
             Assert.Empty(param.include);
+        }
+
+        public class Row
+        {
+            public int intId { get; set; }
+            public string strName { get; set; }
+        }
+
+        [Fact]
+        public void A_ct_filter_and_a_sort_from_the_parameters_pick_and_order_the_rows()
+        {
+            var rows = new[] { new Row { intId = 1, strName = "Acme" }, new Row { intId = 2, strName = "Bolt" }, new Row { intId = 3, strName = "Zacco" } }.AsQueryable();
+            var param = new GetParameter
+            {
+                filter = new[] { new SearchFilter { c = "strName", v = "c", co = "ct" } },
+                sort = new[] { new SearchSort { property = "intId", direction = "DESC" } }
+            };
+            Assert.Equal(new[] { 3, 1 }, rows.Filter(param).PagingBySelector(param).Select(r => r.intId).ToArray());
+            Assert.Empty(rows.Filter(new GetParameter()));
+            Assert.Equal(3, rows.Filter(new GetParameter(), true).Count());
+        }
+
+        [Fact]
+        public void ValidateStatusMessage_turns_a_duplicate_key_error_into_its_message()
+        {
+            var error = new Exception("Violation of UNIQUE KEY constraint 'AK_tblEMEntity_strEntityNo'. Cannot insert duplicate key in object 'dbo.tblEMEntity'.");
+            var result = new SaveResult { BaseException = error, Exception = new ServerException(error, Error.UniqueViolation, Button.Ok) };
+            Assert.Equal("Entity No already exists!", ValidateStatusMessage.ValidateErrorMessage(result, "Entity", "Entity No"));
+            Assert.Equal("Entity already exists!", ValidateStatusMessage.ValidateErrorMessage(result, "Entity", "Name"));
+        }
+
+        public class RawContact : RawBaseEntity<RawContact, tblEMEntityToContact>
+        {
+            public string type { get; set; }
+            public int entity { get; set; }
+            public RawContact() { AddMap(x => x.type, "strUserType"); AddMap(x => x.entity, "intEntityId"); }
+        }
+
+        [Fact]
+        public void A_raw_record_becomes_an_entity_that_writes_only_the_fields_its_json_carried()
+        {
+            var raw = JsonConvert.DeserializeObject<List<RawContact>>("[{\"i21_id\":\"7\",\"type\":\"User\"}]", new RawJsonConverter<List<RawContact>>()).Single();
+            var link = (tblEMEntityToContact)raw.CreateTargetEntity();
+            Assert.Equal(new[] { "strUserType" }, link.ModifiedFields);
+            Assert.Equal("{\"strUserType\":\"User\"}", JsonConvert.SerializeObject(link, new JsonSerializerSettings { ContractResolver = new ModifiedDataResolver() }));
+        }
+
+        public class Invoice : IdeaBlade.EntityModel.Entity
+        {
+            public decimal? dblAmount { get; set; }
+            public decimal? dblForeignAmount { get; set; }
+        }
+
+        [Fact]
+        public void CurrencyManager_converts_base_and_foreign_amounts_through_the_rate()
+        {
+            var invoice = new Invoice { dblAmount = 100m };
+            var manager = new CurrencyManager(invoice, 1.25m) { CurrencyFields = { new CurrencyField("dblAmount", "dblForeignAmount") } };
+            manager.UpdateForeignValue();
+            Assert.Equal(125m, invoice.dblForeignAmount);
+            invoice.dblForeignAmount = 50m;
+            manager.UpdateBaseValue();
+            Assert.Equal(40m, invoice.dblAmount);
+            manager.ExchangeRate = null;
+            manager.UpdateForeignValue();
+            Assert.Null(invoice.dblForeignAmount);
         }
 
         public class PingController : ApiController
