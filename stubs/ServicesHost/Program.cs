@@ -28,12 +28,15 @@ namespace braneTra.Stubs.ServicesHost
         public static void Main()
         {
             var hosts = Open();
+            var apps = SiblingApps.Open();
+            Console.WriteLine("Sibling applications listening at {0}", apps.Address);
             foreach (var host in hosts)
                 foreach (var endpoint in host.Description.Endpoints)
                     Console.WriteLine("{0} listening at {1}", host.Description.Name, endpoint.Address.Uri);
             Console.WriteLine("Press Enter to stop.");
             Console.ReadLine();
             foreach (var host in hosts) host.Close();
+            apps.Close();
         }
     }
 }
