@@ -58,6 +58,7 @@ namespace braneTra.Common
                             {
                                 var response = await client.PostAsJsonAsync(string.Format("{0}/GlobalComponentEngine/api/email/send?emailId={1}", appPath, result.data.First().intActivityId), new { })
                                                            .ConfigureAwait(false);
+                                retVal = response.IsSuccessStatusCode;
                             }   
                         }
                     }
@@ -66,8 +67,7 @@ namespace braneTra.Common
                 {
                 }
 
-                // Any exception is swallowed, and the result stays false whichever steps
-                // succeeded.
+                // Any exception is swallowed; the result is true once the send call succeeds.
                 return retVal;
             }
         }

@@ -234,5 +234,13 @@ namespace braneTra.Tests
             try { new i21License(); }
             catch (Exception e) { AppDomain.CurrentDomain.SetData("error", e.Message); }
         }
+
+        [Fact]
+        public void SMS_Send_leaves_the_message_in_the_outbox_and_returns_its_Sid()
+        {
+            var sid = SMS.Send("+15550100001", "Your code is 4711");
+            var line = File.ReadLines(Path.Combine(Path.GetTempPath(), "outbox.txt")).Single(l => l.StartsWith(sid + "\t"));
+            Assert.EndsWith("\t+15550100001\t\tYour code is 4711", line);
+        }
     }
 }
