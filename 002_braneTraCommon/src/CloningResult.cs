@@ -1,7 +1,6 @@
 using braneTra.BaseModel;
 using IdeaBlade.EntityModel;
 using IdeaBlade.Core;
-using IdeaBlade.Util;
 
 namespace braneTra.Common
 {
@@ -19,6 +18,19 @@ namespace braneTra.Common
         /// null check.
         /// </summary>
         string _errorMessage = "";
+
+        public CloningResult(T sourceEntity, T clonedEntity, string errorMessage = "")
+        {
+            _sourceEntity = sourceEntity;
+            _clonedEntity = clonedEntity;
+            _errorMessage = errorMessage ?? "";
+            _hasError = _errorMessage != "";
+        }
+
+        public T SourceEntity { get { return _sourceEntity; } }
+        public T ClonedEntity { get { return _clonedEntity; } }
+        public bool HasError { get { return _hasError; } }
+        public string ErrorMessage { get { return _errorMessage; } }
 
         #region Private
 

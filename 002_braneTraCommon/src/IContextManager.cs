@@ -12,6 +12,9 @@ namespace braneTra.Common
     /// </summary>
     public interface IContextManager<T> : IContextManagerBase<T> where T : EntityBase
     {
+        event EventHandler<EntitySavingEventArgs> EntitySaving;
+        event EventHandler<EntitySavedEventArgs> EntitySaved;
+
         #region Methods
 
         /// <summary>
@@ -24,16 +27,16 @@ namespace braneTra.Common
         void AddEntityToManager(EntityBase entity);
         void AddEntitiesToManager(IEnumerable<EntityBase> entities);
 
-        SaveResult Save();
-        SaveResult Save(SaveOptions saveOptions);
-        SaveResult Save(System.Collections.IEnumerable entities, SaveOptions saveOptions);
+        IdeaBlade.EntityModel.SaveResult Save();
+        IdeaBlade.EntityModel.SaveResult Save(SaveOptions saveOptions);
+        IdeaBlade.EntityModel.SaveResult Save(System.Collections.IEnumerable entities, SaveOptions saveOptions);
 
-        SaveResult Delete(EntityBase deleteentity);
+        IdeaBlade.EntityModel.SaveResult Delete(EntityBase deleteentity);
         /// <summary>
         /// With the optional argument left out, a call with one entity is ambiguous against the
         /// overload above, so callers must pass saveOptions explicitly to reach this one.
         /// </summary>
-        SaveResult Delete(EntityBase deleteentity, SaveOptions saveOptions = null);
+        IdeaBlade.EntityModel.SaveResult Delete(EntityBase deleteentity, SaveOptions saveOptions = null);
 
         EntitySaveOperation SaveAsync();
         EntitySaveOperation SaveAsync(Action<EntitySaveOperation> saveCallback, Object userToken = null);

@@ -9,6 +9,13 @@ namespace braneTra.Common
     public interface IContextManagerBase<T>
         where T : EntityBase
     {
+        event EventHandler<EntityChangingEventArgs> EntityChanging;
+        event EventHandler<EntityChangedEventArgs> EntityChanged;
+        event EventHandler<EntityServerErrorEventArgs> EntityServerError;
+        event EventHandler<EntityQueryingEventArgs> EntityQuerying;
+        event EventHandler<EntityFetchingEventArgs> EntityFetching;
+        event EventHandler<EntityQueriedEventArgs> EntityQueried;
+
         EntityQuery EntityQuery { get; }
         IEntityQuery<T> BaseQuery { get; }
 

@@ -38,12 +38,12 @@ namespace braneTra.Common
         void Load(IEntityQuery<T> customQuery);
         T CreateNew();
         C CreateCustomEntity<C>() where C : EntityBase;
-        SaveResult Delete(EntityBase deleteEntity);
+        IdeaBlade.EntityModel.SaveResult Delete(EntityBase deleteEntity);
         /// <summary>
         /// With saveOptions omitted, a call with one entity is ambiguous against the overload
         /// above.
         /// </summary>
-        SaveResult Delete(EntityBase deleteEntity, SaveOptions saveOptions = null);
+        IdeaBlade.EntityModel.SaveResult Delete(EntityBase deleteEntity, SaveOptions saveOptions = null);
         CloningResult<T> CloneCurrent();
         /// <summary>
         /// Registers a uniqueness check on a field of C, optionally limited by whereExpression; by

@@ -25,9 +25,9 @@ namespace braneTra.Common
         void ReLoadChangedEntities(MergeStrategy mergeStrategy = MergeStrategy.OverwriteChanges);
         void RegisterEntityToManager(EntityBase entity);
         void RegisterEntitiesToManager(IEnumerable<EntityBase> entities);
-        SaveResult Save();
-        SaveResult Save(SaveOptions saveOptions);
-        SaveResult Save(IEnumerable entities, SaveOptions saveOptions = null);
+        IdeaBlade.EntityModel.SaveResult Save();
+        IdeaBlade.EntityModel.SaveResult Save(SaveOptions saveOptions);
+        IdeaBlade.EntityModel.SaveResult Save(IEnumerable entities, SaveOptions saveOptions = null);
         EntitySaveOperation SaveAsync(Action<EntitySaveOperation> saveCallback = null, Object userToken = null);
         EntitySaveOperation SaveAsync(SaveOptions saveOptions, Action<EntitySaveOperation> saveCallback = null, Object userToken = null);
         EntitySaveOperation SaveAsync(IEnumerable entities, SaveOptions saveOptions = null, Action<EntitySaveOperation> saveCallback = null, Object userToken = null);

@@ -31,7 +31,7 @@ using System.Threading.Tasks;
 
 namespace braneTra.Common
 {
-    public class Methods
+    public partial class Methods
     {
         public static bool IsMethodOverriden<T>(IBusinessLayer<T> obj, string methodName) where T : class
         {

@@ -20,16 +20,77 @@ namespace braneTra.DataAccessLayer
         private EntityQueryPager<T> _entityPager;
         private SortSelector _sortSelector;
 
+        public PagingSource(IContextManagerBase<T> contextManager)
+        {
+            _contextManager = contextManager;
+        }
+
+        /// <summary>With paging off, Setup puts the whole result on one page.</summary>
+        public bool AllowPaging
+        {
+            get { return _allowPaging; }
+            set { _allowPaging = value; }
+        }
+
         #region IEntityPaging implementation
         /// <summary>
         /// Listeners receive every loaded page here, both the first page after Setup and each later
         /// NavigateToPage result.
         /// </summary>
-        event PageChanged IEntityPaging.PageChanged
+        event PageChanged IEntityPaging.PageChange
 		{
 			add { _PageChanged += value; }
 			remove { _PageChanged -= value; }
 		}
+
+        public int TotalItemCount { get { return _totalItemCount; } }
+        public int TotalPageItemCount { get { return _totalPageItemCount; } }
+        public int PageIndex { get { return _pageIndex; } }
+        public int PageCount { get { return _pageCount; } }
+        public int PageSize { get { return _pageSize; } }
+
+        public void MoveToFirstPage()
+        {
+            Navigate(_entityPager.MoveToFirstPageAsync(), PageNavigateAction.MoveToFirstPage);
+        }
+
+        public void MoveToPreviousPage()
+        {
+            Navigate(_entityPager.MoveToPreviousPageAsync(), PageNavigateAction.MoveToPreviousPage);
+        }
+
+        public void MoveToNextPage()
+        {
+            Navigate(_entityPager.MoveToNextPageAsync(), PageNavigateAction.MoveToNextPage);
+        }
+
+        public void MoveToLastPage()
+        {
+            Navigate(_entityPager.MoveToLastPageAsync(), PageNavigateAction.MoveToLastPage);
+        }
+
+        public void MoveToPage(int position)
+        {
+            NavigateToPage(position);
+        }
+
+        /// <summary>
+        /// Once the pager has moved, takes its page index and raises PageChange with the page.
+        /// </summary>
+        private void Navigate(EntityQueryOperation<T> operation, PageNavigateAction action)
+        {
+            operation.Completed += (sender, e) =>
+            {
+                if (e.HasError)
+                    return;
+
+                _totalPageItemCount = e.Results.Count();
+                _pageIndex = _entityPager.PageIndex;
+
+                if (_PageChanged != null)
+                    _PageChanged(this, new PageArgs(action, e.Results));
+            };
+        }
 
         #endregion
 
@@ -140,7 +201,7 @@ namespace braneTra.DataAccessLayer
                 _pageIndex = position;
 
                 if (_PageChanged != null)
-                    _PageChanged(this, new PageArgs(PageNavigateAction.GoToPage, e.Results));
+                    _PageChanged(this, new PageArgs(PageNavigateAction.MoveToSpecifiedPage, e.Results));
             };
         }
 

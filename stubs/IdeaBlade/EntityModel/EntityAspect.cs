@@ -29,6 +29,9 @@ namespace IdeaBlade.EntityModel
         public EntityKey EntityKey =>
             new EntityKey(Entity.GetType(), EntityMetadata.KeyProperties.Select(p => p.Property.GetValue(Entity)).ToArray());
 
+        /// <summary>Marks the entity for deletion at the next save; an added entity is only removed from its manager.</summary>
+        public void Delete() { if (EntityState == EntityState.Added) EntityManager?.RemoveEntity(Entity); else if (EntityManager != null) EntityState = EntityState.Deleted; }
+
         public object GetValue(string propertyName) => Entity.GetType().GetProperty(propertyName).GetValue(Entity);
 
         public object GetValue(string propertyName, EntityVersion version) =>
