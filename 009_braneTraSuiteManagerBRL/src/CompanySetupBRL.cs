@@ -15,6 +15,10 @@ namespace braneTra.SuiteManager.BRL
 {
     public abstract class SuiteBRLManagerBase<T> : braneTra.BusinessLayer.TransactionBase<T, braneTraGlobalEntities> where T : EntityBase
     {
+        protected SuiteBRLManagerBase(SortSelector sort, bool allowPaging, int pageSize) : base(sort, allowPaging, pageSize) { }
+
+        protected SuiteBRLManagerBase(SortSelector sort) : base(sort) { }
+
         public abstract void Load(int primaryKey);
     }
     

@@ -6,7 +6,6 @@ namespace braneTra.SuiteManager.BRL
     using IdeaBlade.Core;
     using IdeaBlade.EntityModel;
     using IdeaBlade.Linq;
-    using IdeaBlade.Linq.Filters;
 
     using braneTra.Model;
     using braneTra.DataAccessLayer;
@@ -17,7 +16,6 @@ namespace braneTra.SuiteManager.BRL
 
     using braneTra.Configuration;
     
-    using braneTra.BR;
 
     public class CurrencyBRL : SuiteBRLManagerBase<tblSMCurrency>
     {

@@ -88,6 +88,10 @@ namespace braneTra.SuiteManager.BRL
                 {
                     if (e.CompletedSuccessfully)
                     {
+                        // Each library receives the notifications to take its results.
+                        foreach (var item in ComponenentsBRL)
+                            item.Completed(e.Notifications);
+
                         // Subscribers hear only of successful completion; on failure this event is
                         // never raised.
                         if (InitializationCompleted != null)

@@ -18,7 +18,7 @@ namespace braneTra.SuiteManager.BRL
 {
     public class SecurityFormAccessBRL : SuiteBRLManagerBase<tblSMSecurityUserForm>
     {
-        public SecurityFormAccessBRL() : base(new SortSelector(typeof(tblSMSecurityUserForm), "intSecurityUserAccessID", ListSortDirection.Ascending), false, 25)
+        public SecurityFormAccessBRL() : base(new SortSelector(typeof(tblSMSecurityUserForm), "intSecurityUserFormID", ListSortDirection.Ascending), false, 25)
         {
         }
 

@@ -9,7 +9,6 @@ namespace braneTra.SuiteManager.BRL
     using IdeaBlade.Core;
     using IdeaBlade.EntityModel;
     using IdeaBlade.Linq;
-    using IdeaBlade.Linq.Filters;
 
     using braneTra.Model;
     using braneTra.DataAccessLayer;
@@ -22,6 +21,11 @@ namespace braneTra.SuiteManager.BRL
         public SecurityLoginBRL()
             : base(new SortSelector(typeof(tblSMSecurityUser), "intUserID", ListSortDirection.Ascending), false, Convert.ToInt32(ConfigurationManager.AppSettings["PageSize"]))
         { }
+
+        public override void Load(int primaryKey)
+        {
+            Load(p => p.intUserID == primaryKey);
+        }
 
         public tblSMSecurityUser GetUserByCredentials(string userID, string password)
         {

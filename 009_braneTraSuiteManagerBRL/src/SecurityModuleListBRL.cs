@@ -31,6 +31,11 @@ namespace braneTra.SuiteManager.BRL
         {
             base.Load();
         }
+
+        public override void Load(int primaryKey)
+        {
+            base.Load(p => p.intSecurityModuleListID == primaryKey);
+        }
         #endregion
 
         #region Save

@@ -27,6 +27,11 @@ namespace braneTra.SuiteManager.BRL
 
         }
 
+        public override void Load(int primaryKey)
+        {
+            Load(p => p.intPreferenceCompanyID == primaryKey);
+        }
+
         /// <summary>
         /// Each query is yielded before the next is started, so the three loads run one after
         /// another, not in parallel.

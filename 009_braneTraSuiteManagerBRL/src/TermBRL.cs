@@ -5,7 +5,6 @@ namespace braneTra.SuiteManager.BRL
     using IdeaBlade.Core;
     using IdeaBlade.EntityModel;
     using IdeaBlade.Linq;
-    using IdeaBlade.Linq.Filters;
 
     using braneTra.Model;
     using braneTra.DataAccessLayer;
@@ -16,7 +15,6 @@ namespace braneTra.SuiteManager.BRL
 
     using braneTra.Configuration;
     
-    using braneTra.BR;
 
     public class TermBRL : SuiteBRLManagerBase<tblSMTerm>
     {

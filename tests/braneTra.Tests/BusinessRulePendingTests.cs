@@ -1,0 +1,30 @@
+using braneTra.Configuration;
+using braneTra.Model;
+using braneTra.SuiteManager.BRL;
+using Xunit;
+
+namespace braneTra.Tests
+{
+    /// <summary>PreferenceManagerBRL and SpinUpBRL, which wait for the whole of 005.</summary>
+    public class BusinessRulePendingTests
+    {
+        [Fact]
+        public void DevforceProbing_runs_SpinUpBRL_which_sets_the_company_preferences_and_users()
+        {
+            BusinessRuleTests.Seed(new tblSMPreferencesCompany { strFieldName = "intCurrencyID", strFieldType = "int", strFieldValue = "7" });
+            new DevforceProbing().InitializeSynch();
+            Assert.Equal(7, CompanyPreference.DefaultCurrency);
+            Assert.NotNull(Server.Users);
+        }
+
+        [Fact]
+        public void Preference_without_a_row_takes_its_prefix_default_and_a_row_its_stored_type()
+        {
+            var rows = new[] { new tblSMPreferencesCompany { strFieldName = "dblDaysPastDue", strFieldType = "numeric(18,6)", strFieldValue = "" },
+                               new tblSMPreferencesCompany { strFieldName = "ysnAuditTrail", strFieldType = "bit", strFieldValue = "1" } };
+            Assert.Equal(0m, PreferenceManagerBRL.GetObjectFromPreference(rows, "dblDaysPastDue"));
+            Assert.Equal(true, PreferenceManagerBRL.GetObjectFromPreference(rows, "ysnAuditTrail"));
+            Assert.Equal("", PreferenceManagerBRL.GetObjectFromPreference(rows, "strItemType"));
+        }
+    }
+}

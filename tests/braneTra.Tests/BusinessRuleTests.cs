@@ -1,0 +1,180 @@
+using System;
+using System.IO;
+using System.Linq;
+using braneTra.Configuration;
+using braneTra.Model;
+using braneTra.SuiteManager.BRL;
+using Xunit;
+
+namespace braneTra.Tests
+{
+    /// <summary>The Suite Manager business rules on braneTraGlobalEntities; each test seeds its own rows in the shared store.</summary>
+    public class BusinessRuleTests
+    {
+        internal static T Seed<T>(T entity) where T : class
+        {
+            var manager = new braneTraGlobalEntities();
+            manager.AddEntity(entity);
+            Assert.True(manager.SaveChanges().Ok);
+            return entity;
+        }
+
+        [Fact]
+        public void ShipVia_added_takes_the_next_sort_and_saves_once_its_name_is_set()
+        {
+            Seed(new tblSMShipVia { strShipVia = "Ground", strService = "Parcel", intSort = 40 });
+            var brl = new ShipViaBRL();
+            brl.Load();
+            var next = brl.EntityResult.Max(p => p.intSort) + 1;
+            var shipVia = brl.CreateNew();
+            Assert.Equal(next, shipVia.intSort);
+            shipVia.strService = "Freight";
+            Assert.False(brl.Save().Ok);
+            shipVia.strShipVia = "Air";
+            Assert.True(brl.Save().Ok);
+
+            var reader = new ShipViaBRL();
+            reader.Load(shipVia.intShipViaID);
+            Assert.Equal("Air", reader.EntityResult.Single().strShipVia);
+        }
+
+        [Fact]
+        public void Currency_added_gets_its_defaults_and_the_base_rate_is_the_default_currencys()
+        {
+            var usd = Seed(new tblSMCurrency { strCurrencyID = "USD", dblActualRate = 1.25m, dblBuy = 1, dblSell = 1, dblExchangeRate = 1, dtmDate = DateTime.Today, intSort = 3 });
+            var brl = new CurrencyBRL();
+            brl.Load();
+            var next = brl.EntityResult.Max(p => p.intSort) + 1;
+            var currency = brl.CreateNew();
+            Assert.Equal(new[] { 1m, 1m, 1m }, new[] { currency.dblBuy, currency.dblSell, currency.dblExchangeRate });
+            Assert.Equal(DateTime.Today, currency.dtmDate);
+            Assert.Equal(next, currency.intSort);
+
+            CompanyPreference.DefaultCurrency = usd.intCurrencyID;
+            Assert.Equal(1.25m, brl.BaseCurrencyActualRate());
+        }
+
+        [Fact]
+        public void Company_setup_is_the_newest_row_and_user_preferences_the_current_users()
+        {
+            Seed(new tblSMCompanySetup { strCompanyName = "Old" });
+            var newest = Seed(new tblSMCompanySetup { strCompanyName = "New" });
+            var setup = new CompanySetupBRL();
+            setup.GetCompanySetup();
+            Assert.Equal(newest.intCompanySetupID, setup.CurrentCompanySetup.intCompanySetupID);
+
+            User.UserID = 501;
+            Seed(new tblSMPreferencesUser { intUserID = 501, strFieldName = "intDecimal", strFieldType = "int", strFieldValue = "2" });
+            Seed(new tblSMPreferencesUser { intUserID = 502, strFieldName = "intDecimal", strFieldType = "int", strFieldValue = "4" });
+            var preference = new UserPreferenceBRL();
+            preference.GetPreference();
+            Assert.Equal("2", preference.CurrentPreference.Single().strFieldValue);
+        }
+
+        [Fact]
+        public void Menu_added_takes_the_next_sort_under_its_parent_and_uploads_one_icon()
+        {
+            var reports = Seed(new tblSMSecurityMenuList { strName = "Reports", intParentID = 70, intSort = 4 });
+            Seed(new tblSMSecurityMenuList { strName = "Other", intParentID = 71, intSort = 9 });
+            var menus = new GlobalMenuBRL();
+            menus.DefaultValue.intParentID = 70;
+            menus.DefaultValue.strName = "Sales";
+            menus.Load();
+            var menu = menus.CreateNew();
+            Assert.Equal(new int?[] { 5, 70 }, new[] { menu.intSort, menu.intParentID });
+            Assert.Equal("Sales", menu.strName);
+
+            var icon = Path.GetTempFileName();
+            menus.Current = menus.EntityResult.Single(m => m.intMenuID == reports.intMenuID);
+            File.WriteAllBytes(icon, new byte[] { 1 });
+            menus.UploadData(icon);
+            File.WriteAllBytes(icon, new byte[] { 2 });
+            menus.UploadData(icon);
+
+            var reader = new GlobalMenuBRL();
+            reader.Load();
+            Assert.Equal(new byte[] { 2 }, reader.EntityResult.Single(m => m.intMenuID == reports.intMenuID).tblSMImageFiles.Single().imgFile);
+        }
+
+        [Fact]
+        public void First_favourite_of_a_user_takes_sort_one_and_the_user()
+        {
+            User.UserID = 601;
+            var favourites = new MenuFavoritesBRL();
+            favourites.DefaultValue.strType = "Menu";
+            favourites.Load();
+            var first = favourites.CreateNew();
+            var second = favourites.CreateNew();
+            Assert.Equal(new int?[] { 1, 2, 601, null }, new[] { first.intSort, second.intSort, first.intUserID, first.intMenuID });
+            Assert.True(favourites.Save().Ok);
+        }
+
+        [Fact]
+        public void InsertUser_adds_a_login_once_in_Custom_User_and_access_follows_the_rows()
+        {
+            Seed(new tblSMSecurityUserGroup { strUserGroup = "Custom User" });
+            var users = new SecurityUserBRL();
+            Assert.True(users.InsertUser("jdoe"));
+            Assert.False(users.InsertUser("jdoe"));
+            Assert.Equal(1, users.GetUserCount("jdoe"));
+            var user = users.GetUsers().Single(u => u.strUserID == "jdoe");
+            Assert.Equal("Custom User", user.tblSMSecurityUserGroup.strUserGroup);
+            Assert.Equal(user.intUserID, new SecurityLoginBRL().GetUserByCredentials("jdoe", "").intUserID);
+
+            Seed(new tblSMSecurityUserMenu { intMenuID = 801, intUserID = 802 });
+            Seed(new tblSMSecurityUserForm { intUserID = 802, strPermission = "" });
+            Assert.True(new SecurityMenuAccessBRL().IsMenuAccessExists(801, 802));
+            Assert.False(new SecurityMenuAccessBRL().IsMenuAccessExists(801, 803));
+            Assert.False(new SecurityFormAccessBRL().IsFormAccessExist("frmUser", 802));
+        }
+
+        [Fact]
+        public void Pager_moves_between_pages_and_stays_on_the_last()
+        {
+            var manager = new braneTraGlobalEntities();
+            for (var i = 0; i < 30; i++) manager.AddEntity(new tblSMCountry { strCountry = "Country " + i });
+            Assert.True(manager.SaveChanges().Ok);
+            var countries = new CountryBRL { AllowPaging = true };
+            countries.Load();
+            var pager = countries.Pager;
+            var count = pager.TotalItemCount;
+            Assert.Equal((count + 24) / 25, pager.PageCount);
+            Assert.Equal(new[] { 1, 25 }, new[] { pager.PageIndex, countries.EntityResult.Count });
+
+            pager.MoveToLastPage();
+            pager.MoveToNextPage();
+            Assert.Equal(pager.PageCount, pager.PageIndex);
+            Assert.Equal(count - 25 * (pager.PageCount - 1), countries.EntityResult.Count);
+            pager.MoveToPage(1);
+            Assert.Equal(25, countries.EntityResult.Count);
+        }
+
+        [Fact]
+        public void Current_is_cloned_rolled_back_reloaded_and_deleted()
+        {
+            var term = Seed(new tblSMTerm { strTerm = "Net 30" });
+            var brl = new TermBRL();
+            brl.Load(term.intTermID);
+            brl.Current = brl.EntityResult.Single();
+            Assert.NotSame(brl.Current, brl.CloneCurrent);
+            Assert.Equal("Net 30", brl.CloneCurrent.strTerm);
+
+            brl.Current.strTerm = "Net 45";
+            Assert.True(brl.HasChanges());
+            brl.RollBack();
+            Assert.Equal("Net 30", brl.Current.strTerm);
+            Assert.False(brl.HasChanges());
+
+            var other = new TermBRL();
+            other.Load(term.intTermID);
+            other.EntityResult[0].strTerm = "Net 60";
+            Assert.True(other.Save().Ok);
+            brl.ReLoad();
+            Assert.Equal("Net 60", brl.Current.strTerm);
+
+            Assert.True(brl.Delete(brl.Current).Ok);
+            other.Load(term.intTermID);
+            Assert.Empty(other.EntityResult);
+        }
+    }
+}
