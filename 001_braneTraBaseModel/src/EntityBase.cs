@@ -24,7 +24,7 @@ namespace braneTra.BaseModel
       public virtual void OnPropertyChanged(PropertyChangedEventArgs e) { }
 
       /// <summary>A detached copy of the entity's values; related lists are shared, not copied.</summary>
-      public EntityBase Clone()
+      public virtual EntityBase Clone()
       {
          return (EntityBase)MemberwiseClone();
       }

@@ -24,6 +24,14 @@ namespace braneTra.BaseModel
 		/// <summary>Woven entities rebuild their aspects here; it runs again for an entity that was deserialized, not constructed.</summary>
 		protected virtual void InitializeAspects() { }
 
+		/// <summary>The copy gets aspects of its own, so its sets are tracked apart from this entity.</summary>
+		public override EntityBase Clone()
+		{
+			var copy = (braneTraEntity)base.Clone();
+			copy.InitializeAspects();
+			return copy;
+		}
+
 		[OnDeserializing]
 		private void OnDeserializing(StreamingContext context) { InitializeAspects(); }
 	}

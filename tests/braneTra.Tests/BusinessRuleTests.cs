@@ -157,7 +157,9 @@ namespace braneTra.Tests
             brl.Load(term.intTermID);
             brl.Current = brl.EntityResult.Single();
             Assert.NotSame(brl.Current, brl.CloneCurrent);
-            Assert.Equal("Net 30", brl.CloneCurrent.strTerm);
+            brl.CloneCurrent.strTerm = "Copy";
+            Assert.Equal("Net 30", brl.Current.strTerm);
+            Assert.False(brl.HasChanges());
 
             brl.Current.strTerm = "Net 45";
             Assert.True(brl.HasChanges());
