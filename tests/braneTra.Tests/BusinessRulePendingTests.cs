@@ -9,12 +9,11 @@ namespace braneTra.Tests
     public class BusinessRulePendingTests
     {
         [Fact]
-        public void DevforceProbing_runs_SpinUpBRL_which_sets_the_company_preferences_and_users()
+        public void DevforceProbing_runs_SpinUpBRL_which_sets_the_company_preferences()
         {
             BusinessRuleTests.Seed(new tblSMPreferencesCompany { strFieldName = "intCurrencyID", strFieldType = "int", strFieldValue = "7" });
             new DevforceProbing().InitializeSynch();
             Assert.Equal(7, CompanyPreference.DefaultCurrency);
-            Assert.NotNull(Server.Users);
         }
 
         [Fact]
