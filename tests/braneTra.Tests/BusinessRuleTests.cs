@@ -129,6 +129,21 @@ namespace braneTra.Tests
         }
 
         [Fact]
+        public void Control_list_loads_the_controls_the_user_lacks_and_AddRange_saves_new_ones()
+        {
+            User.UserID = 901;
+            var granted = Seed(new tblSMSecurityControlList { strControlName = "btnGranted" });
+            var open = Seed(new tblSMSecurityControlList { strControlName = "btnOpen" });
+            Seed(new tblSMSecurityUserControl { intControlID = granted.intSecurityControlListID, intUserID = 901 });
+            var lists = new SecurityControlListBRL();
+            lists.Load();
+            Assert.Contains(lists.EntityResult, c => c.intSecurityControlListID == open.intSecurityControlListID);
+            Assert.DoesNotContain(lists.EntityResult, c => c.intSecurityControlListID == granted.intSecurityControlListID);
+            lists.AddRange(new[] { new tblSMSecurityControlList { strControlName = "btnNew", strControlType = "Button" } });
+            Assert.True(lists.Save().Ok);
+        }
+
+        [Fact]
         public void Pager_moves_between_pages_and_stays_on_the_last()
         {
             var manager = new braneTraGlobalEntities();

@@ -287,6 +287,7 @@ namespace IdeaBlade.EntityModel
             }
             local.AddRange(cache.Where(e => e.GetType() == type && EntityAspect.Wrap(e).EntityState == EntityState.Added));
             local.RemoveAll(e => EntityAspect.Wrap(e).EntityState == EntityState.Deleted);
+            foreach (var entity in local.ToList()) foreach (var nav in Meta.Navigations(type)) LoadNavigation(entity, nav.Name); // the server filters across relations too
 
             var typed = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(type));
             foreach (var e in local) typed.Add(e);
