@@ -116,6 +116,7 @@ namespace braneTra.Tests
             var users = new SecurityUserBRL();
             Assert.True(users.InsertUser("jdoe"));
             Assert.False(users.InsertUser("jdoe"));
+            Assert.False(new SecurityUserBRL().InsertUser("jdoe"));
             Assert.Equal(1, users.GetUserCount("jdoe"));
             var user = users.GetUsers().Single(u => u.strUserID == "jdoe");
             Assert.Equal("Custom User", user.tblSMSecurityUserGroup.strUserGroup);

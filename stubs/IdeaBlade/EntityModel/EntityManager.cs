@@ -174,23 +174,21 @@ namespace IdeaBlade.EntityModel
             }
         }
 
-        /// <summary>Attaches a copy of a store row, or merges the row into the entity of the same key that the manager holds.</summary>
-        internal object AttachRow(object row, MergeStrategy mergeStrategy)
+        /// <summary>Attaches a copy of a store row, or merges the row into the entity of the same key that the manager holds.
+        /// With deferred, the attach events of a new copy wait there till the query has run on the stored values.</summary>
+        internal object AttachRow(object row, MergeStrategy mergeStrategy, List<object> deferred = null)
         {
             var key = Meta.Key(row);
             var cached = cache.FirstOrDefault(e => e.GetType() == row.GetType() && EntityAspect.Wrap(e).EntityState != EntityState.Added && Meta.Key(e) == key);
             if (cached == null)
             {
                 var copy = Meta.Clone(row);
-                var changing = new EntityChangingEventArgs(copy, EntityAction.AttachOnQuery);
-                EntityChanging?.Invoke(this, changing);
-                if (changing.Cancel) return null;
                 var aspect = EntityAspect.Wrap(copy);
                 aspect.EntityManager = this;
                 aspect.AcceptChanges();
                 cache.Add(copy);
-                EntityChanged?.Invoke(this, new EntityChangedEventArgs(copy, EntityAction.AttachOnQuery));
-                return copy;
+                if (deferred != null) deferred.Add(copy);
+                return deferred != null || RaiseAttached(copy) ? copy : null;
             }
             var cachedAspect = EntityAspect.Wrap(cached);
             if (cachedAspect.EntityState == EntityState.Unchanged && Meta.DiffersFromOriginal(cachedAspect)) cachedAspect.EntityState = EntityState.Modified;
@@ -208,6 +206,20 @@ namespace IdeaBlade.EntityModel
                 cachedAspect.EntityState = EntityState.Modified;
             }
             return cached;
+        }
+
+        bool RaiseAttached(object copy)
+        {
+            var changing = new EntityChangingEventArgs(copy, EntityAction.AttachOnQuery);
+            EntityChanging?.Invoke(this, changing);
+            if (changing.Cancel)
+            {
+                Detach(copy);
+                return false;
+            }
+            EntityAspect.Wrap(copy).AcceptChanges();
+            EntityChanged?.Invoke(this, new EntityChangedEventArgs(copy, EntityAction.AttachOnQuery));
+            return true;
         }
 
         internal Store StoreFor(Type entityType) => Store.Get(EntityServer.StoreName(Meta.DataSourceKeyName(entityType), DataSourceExtension));
@@ -273,12 +285,13 @@ namespace IdeaBlade.EntityModel
             EntityQuerying?.Invoke(this, querying);
             var type = root.ElementType;
             var local = new List<object>();
+            var deferred = new List<object>();
             try
             {
                 if (!querying.Cancel && EntityServer.AllowQuery(this, query))
                 {
                     EntityFetching?.Invoke(this, new EntityFetchingEventArgs(query));
-                    local.AddRange(Rows(type).Select(r => AttachRow(r, MergeStrategy.PreserveChanges)).Where(e => e != null));
+                    local.AddRange(Rows(type).Select(r => AttachRow(r, MergeStrategy.PreserveChanges, deferred)));
                 }
             }
             catch (Exception e)
@@ -308,6 +321,7 @@ namespace IdeaBlade.EntityModel
                 result = source.Provider.Execute(rewritten);
                 results = new[] { result };
             }
+            foreach (var copy in deferred) RaiseAttached(copy); // the client's attach handlers run on what the server filtered
             foreach (var entity in results.Cast<object>().Where(e => e != null && Meta.IsEntityType(e.GetType())).ToList())
                 foreach (var nav in Meta.Navigations(entity.GetType())) LoadNavigation(entity, nav.Name);
             foreach (var path in includes)
