@@ -19,6 +19,19 @@ namespace braneTra.Common
         /// </summary>
         string _errorMessage = "";
 
+        public CloningResult(T sourceEntity, T clonedEntity, string errorMessage = "")
+        {
+            _sourceEntity = sourceEntity;
+            _clonedEntity = clonedEntity;
+            _errorMessage = errorMessage ?? "";
+            _hasError = _errorMessage != "";
+        }
+
+        public T SourceEntity { get { return _sourceEntity; } }
+        public T ClonedEntity { get { return _clonedEntity; } }
+        public bool HasError { get { return _hasError; } }
+        public string ErrorMessage { get { return _errorMessage; } }
+
         #region Private
 
         #endregion
