@@ -27,7 +27,7 @@ namespace braneTra.ConnectionManager
 						Endpoint = {Address = new EndpointAddress(string.Format("http://{0}/Service/ConnectionService.svc", keys[0].Replace('$','/')))}
 					};
 
-				var con = connclient.GetConnectionDetail(connectionID, applicationID);
+				var con = connclient.GetConnectionDetail(applicationID, connectionID);
 				sconn = string.Format(@"Data source={0};
                                               initial catalog={1};
                                               user id={2};

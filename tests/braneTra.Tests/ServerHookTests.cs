@@ -15,10 +15,7 @@ using Xunit;
 
 namespace braneTra.Tests
 {
-    /// <summary>
-    /// The 006 server hooks through the DevForce stand-in and the services host. No lambda here captures or
-    /// takes a 006 type: the stand-in's scan of this assembly would load the hooks before the other tests.
-    /// </summary>
+    /// <summary>The 006 server hooks through the DevForce stand-in and the services host.</summary>
     [Collection("services")]
     public class ServerHookTests
     {
@@ -76,15 +73,16 @@ namespace braneTra.Tests
             var hosts = braneTra.Stubs.ServicesHost.Program.Open();
             try
             {
+                // The extension has the form of Server.GlobalKey: the portal, the connection and the global (module) ID.
                 var resolver = new CustomDataSourceKeyResolver();
-                var key = resolver.GetKey("braneTraGlobalEntities", Portal + "_2_1", true);
-                Assert.Equal("braneTraGlobalEntities_" + Portal + "_2_1", key.Name);
+                var key = resolver.GetKey("braneTraGlobalEntities", Portal + "_1_2", true);
+                Assert.Equal("braneTraGlobalEntities_" + Portal + "_1_2", key.Name);
                 Assert.Contains("Data source=localhost;", key.ConnectionString);
                 Assert.Contains("initial catalog=braneTraDemo;", key.ConnectionString);
 
-                Assert.Null(resolver.GetKey("braneTraGlobalEntities", Portal + "_3_1", true));
+                Assert.Null(resolver.GetKey("braneTraGlobalEntities", Portal + "_1_3", true));
                 Assert.Null(resolver.GetKey("braneTraGlobalEntities", Portal + "_1", true));
-                Assert.Null(resolver.GetKey("braneTraGlobalEntities", Portal + "_2_1", false));
+                Assert.Null(resolver.GetKey("braneTraGlobalEntities", Portal + "_1_2", false));
             }
             finally { Close(hosts); }
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.ServiceModel;
 using IdeaBlade.EntityModel.Server;
+using braneTra.BusinessObjectServer.Services.SecurityLogin;
 using braneTra.VisionCore.BusinessObjectServer.Services.Connection;
 
 namespace braneTra.Host
@@ -13,7 +14,7 @@ namespace braneTra.Host
     /// </summary>
     public static class Program
     {
-        public static readonly Type[] Services = { typeof(ConnectionService) };
+        public static readonly Type[] Services = { typeof(LoginService), typeof(ConnectionService) };
 
         public static List<ServiceHost> Open()
         {

@@ -100,12 +100,6 @@ namespace IdeaBlade.EntityModel
             EntityServer.Logout(Principal, this);
             Principal = null;
         }
-
-        /// <summary>As the EntityServer does, a manager that has not logged in is logged in without a credential.</summary>
-        void EnsureLoggedIn()
-        {
-            if (Principal == null) Login(null);
-        }
         #endregion
 
         #region Cache
@@ -280,7 +274,6 @@ namespace IdeaBlade.EntityModel
         #region Query
         internal object RunQuery(IEntityQuery query, EntityQuery root, Expression expression, List<string> includes)
         {
-            EnsureLoggedIn();
             var querying = new EntityQueryingEventArgs(query);
             EntityQuerying?.Invoke(this, querying);
             var type = root.ElementType;
@@ -360,8 +353,7 @@ namespace IdeaBlade.EntityModel
             if (list.Count == 0) return new SaveResult { Ok = true };
             try
             {
-                EnsureLoggedIn();
-                if (!EntityServer.Save(this, list)) return result;
+                    if (!EntityServer.Save(this, list)) return result;
             }
             catch (Exception e)
             {
@@ -495,7 +487,6 @@ namespace IdeaBlade.EntityModel
         #region Server methods
         public object InvokeServerMethod(ServerMethodDelegate serverMethod, params object[] args)
         {
-            EnsureLoggedIn();
             return serverMethod(Principal, new EntityManager(this, true), args);
         }
 

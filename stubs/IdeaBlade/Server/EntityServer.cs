@@ -131,7 +131,8 @@ namespace IdeaBlade.EntityModel.Server
         }
     }
 
-    /// <summary>The in-process EntityServer: finds the hooks in the loaded assemblies; where none is loaded, the call is allowed.</summary>
+    /// <summary>The in-process EntityServer: finds the hooks in the loaded assemblies; where none is loaded, the call is allowed.
+    /// A manager that has logged in goes through the hooks as a client does; one that has not is code of the server's own.</summary>
     internal static class EntityServer
     {
         static readonly Dictionary<Assembly, Type[]> scanned = new Dictionary<Assembly, Type[]>();
@@ -163,7 +164,7 @@ namespace IdeaBlade.EntityModel.Server
         internal static bool AllowQuery(EntityManager manager, IEntityQuery query)
         {
             var interceptor = Create<EntityServerQueryInterceptor>();
-            if (interceptor == null) return true;
+            if (interceptor == null || manager.Principal == null) return true;
             interceptor.Principal = manager.Principal;
             return interceptor.Run();
         }
@@ -171,7 +172,7 @@ namespace IdeaBlade.EntityModel.Server
         internal static bool Save(EntityManager manager, IList<object> entities)
         {
             var interceptor = Create<EntityServerSaveInterceptor>();
-            if (interceptor == null)
+            if (interceptor == null || manager.Principal == null)
             {
                 manager.WriteStore(entities);
                 return true;
@@ -185,7 +186,7 @@ namespace IdeaBlade.EntityModel.Server
         internal static void Error(EntityManager manager, EntityServerException error)
         {
             var interceptor = Create<EntityServerErrorInterceptor>();
-            if (interceptor == null) return;
+            if (interceptor == null || manager.Principal == null) return;
             interceptor.Principal = manager.Principal;
             try { interceptor.OnError(new ErrorInterceptorArgs(error)); }
             catch (Exception) { }

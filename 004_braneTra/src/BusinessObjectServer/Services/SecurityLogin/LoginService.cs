@@ -1,8 +1,3 @@
-using braneTra.BusinessObjectServer.AuthenticationService;
-using braneTra.BusinessObjectServer.Services.AuthenticationService;
-using braneTra.ConnectionManager.ADLogin;
-using braneTra.ConnectionManager.LDAPLogin;
-using braneTra.Exceptions;
 using braneTra.Model;
 using braneTra.SuiteManager.BRL;
 using System;
