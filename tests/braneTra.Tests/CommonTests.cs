@@ -123,11 +123,17 @@ namespace braneTra.Tests
         public void HttpOptionsMessageHandler_answers_OPTIONS_itself_and_passes_the_rest_on()
         {
             // The web host's configuration switches Mono's configuration to the web's: a domain of its own.
-            var domain = AppDomain.CreateDomain("web", null, AppDomain.CurrentDomain.SetupInformation);
+            Assert.Equal("OK NotFound OK \"pong\"", InDomain(SendThroughOptionsHandler, AppDomain.CurrentDomain.SetupInformation));
+        }
+
+        /// <summary>Runs the work in a domain of its own and returns the "result" that it set.</summary>
+        static object InDomain(CrossAppDomainDelegate work, AppDomainSetup setup)
+        {
+            var domain = AppDomain.CreateDomain("test", null, setup);
             try
             {
-                domain.DoCallBack(SendThroughOptionsHandler);
-                Assert.Equal("OK NotFound OK \"pong\"", domain.GetData("result"));
+                domain.DoCallBack(work);
+                return domain.GetData("result");
             }
             finally
             {
@@ -166,15 +172,12 @@ namespace braneTra.Tests
             var config = Path.Combine(Path.GetTempPath(), "braneTra-ioc-" + Guid.NewGuid().ToString("N") + ".config");
             File.WriteAllText(config, "<configuration><configSections><section name=\"Validation\" type=\"braneTra.Common.Ioc.AutofacConfigurationSection, braneTra.Common\"/></configSections>"
                 + "<Validation><Providers><add key=\"" + typeof(ContactLinkValidator).FullName + "\" assembly=\"braneTra.Tests\"/></Providers></Validation></configuration>");
-            var domain = AppDomain.CreateDomain("ioc", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
             try
             {
-                domain.DoCallBack(ValidateThroughContainer);
-                Assert.Equal("False strUserType", domain.GetData("result"));
+                Assert.Equal("False strUserType", InDomain(ValidateThroughContainer, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config }));
             }
             finally
             {
-                AppDomain.Unload(domain);
                 File.Delete(config);
             }
         }
@@ -215,16 +218,7 @@ namespace braneTra.Tests
         public void Licence_is_refused_without_the_key_of_the_stored_procedure()
         {
             // A request context switches Mono's configuration to the web's, so it gets a domain of its own.
-            var domain = AppDomain.CreateDomain("licence", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                domain.DoCallBack(LoadLicence);
-                Assert.Equal("Key cannot be empty", domain.GetData("error"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            Assert.Equal("Key cannot be empty", InDomain(LoadLicence, AppDomain.CurrentDomain.SetupInformation));
         }
 
         static void LoadLicence()
@@ -232,7 +226,7 @@ namespace braneTra.Tests
             // No Authorization header: the company is "Z", for which no key is read.
             HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/i21/api/license", ""), new HttpResponse(TextWriter.Null));
             try { new i21License(); }
-            catch (Exception e) { AppDomain.CurrentDomain.SetData("error", e.Message); }
+            catch (Exception e) { AppDomain.CurrentDomain.SetData("result", e.Message); }
         }
 
         [Fact]
