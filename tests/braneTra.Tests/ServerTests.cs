@@ -57,6 +57,7 @@ namespace braneTra.Tests
             {
                 foreach (var host in hosts) host.Close();
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", old);
+                if (Directory.Exists(config)) Directory.Delete(config, true);
             }
         }
     }
