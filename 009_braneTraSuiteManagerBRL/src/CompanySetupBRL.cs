@@ -219,9 +219,9 @@ namespace braneTra.SuiteManager.BRL
         {
             tblSMImageFile file;
             // A menu item keeps at most one image here: if one exists its bytes are replaced in
-            // place, otherwise a new image entity is created and added. Either way Current must be
-            // set, and a missing or unreadable file throws from ReadAllBytes before anything
-            // changes.
+            // place, otherwise a new image entity is created with the next free key and added.
+            // Either way Current must be set, and a missing or unreadable file throws from
+            // ReadAllBytes before anything changes.
             if (this.Current.tblSMImageFiles.FirstOrDefault()!=null)
             {
                 file = new tblSMImageFile();
@@ -232,6 +232,7 @@ namespace braneTra.SuiteManager.BRL
             else
             {
                 file = this.CreateCustomEntity<tblSMImageFile>();
+                file.intImageFileID = (int)Methods.IsNull(this.ContextManager.GetCustomQuery<tblSMImageFile>().Max(p => (int?)p.intImageFileID), 0) + 1;
                 file.imgFile = System.IO.File.ReadAllBytes(filePath);
                 this.Current.tblSMImageFiles.Add(file);
             }

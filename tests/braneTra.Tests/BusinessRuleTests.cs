@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using braneTra.Configuration;
@@ -75,7 +76,7 @@ namespace braneTra.Tests
         public void Menu_added_takes_the_next_sort_under_its_parent_and_uploads_one_icon()
         {
             var reports = Seed(new tblSMSecurityMenuList { strName = "Reports", intParentID = 70, intSort = 4 });
-            Seed(new tblSMSecurityMenuList { strName = "Other", intParentID = 71, intSort = 9 });
+            var other = Seed(new tblSMSecurityMenuList { strName = "Other", intParentID = 71, intSort = 9 });
             var menus = new GlobalMenuBRL();
             menus.DefaultValue.intParentID = 70;
             menus.DefaultValue.strName = "Sales";
@@ -91,9 +92,14 @@ namespace braneTra.Tests
             File.WriteAllBytes(icon, new byte[] { 2 });
             menus.UploadData(icon);
 
+            menus.Current = menus.EntityResult.Single(m => m.intMenuID == other.intMenuID);
+            File.WriteAllBytes(icon, new byte[] { 3 });
+            menus.UploadData(icon);
+
             var reader = new GlobalMenuBRL();
             reader.Load();
             Assert.Equal(new byte[] { 2 }, reader.EntityResult.Single(m => m.intMenuID == reports.intMenuID).tblSMImageFiles.Single().imgFile);
+            Assert.Equal(new byte[] { 3 }, reader.EntityResult.Single(m => m.intMenuID == other.intMenuID).tblSMImageFiles.Single().imgFile);
         }
 
         [Fact]
@@ -118,6 +124,8 @@ namespace braneTra.Tests
             Assert.False(users.InsertUser("jdoe"));
             Assert.False(new SecurityUserBRL().InsertUser("jdoe"));
             Assert.Equal(1, users.GetUserCount("jdoe"));
+            Assert.Equal(2, new SecurityUserBRL().InsertUsers(new Dictionary<string, bool> { { "jdoe", false }, { "asmith", false }, { "bjones", false } }));
+            Assert.Equal(new[] { 1, 1 }, new[] { users.GetUserCount("asmith"), users.GetUserCount("bjones") });
             var user = users.GetUsers().Single(u => u.strUserID == "jdoe");
             Assert.Equal("Custom User", user.tblSMSecurityUserGroup.strUserGroup);
             Assert.Equal(user.intUserID, new SecurityLoginBRL().GetUserByCredentials("jdoe", "").intUserID);

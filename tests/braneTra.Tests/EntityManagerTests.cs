@@ -11,24 +11,24 @@ namespace braneTra.Tests
         static EntityQuery<T> Query<T>(EntityManager manager) => new EntityQuery<T>(typeof(T).Name, manager);
 
         [Fact]
-        public void A_saved_entity_gets_its_identity_key_and_another_manager_finds_it()
+        public void Entities_saved_together_get_their_own_identity_keys_and_another_manager_finds_them()
         {
             var name = Guid.NewGuid().ToString("N").Substring(0, 10);
             var manager = new braneTraGlobalEntities();
-            var term = new tblSMTerm { strTerm = name };
-            manager.AddEntity(term);
+            var terms = new[] { new tblSMTerm { strTerm = name + "30" }, new tblSMTerm { strTerm = name + "60" } };
+            manager.AddEntities(terms);
 
             Assert.True(manager.SaveChanges().Ok);
-            Assert.True(term.intTermID > 0);
-            Assert.Equal(EntityState.Unchanged, term.EntityAspect.EntityState);
+            Assert.Equal(terms[0].intTermID + 1, terms[1].intTermID);
+            Assert.Equal(EntityState.Unchanged, terms[0].EntityAspect.EntityState);
 
-            var found = Query<tblSMTerm>(new braneTraGlobalEntities()).Where(t => t.strTerm == name).Single();
-            Assert.Equal(term.intTermID, found.intTermID);
-            Assert.NotSame(term, found);
+            var found = Query<tblSMTerm>(new braneTraGlobalEntities()).Where(t => t.strTerm.StartsWith(name)).OrderBy(t => t.intTermID).ToList();
+            Assert.Equal(terms.Select(t => t.intTermID + t.strTerm), found.Select(t => t.intTermID + t.strTerm));
+            Assert.NotSame(terms[0], found[0]);
         }
 
         [Fact]
-        public void A_save_over_a_stale_concurrency_id_is_refused()
+        public void A_save_over_a_stale_concurrency_id_or_a_stored_key_is_refused_and_stores_nothing()
         {
             var manager = new braneTraGlobalEntities();
             var term = new tblSMTerm { strTerm = "stale" };
@@ -45,6 +45,15 @@ namespace braneTra.Tests
 
             Assert.Equal(PersistenceFailure.Concurrency, error.FailureType);
             Assert.Equal("first", Query<tblSMTerm>(new braneTraGlobalEntities()).Single(t => t.intTermID == term.intTermID).strTerm);
+
+            var image = new tblSMImageFile { intImageFileID = -term.intTermID, imgFile = new byte[] { 1 } };
+            manager.AddEntity(image);
+            manager.SaveChanges();
+            var again = new braneTraGlobalEntities();
+            again.AddEntities(new object[] { new tblSMTerm { strTerm = "after " + term.intTermID }, new tblSMImageFile { intImageFileID = image.intImageFileID, imgFile = new byte[] { 2 } } });
+            Assert.Throws<EntityServerException>(() => again.SaveChanges());
+            Assert.False(Query<tblSMTerm>(new braneTraGlobalEntities()).Any(t => t.strTerm == "after " + term.intTermID));
+            Assert.Equal(new byte[] { 1 }, Query<tblSMImageFile>(new braneTraGlobalEntities()).Single(f => f.intImageFileID == image.intImageFileID).imgFile);
         }
 
         [Fact]

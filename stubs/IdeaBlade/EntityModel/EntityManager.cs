@@ -388,7 +388,7 @@ namespace IdeaBlade.EntityModel
             return op;
         }
 
-        /// <summary>The base ExecuteSave of the server: checks the concurrency column, gives identity keys and writes the store.</summary>
+        /// <summary>The base ExecuteSave of the server: checks the concurrency column, gives identity keys, refuses a key stored already and writes the store.</summary>
         internal void WriteStore(IList<object> entities)
         {
             foreach (var group in entities.GroupBy(e => StoreFor(e.GetType())))
@@ -402,13 +402,25 @@ namespace IdeaBlade.EntityModel
                             throw new EntityServerException(entity.GetType().Name + " " + Meta.Key(entity) + " was changed or deleted by another user.", null,
                                 PersistenceFailure.Concurrency, PersistenceOperation.Save);
                     }
+                    var next = new Dictionary<Type, int>();
                     foreach (var entity in group.Where(e => EntityAspect.Wrap(e).EntityState == EntityState.Added))
                     {
                         var identity = Meta.Identity(entity.GetType());
-                        if (identity != null) Meta.SetQuietly(entity, identity, group.Key.NextId(entity.GetType(), identity));
+                        if (identity == null) continue;
+                        if (!next.ContainsKey(entity.GetType())) next[entity.GetType()] = group.Key.NextId(entity.GetType(), identity);
+                        Meta.SetQuietly(entity, identity, next[entity.GetType()]++);
                     }
                 }
             FixForeignKeys();
+            var added = new HashSet<string>();
+            foreach (var entity in entities.Where(e => EntityAspect.Wrap(e).EntityState == EntityState.Added && Meta.Identity(e.GetType()) == null))
+            {
+                var key = entity.GetType().Name + " " + Meta.Key(entity);
+                var store = StoreFor(entity.GetType());
+                lock (store)
+                    if (store.Find(entity.GetType(), Meta.Key(entity)) != null || !added.Add(key))
+                        throw new EntityServerException("Cannot insert duplicate key " + key + ".", null, PersistenceFailure.Unknown, PersistenceOperation.Save);
+            }
             foreach (var entity in entities)
             {
                 var store = StoreFor(entity.GetType());
