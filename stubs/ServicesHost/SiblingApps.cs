@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -109,10 +110,56 @@ namespace braneTra.Stubs.ServicesHost
             }
             var rows = (JArray)data["rows"][route];
             if (rows == null) return null;
+            // Each filter keeps the rows whose field meets one of its values (noteq: all of them); filters join with AND.
+            IEnumerable<JToken> found = rows;
+            foreach (var filter in JArray.Parse(query["filter"] ?? "[]"))
+            {
+                var values = ((string)filter["v"]).Split(new[] { "|^|" }, StringSplitOptions.None);
+                var co = (string)filter["co"] ?? "eq";
+                found = found.Where(row => co == "noteq" ? values.All(v => Meets(row[(string)filter["c"]], co, v)) : values.Any(v => Meets(row[(string)filter["c"]], co, v)));
+            }
+            // The last sort first: each sort before it is stable, so it keeps the later ones within its ties.
+            foreach (var sort in JArray.Parse(query["sort"] ?? "[]").Reverse())
+                found = (string)sort["direction"] == "ASC" ? found.OrderBy(row => row[(string)sort["property"]], Comparer<JToken>.Create(Order))
+                    : found.OrderByDescending(row => row[(string)sort["property"]], Comparer<JToken>.Create(Order));
             int.TryParse(query["start"], out var start);
             var limit = int.TryParse(query["limit"], out var l) ? l : rows.Count;
-            return new { data = rows.Skip(start).Take(limit), total = rows.Count };
+            return new { data = found.Skip(start).Take(limit), total = found.Count() };
         }
+
+        /// <summary>
+        /// Whether a field meets a condition of ExpressionBuilder for text and numbers. A number field compares by value (ct, sw and ew are eq there)
+        /// and passes over a value that is no number among the filter's values; text compares case-insensitively, as the database does.
+        /// </summary>
+        static bool Meets(JToken field, string co, string value)
+        {
+            JToken against = value;
+            if (field?.Type == JTokenType.Integer || field?.Type == JTokenType.Float)
+            {
+                if (!decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out var number)) return co == "noteq";
+                against = number;
+            }
+            else if (co == "ct" || co == "sw" || co == "ew")
+            {
+                var text = (string)field ?? "";
+                return co == "ct" ? text.IndexOf(value, StringComparison.InvariantCultureIgnoreCase) >= 0
+                    : co == "sw" ? text.StartsWith(value, StringComparison.InvariantCultureIgnoreCase) : text.EndsWith(value, StringComparison.InvariantCultureIgnoreCase);
+            }
+            var order = Order(field, against);
+            switch (co)
+            {
+                case "noteq": return order != 0;
+                case "gt": return order > 0;
+                case "gte": return order >= 0;
+                case "lt": return order < 0;
+                case "lte": return order <= 0;
+                default: return order == 0;
+            }
+        }
+
+        /// <summary>Orders two values of a field: numbers by value, text case-insensitively.</summary>
+        static int Order(JToken a, JToken b) => a?.Type == JTokenType.Integer || a?.Type == JTokenType.Float
+            ? ((decimal)a).CompareTo((decimal)b) : string.Compare((string)a, (string)b, StringComparison.InvariantCultureIgnoreCase);
 
         /// <summary>The fields of the Basic token that the callers send (user:password:company:user id:entity id).</summary>
         static string[] Token(HttpListenerRequest request) =>

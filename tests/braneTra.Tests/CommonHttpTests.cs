@@ -9,6 +9,7 @@ using System.Web.Hosting;
 using braneTra.Common;
 using braneTra.Stubs.ServicesHost;
 using iTextSharp.text.pdf;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using OfficeOpenXml;
 using Xunit;
@@ -102,7 +103,7 @@ namespace braneTra.Tests
                 Assert.Contains("(Zacco)Tj", Encoding.ASCII.GetString(new PdfReader(Path.Combine(folder, "rows.pdf")).GetPageContent(1)));
                 Assert.Equal("Id,Name\r\n1,Acme\r\n3,Zacco", File.ReadAllText(Path.Combine(folder, "rows.csv")));
                 Assert.StartsWith("rows\r\n\r\nId\tName\r\n1\tAcme\t\r\n3\tZacco\t", File.ReadAllText(Path.Combine(folder, "rows.txt")));
-                Assert.Equal("Acme,Bolt,Zacco", File.ReadAllText(Path.Combine(folder, "fetched.txt")));
+                Assert.Equal("Acme,Bolt,Zacco Zacco,Acme 2", File.ReadAllText(Path.Combine(folder, "fetched.txt")));
                 Directory.Delete(folder, true);
             }
             finally
@@ -138,6 +139,12 @@ namespace braneTra.Tests
             manager.CreateClient(new ExportEntity { Url = "/entitymanagement/api/entity/search", Parameter = new GetParameter { limit = 25, columns = "intEntityId:strName" } });
             var rows = manager.Get().Result.Item1;
             File.WriteAllText(Path.Combine(folder, "fetched.txt"), string.Join(",", rows.Rows.Cast<DataRow>().Select(r => r["strName"])));
+            var filter = new[] { new SearchFilter { c = "strName", v = "C", co = "ct" } };
+            manager.CreateClient(new ExportEntity { Url = "/entitymanagement/api/entity/search", Parameter = new GetParameter { limit = 25, columns = "intEntityId:strName", filter = filter, sort = new[] { new SearchSort { property = "strName", direction = "DESC" } } } });
+            rows = manager.Get().Result.Item1;
+            // Get hands back the rows only: the total of one page of the same filter, asked with the manager's client.
+            var page = JObject.Parse(manager.Client.GetStringAsync(manager.ClientPath + "?limit=1&filter=" + HttpUtility.UrlEncode(JsonConvert.SerializeObject(filter))).Result);
+            File.AppendAllText(Path.Combine(folder, "fetched.txt"), " " + string.Join(",", rows.Rows.Cast<DataRow>().Select(r => r["strName"])) + " " + page["total"]);
             Result(folder);
         }
 
