@@ -40,7 +40,7 @@ namespace braneTra.SuiteManager.BRL
                 if (e.Entity is tblSMCurrency)
                 {
                     tblSMCurrency entity = (e.Entity as tblSMCurrency);
-                    entity.intSort = EntityResult.Max(p => p.intSort) + 1;
+                    entity.intSort = (int)Methods.IsNull(EntityResult.Max(p => p.intSort), 0) + 1;
                     (e.Entity as tblSMCurrency).dblBuy = 1.00M;
                     (e.Entity as tblSMCurrency).dblSell = 1.00M;
                     (e.Entity as tblSMCurrency).dblExchangeRate = 1.00M;

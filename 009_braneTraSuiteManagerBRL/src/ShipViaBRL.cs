@@ -30,7 +30,7 @@ namespace braneTra.SuiteManager.BRL
                 if (e.Entity is tblSMShipVia)
                 {
                     tblSMShipVia entity = (e.Entity as tblSMShipVia);
-                    entity.intSort= EntityResult.Max(p => p.intSort) + 1;
+                    entity.intSort= (int)Methods.IsNull(EntityResult.Max(p => p.intSort), 0) + 1;
                 }
             }
         }

@@ -22,12 +22,11 @@ namespace braneTra.Tests
         [Fact]
         public void ShipVia_added_takes_the_next_sort_and_saves_once_its_name_is_set()
         {
-            Seed(new tblSMShipVia { strShipVia = "Ground", strService = "Parcel", intSort = 40 });
+            Seed(new tblSMShipVia { strShipVia = "Ground", strService = "Parcel" });
             var brl = new ShipViaBRL();
             brl.Load();
-            var next = brl.EntityResult.Max(p => p.intSort) + 1;
             var shipVia = brl.CreateNew();
-            Assert.Equal(next, shipVia.intSort);
+            Assert.Equal(1, shipVia.intSort);
             shipVia.strService = "Freight";
             Assert.False(brl.Save().Ok);
             shipVia.strShipVia = "Air";
@@ -36,19 +35,19 @@ namespace braneTra.Tests
             var reader = new ShipViaBRL();
             reader.Load(shipVia.intShipViaID);
             Assert.Equal("Air", reader.EntityResult.Single().strShipVia);
+            Assert.Equal(2, reader.CreateNew().intSort);
         }
 
         [Fact]
         public void Currency_added_gets_its_defaults_and_the_base_rate_is_the_default_currencys()
         {
-            var usd = Seed(new tblSMCurrency { strCurrencyID = "USD", dblActualRate = 1.25m, dblBuy = 1, dblSell = 1, dblExchangeRate = 1, dtmDate = DateTime.Today, intSort = 3 });
+            var usd = Seed(new tblSMCurrency { strCurrencyID = "USD", dblActualRate = 1.25m, dblBuy = 1, dblSell = 1, dblExchangeRate = 1, dtmDate = DateTime.Today });
             var brl = new CurrencyBRL();
             brl.Load();
-            var next = brl.EntityResult.Max(p => p.intSort) + 1;
             var currency = brl.CreateNew();
             Assert.Equal(new[] { 1m, 1m, 1m }, new[] { currency.dblBuy, currency.dblSell, currency.dblExchangeRate });
             Assert.Equal(DateTime.Today, currency.dtmDate);
-            Assert.Equal(next, currency.intSort);
+            Assert.Equal(1, currency.intSort);
 
             CompanyPreference.DefaultCurrency = usd.intCurrencyID;
             Assert.Equal(1.25m, brl.BaseCurrencyActualRate());
