@@ -162,6 +162,12 @@ namespace braneTra.Tests
             Assert.Equal(count - 25 * (pager.PageCount - 1), countries.EntityResult.Count);
             pager.MoveToPage(1);
             Assert.Equal(25, countries.EntityResult.Count);
+
+            Seed(new tblSMTerm { strTerm = "Net 10" });
+            var terms = new TermBRL { AllowPaging = true };
+            terms.Load();
+            var total = terms.Pager.TotalItemCount;
+            Assert.Equal(new[] { (total + 24) / 25, Math.Min(total, 25) }, new[] { terms.Pager.PageCount, terms.EntityResult.Count });
         }
 
         [Fact]
