@@ -587,10 +587,13 @@ namespace braneTra.Common
                         }
                     }
 
-                    // This filter is joined unless it became the main expression by itself. When
+                    // This filter is joined unless it became the main expression by itself or
+                    // added no piece (an unknown field, a value that does not parse). When
                     // there are several values, its pieces are first combined with each other and
-                    // then attached as one block.
-                    if (main_expression != tempExpression || exp_ors.Count != 0 || exp_or != null)
+                    // then attached as one block; the two bounds of "bw" and of a relative date
+                    // range, which force the "and" join, are combined with AND.
+                    string[] bounds = { "bw", "lw", "l30d", "lm", "lq", "ly", "tw", "tm", "tq", "ty" };
+                    if (tempExpression != null && (main_expression != tempExpression || exp_ors.Count != 0 || exp_or != null))
                     {
                         if (logic.ToLower() == "or")
                         {
@@ -632,7 +635,7 @@ namespace braneTra.Common
                         {
                             if (exp_or != null && exp_ors.Count == 0)
                             {
-                                if (operatorName == "noteq")
+                                if (operatorName == "noteq" || bounds.Contains(operatorName))
                                 {
                                     main_expression = main_expression.And(exp_or);
                                 }
@@ -645,7 +648,7 @@ namespace braneTra.Common
                             {
                                 for (int i = 0; i < exp_ors.Count; i++)
                                 {
-                                    if (operatorName == "noteq")
+                                    if (operatorName == "noteq" || bounds.Contains(operatorName))
                                     {
                                         exp_or = exp_or.And((Expression<Func<T, bool>>)exp_ors[i]);
                                     }

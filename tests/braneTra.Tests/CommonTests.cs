@@ -60,12 +60,15 @@ namespace braneTra.Tests
             var rows = new[] { new Row { intId = 1, strName = "Acme" }, new Row { intId = 2, strName = "Bolt" }, new Row { intId = 3, strName = "Zacco" } }.AsQueryable();
             var param = new GetParameter
             {
-                filter = new[] { new SearchFilter { c = "strName", v = "c", co = "ct" } },
+                filter = new[] { new SearchFilter { c = "strName", v = "c", co = "ct" }, new SearchFilter { c = "strNone", v = "x" }, new SearchFilter { c = "intId", v = "abc" } },
                 sort = new[] { new SearchSort { property = "intId", direction = "DESC" } }
             };
             Assert.Equal(new[] { 3, 1 }, rows.Filter(param).PagingBySelector(param).Select(r => r.intId).ToArray());
             Assert.Empty(rows.Filter(new GetParameter()));
             Assert.Equal(3, rows.Filter(new GetParameter(), true).Count());
+            Func<SearchFilter[], int[]> ids = filter => rows.Filter(new GetParameter { filter = filter }).Select(r => r.intId).ToArray();
+            Assert.Equal(new[] { 2, 3 }, ids(new[] { new SearchFilter { c = "intId", v = "2|^|3", co = "bw" } }));
+            Assert.Equal(new[] { 2 }, ids(new[] { new SearchFilter { c = "strName", v = "o", co = "ct" }, new SearchFilter { c = "intId", v = "1|^|2", co = "bw" } }));
         }
 
         [Fact]
