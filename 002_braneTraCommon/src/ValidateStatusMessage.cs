@@ -75,10 +75,10 @@ namespace braneTra.Common
             // Skips the five characters of "'dbo." so the table name starts right after the schema
             // prefix.
             var startFeature = errorMessage.IndexOf("'dbo.") + 5;
-            var lengthFeature = errorMessage.LastIndexOf("'.") - startFeature;
+            var lengthFeature = errorMessage.IndexOf("'", startFeature) - startFeature;
             // Strips "tbl", drops two more leading characters, then puts a space before each
             // capital letter. For example "'dbo.tblEMEntity'." becomes "EMEntity", then "Entity".
-            // This throws if the message lacks "'dbo." or "'.".
+            // This throws if the message lacks "'dbo." or the quote that closes the name.
             return string.Concat(errorMessage.Substring(startFeature, lengthFeature).Replace("tbl", "").Substring(2).Select(x => Char.IsUpper(x) ? " " + x : "" + x)).TrimStart(' ');
         }
     }

@@ -78,6 +78,8 @@ namespace braneTra.Tests
             var result = new SaveResult { BaseException = error, Exception = new ServerException(error, Error.UniqueViolation, Button.Ok) };
             Assert.Equal("Entity No already exists!", ValidateStatusMessage.ValidateErrorMessage(result, "Entity", "Entity No"));
             Assert.Equal("Entity already exists!", ValidateStatusMessage.ValidateErrorMessage(result, "Entity", "Name"));
+            result.BaseException = new Exception("Cannot insert duplicate key row in object 'dbo.tblEMEntityLocation' with unique index 'IX_tblEMEntityLocation'. The duplicate key value is (7).");
+            Assert.Equal("Entity Location already exists!", ValidateStatusMessage.ValidateErrorMessage(result));
         }
 
         public class RawContact : RawBaseEntity<RawContact, tblEMEntityToContact>
