@@ -246,7 +246,7 @@ namespace braneTra.Common
 
                     if (validationResult.Errors.Count() > 0)
                     {
-                        var allErrors = validationResult.ToValidationResult();
+                        errList.Add(validationResult.ToValidationResult());
                     }
                 }
             }

@@ -171,9 +171,18 @@ namespace braneTra.Tests
             public ContactLinkValidator() { RuleFor(x => x.strUserType).NotEmpty(); }
         }
 
-        [Fact]
-        public void ValidationModule_registers_the_configured_validator_for_its_entity()
+        public class ContactLinks : BusinessLayer<tblEMEntityToContact>
         {
+            public ContactLinks() : base(null, new ContactLinkValidator()) { }
+        }
+
+        [Fact]
+        public void ValidationModule_registers_the_configured_validator_and_Validate_keeps_each_failing_entitys_errors()
+        {
+            var validated = new ContactLinks().Validate<tblEMEntityToContact>(new[] { new tblEMEntityToContact(), new tblEMEntityToContact { strUserType = "User" }, new tblEMEntityToContact() }, ValidateAction.Post);
+            Assert.False(validated.success);
+            Assert.Equal(2, ((List<object>)validated.message.statusText).Count);
+
             var config = Path.Combine(Path.GetTempPath(), "braneTra-ioc-" + Guid.NewGuid().ToString("N") + ".config");
             File.WriteAllText(config, "<configuration><configSections><section name=\"Validation\" type=\"braneTra.Common.Ioc.AutofacConfigurationSection, braneTra.Common\"/></configSections>"
                 + "<Validation><Providers><add key=\"" + typeof(ContactLinkValidator).FullName + "\" assembly=\"braneTra.Tests\"/></Providers></Validation></configuration>");
