@@ -136,7 +136,7 @@ namespace braneTra.Common
             if (http.Url.Port != 80
                 && uri.Scheme.ToString().ToLower() != "https")
             {
-                BaseAddress = baseAdd;
+                BaseAddress = $"{uri.Scheme}://{uri.Host}:{uri.Port}";
             }
             else
             {

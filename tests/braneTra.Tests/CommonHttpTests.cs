@@ -15,7 +15,7 @@ using Xunit;
 
 namespace braneTra.Tests
 {
-    /// <summary>Calls made while serving a request of the application /crm on the host of the sibling applications' stand-in.</summary>
+    /// <summary>Calls made while serving a request of the application /crm (or another) on the host of the sibling applications' stand-in.</summary>
     [Collection("services")]
     public class CommonHttpTests
     {
@@ -26,8 +26,8 @@ namespace braneTra.Tests
             readonly string authorization, company;
             public readonly MemoryStream Body = new MemoryStream();
 
-            public WebRequest(string authorization, string company = null)
-                : base("/crm", AppDomain.CurrentDomain.BaseDirectory, "api/export", "", TextWriter.Null)
+            public WebRequest(string authorization, string company = null, string app = "/crm")
+                : base(app, AppDomain.CurrentDomain.BaseDirectory, "api/export", "", TextWriter.Null)
             {
                 host = new Uri((string)AppDomain.CurrentDomain.GetData("host"));
                 this.authorization = authorization;
@@ -41,9 +41,9 @@ namespace braneTra.Tests
             public override string[][] GetUnknownRequestHeaders() => company == null ? new string[0][] : new[] { new[] { "ICompany", company } };
             public override void SendResponseFromMemory(byte[] data, int length) => Body.Write(data, 0, length);
 
-            public static WebRequest Serve(string authorization, string company = null)
+            public static WebRequest Serve(string authorization, string company = null, string app = "/crm")
             {
-                var request = new WebRequest(authorization, company);
+                var request = new WebRequest(authorization, company, app);
                 HttpContext.Current = new HttpContext(request);
                 SynchronizationContext.SetSynchronizationContext(new RequestContext(HttpContext.Current));
                 return request;
@@ -102,7 +102,7 @@ namespace braneTra.Tests
                 Assert.Contains("(Zacco)Tj", Encoding.ASCII.GetString(new PdfReader(Path.Combine(folder, "rows.pdf")).GetPageContent(1)));
                 Assert.Equal("Id,Name\r\n1,Acme\r\n3,Zacco", File.ReadAllText(Path.Combine(folder, "rows.csv")));
                 Assert.StartsWith("rows\r\n\r\nId\tName\r\n1\tAcme\t\r\n3\tZacco\t", File.ReadAllText(Path.Combine(folder, "rows.txt")));
-                Assert.Equal("Acme,Bolt,Zacco", File.ReadAllText(Path.Combine(folder, "fetched.txt")));
+                Assert.Equal(apps.Address + "erp/entitymanagement/api/entity/search Acme,Bolt,Zacco", File.ReadAllText(Path.Combine(folder, "fetched.txt")));
                 Directory.Delete(folder, true);
             }
             finally
@@ -133,11 +133,11 @@ namespace braneTra.Tests
             write("rows.csv", dt => dt.ToCsv("rows", fields));
             write("rows.txt", dt => dt.SearchScreenToTxt(new ExportEntity { Name = "rows", Fields = fields, Parameter = new GetParameter() }));
 
-            WebRequest.Serve(Token("admin:pw:DEMO:1:5"));
+            WebRequest.Serve(Token("admin:pw:DEMO:1:5"), null, "/erp/sales");
             var manager = HttpClientManager.Current;
             manager.CreateClient(new ExportEntity { Url = "/entitymanagement/api/entity/search", Parameter = new GetParameter { limit = 25, columns = "intEntityId:strName" } });
             var rows = manager.Get().Result.Item1;
-            File.WriteAllText(Path.Combine(folder, "fetched.txt"), string.Join(",", rows.Rows.Cast<DataRow>().Select(r => r["strName"])));
+            File.WriteAllText(Path.Combine(folder, "fetched.txt"), manager.BaseAddress + manager.ClientPath + " " + string.Join(",", rows.Rows.Cast<DataRow>().Select(r => r["strName"])));
             Result(folder);
         }
 
