@@ -60,12 +60,15 @@ namespace braneTra.Tests
             var rows = new[] { new Row { intId = 1, strName = "Acme" }, new Row { intId = 2, strName = "Bolt" }, new Row { intId = 3, strName = "Zacco" } }.AsQueryable();
             var param = new GetParameter
             {
-                filter = new[] { new SearchFilter { c = "strName", v = "c", co = "ct" } },
+                filter = new[] { new SearchFilter { c = "strName", v = "c", co = "ct" }, new SearchFilter { c = "strNone", v = "x" }, new SearchFilter { c = "intId", v = "abc" } },
                 sort = new[] { new SearchSort { property = "intId", direction = "DESC" } }
             };
             Assert.Equal(new[] { 3, 1 }, rows.Filter(param).PagingBySelector(param).Select(r => r.intId).ToArray());
             Assert.Empty(rows.Filter(new GetParameter()));
             Assert.Equal(3, rows.Filter(new GetParameter(), true).Count());
+            Func<SearchFilter[], int[]> ids = filter => rows.Filter(new GetParameter { filter = filter }).Select(r => r.intId).ToArray();
+            Assert.Equal(new[] { 2, 3 }, ids(new[] { new SearchFilter { c = "intId", v = "2|^|3", co = "bw" } }));
+            Assert.Equal(new[] { 2 }, ids(new[] { new SearchFilter { c = "strName", v = "o", co = "ct" }, new SearchFilter { c = "intId", v = "1|^|2", co = "bw" } }));
         }
 
         [Fact]
@@ -75,6 +78,8 @@ namespace braneTra.Tests
             var result = new SaveResult { BaseException = error, Exception = new ServerException(error, Error.UniqueViolation, Button.Ok) };
             Assert.Equal("Entity No already exists!", ValidateStatusMessage.ValidateErrorMessage(result, "Entity", "Entity No"));
             Assert.Equal("Entity already exists!", ValidateStatusMessage.ValidateErrorMessage(result, "Entity", "Name"));
+            result.BaseException = new Exception("Cannot insert duplicate key row in object 'dbo.tblEMEntityLocation' with unique index 'IX_tblEMEntityLocation'. The duplicate key value is (7).");
+            Assert.Equal("Entity Location already exists!", ValidateStatusMessage.ValidateErrorMessage(result));
         }
 
         public class RawContact : RawBaseEntity<RawContact, tblEMEntityToContact>
@@ -166,9 +171,18 @@ namespace braneTra.Tests
             public ContactLinkValidator() { RuleFor(x => x.strUserType).NotEmpty(); }
         }
 
-        [Fact]
-        public void ValidationModule_registers_the_configured_validator_for_its_entity()
+        public class ContactLinks : BusinessLayer<tblEMEntityToContact>
         {
+            public ContactLinks() : base(null, new ContactLinkValidator()) { }
+        }
+
+        [Fact]
+        public void ValidationModule_registers_the_configured_validator_and_Validate_keeps_each_failing_entitys_errors()
+        {
+            var validated = new ContactLinks().Validate<tblEMEntityToContact>(new[] { new tblEMEntityToContact(), new tblEMEntityToContact { strUserType = "User" }, new tblEMEntityToContact() }, ValidateAction.Post);
+            Assert.False(validated.success);
+            Assert.Equal(2, ((List<object>)validated.message.statusText).Count);
+
             var config = Path.Combine(Path.GetTempPath(), "braneTra-ioc-" + Guid.NewGuid().ToString("N") + ".config");
             File.WriteAllText(config, "<configuration><configSections><section name=\"Validation\" type=\"braneTra.Common.Ioc.AutofacConfigurationSection, braneTra.Common\"/></configSections>"
                 + "<Validation><Providers><add key=\"" + typeof(ContactLinkValidator).FullName + "\" assembly=\"braneTra.Tests\"/></Providers></Validation></configuration>");
