@@ -116,12 +116,16 @@ namespace braneTra.Stubs.ServicesHost
             {
                 var values = ((string)filter["v"]).Split(new[] { "|^|" }, StringSplitOptions.None);
                 var co = (string)filter["co"] ?? "eq";
-                found = found.Where(row => co == "noteq" ? values.All(v => Meets(row[(string)filter["c"]], co, v)) : values.Any(v => Meets(row[(string)filter["c"]], co, v)));
+                var column = (string)filter["c"];
+                found = found.Where(row => co == "noteq" ? values.All(v => Meets(row[column], co, v)) : values.Any(v => Meets(row[column], co, v)));
             }
             // The last sort first: each sort before it is stable, so it keeps the later ones within its ties.
+            var order = Comparer<JToken>.Create(Order);
             foreach (var sort in JArray.Parse(query["sort"] ?? "[]").Reverse())
-                found = (string)sort["direction"] == "ASC" ? found.OrderBy(row => row[(string)sort["property"]], Comparer<JToken>.Create(Order))
-                    : found.OrderByDescending(row => row[(string)sort["property"]], Comparer<JToken>.Create(Order));
+            {
+                var property = (string)sort["property"];
+                found = (string)sort["direction"] == "ASC" ? found.OrderBy(row => row[property], order) : found.OrderByDescending(row => row[property], order);
+            }
             int.TryParse(query["start"], out var start);
             var limit = int.TryParse(query["limit"], out var l) ? l : rows.Count;
             return new { data = found.Skip(start).Take(limit), total = found.Count() };
