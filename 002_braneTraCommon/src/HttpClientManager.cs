@@ -18,8 +18,8 @@ namespace braneTra.Common
         public const int MaxLimit = 10000;
 
         /// <summary>
-        /// One process-wide instance; its per-export state is overwritten by each CreateClient
-        /// call.
+        /// One instance per web request (process-wide outside a request); its per-export state is
+        /// overwritten by each CreateClient call.
         /// </summary>
         private static readonly Lazy<HttpClientManager> Instance = new Lazy<HttpClientManager>(() => new HttpClientManager());
         private ExportEntity _export;
@@ -28,7 +28,23 @@ namespace braneTra.Common
 
         public static HttpClientManager Current
         {
-            get { return Instance.Value; }
+            get
+            {
+                var context = HttpContext.Current;
+                if (context == null)
+                {
+                    return Instance.Value;
+                }
+
+                var current = context.Items[typeof(HttpClientManager)] as HttpClientManager;
+                if (current == null)
+                {
+                    current = new HttpClientManager();
+                    context.Items[typeof(HttpClientManager)] = current;
+                }
+
+                return current;
+            }
         }
 
         public HttpClient Client { get; set; }
@@ -178,7 +194,7 @@ namespace braneTra.Common
             var storeExtraParams = export.StoreExtraParams;
             var includeStoreExtraParams = export.IncludeStoreExtraParams;
 
-           // Reset per export, since the instance is a shared singleton reused across requests.
+           // Reset per export, since the instance may be reused for several exports.
            _parameters = new List<GetParameter>();
            _uris = new List<Uri>();
            
