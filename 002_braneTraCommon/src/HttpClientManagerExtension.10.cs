@@ -37,7 +37,7 @@ namespace braneTra.Common
                     dt.Columns.Remove(export.SelectedRowsKey);
                 }
                 dt.ToStandardColumnName(fields);
-                dynamic json = JsonConvert.DeserializeObject(export.Fields);
+                dynamic json = JsonConvert.DeserializeObject(fields);
                 globalExportFields = json as IEnumerable<dynamic>;
 
                 var web = new GridView { DataSource = dt, ShowFooter = true };
@@ -136,10 +136,9 @@ namespace braneTra.Common
                             string type = obj.FirstOrDefault(s => s.c == columnName).f;
                             if (!string.IsNullOrEmpty(value))
                             {
-                                // dt.Columns[value] returns null for a title that no column
-                                // carries, so .Ordinal throws before the index check; the check
-                                // never catches a missing column.
-                                int index = dt.Columns[value].Ordinal;
+                                // IndexOf returns -1 for a title that no column carries, so the
+                                // index check skips a missing column.
+                                int index = dt.Columns.IndexOf(value);
                                 if (index >= 0)
                                 {
                                     if (!string.IsNullOrEmpty(type))
@@ -160,7 +159,7 @@ namespace braneTra.Common
                                     }
                                     else
                                     {
-                                        newValues[index] = txtRows.ToString();
+                                        newValues[index] = valueObj.ToString();
                                     }
 
                                     // Swaps the separators through a placeholder so they do not
@@ -179,9 +178,9 @@ namespace braneTra.Common
                             string.Join("\t", new string[] { s.ToString() }))
                                 .ToArray()
                                 );
-                    // Drops the last character of the joined totals; with an empty last column
-                    // this removes the trailing tab.
-                    sValues = sValues.Substring(0, sValues.Length - 1);
+                    // Drops the trailing tab that an empty last column leaves in the joined
+                    // totals.
+                    sValues = sValues.EndsWith("\t") ? sValues.Substring(0, sValues.Length - 1) : sValues;
                     sb.Append("\r\n" + sValues);
                 }
 
@@ -189,7 +188,7 @@ namespace braneTra.Common
                 // The tabs push the client date and time out to a column to the right of the
                 // label.
                 sb.Append("Filter by:\t\t\t\t\t\t\t\t" + export.ClientDateTime + "\r\n");
-                if (filterfields != null && filterfields.Count() > 0)
+                if (filterfields != null && filterfields.Count() > 0 && filters != null)
                 {
                     json = JsonConvert.DeserializeObject(filterfields);
                     var values = json as IEnumerable<dynamic>;
