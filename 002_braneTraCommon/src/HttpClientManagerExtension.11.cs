@@ -262,7 +262,8 @@ namespace braneTra.Common
                 // Margins are left, right, top and bottom, in points.
                 doc.SetMargins(15f, 15f, 60f, 30f);
 
-                PdfWriter writer = PdfWriter.GetInstance(doc, HttpContext.Current.Response.OutputStream);
+                MemoryStream pdfStream = new MemoryStream();
+                PdfWriter writer = PdfWriter.GetInstance(doc, pdfStream);
                 doc.Open();
                 XMLWorkerHelper.GetInstance().ParseXHtml(writer, doc, stringReader);
                 doc.Close();
@@ -272,7 +273,7 @@ namespace braneTra.Common
                 HttpContext.Current.Response.ContentType = "application/pdf";
                 HttpContext.Current.Response.AppendHeader("Content-Disposition", "attachment;filename=" + Sanitize.ValidateCrLf(Sanitize.ValidateFileName(fileName)));
 
-                HttpContext.Current.Response.Write(doc.ToString());
+                HttpContext.Current.Response.BinaryWrite(pdfStream.ToArray());
                 HttpContext.Current.Response.Flush();
                 HttpContext.Current.Response.End();
             }
