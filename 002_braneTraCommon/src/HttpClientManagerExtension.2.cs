@@ -82,7 +82,8 @@ namespace braneTra.Common
                     var s = prop.DisplayName.ToString();
                     // Each value goes through its string form first, so it must parse as the
                     // column's type or ChangeType throws.
-                    var v = Convert.ChangeType(Convert.ToString(d[s]), prop.PropertyType); 
+                    string str = Convert.ToString(d[s]);
+                    object v = (string.IsNullOrEmpty(str) && prop.PropertyType != typeof(string)) ? (object)DBNull.Value : Convert.ChangeType(str, prop.PropertyType);
 
                     row[s] = v;
                 }
