@@ -30,6 +30,7 @@ namespace braneTra.Common
 
                 GridView GridView1 = new GridView();
                 GridView1.DataSource = dt;
+                GridView1.ShowHeaderWhenEmpty = true;
                 GridView1.DataBind();
                 GridView1.RenderControl(htmlWrite);
 
@@ -37,7 +38,7 @@ namespace braneTra.Common
                 {
                     var worksheet = excelPkg.Workbook.Worksheets.Add("Sheet1");
 
-                    int cols = GridView1.Rows[0].Cells.Count;
+                    int cols = GridView1.Rows.Count > 0 ? GridView1.Rows[0].Cells.Count : GridView1.HeaderRow.Cells.Count;
                     int rows = GridView1.Rows.Count;
                     GridViewRow headrow = GridView1.HeaderRow;
 
@@ -107,6 +108,7 @@ namespace braneTra.Common
                 GridView GridView1 = new GridView();
                 GridView1.DataSource = dt;
                 GridView1.GridLines = GridLines.None;
+                GridView1.ShowHeaderWhenEmpty = true;
                 GridView1.RowDataBound += new GridViewRowEventHandler(ExportGridRowDataBound);
                 GridView1.DataBind();
 
@@ -114,7 +116,7 @@ namespace braneTra.Common
                 {
                     var worksheet = excelPkg.Workbook.Worksheets.Add("Sheet1");
 
-                    int cols = GridView1.Rows[0].Cells.Count;
+                    int cols = GridView1.Rows.Count > 0 ? GridView1.Rows[0].Cells.Count : GridView1.HeaderRow.Cells.Count;
                     int rows = GridView1.Rows.Count;
                     GridViewRow headrow = GridView1.HeaderRow;
 
@@ -137,9 +139,9 @@ namespace braneTra.Common
                             string colName = dt.Columns[j - 1].ColumnName;
                             Type colType = dt.Columns[j - 1].DataType;
                             dynamic field = globalExportFields.FirstOrDefault(s => ((dynamic)s).t == colName);
-                            string fieldFormat = field.f;
+                            string fieldFormat = field == null ? null : field.f;
 
-                            if (fieldFormat.ToLower().Trim() == "m/d/y" && dt.Rows[i - 1][j - 1].ToString().Length == 8)
+                            if (fieldFormat != null && fieldFormat.ToLower().Trim() == "m/d/y" && dt.Rows[i - 1][j - 1].ToString().Length == 8)
                             {
                                 // Convert from yyyymmdd to proper date
                                 try
@@ -159,7 +161,7 @@ namespace braneTra.Common
                                     continue;
                                 }
                             }
-                            else if (fieldFormat.ToLower().Trim() == "m/d/y" && colType == typeof(string))
+                            else if (fieldFormat != null && fieldFormat.ToLower().Trim() == "m/d/y" && colType == typeof(string))
                             {
                                 try
                                 {
