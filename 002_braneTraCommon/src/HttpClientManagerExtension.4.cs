@@ -45,7 +45,7 @@ namespace braneTra.Common
 
                 // Fields is parsed into loose JSON objects. Entries are matched on c (the column
                 // key) for totals and on t for per-cell formats, and f holds the format.
-                object exportFieldJson = JsonConvert.DeserializeObject<object>(export.Fields);
+                object exportFieldJson = JsonConvert.DeserializeObject<object>(exportFields);
                 globalExportFields = exportFieldJson as IEnumerable<object>;
 
                 StringWriter stringWrite = new StringWriter();
@@ -63,7 +63,7 @@ namespace braneTra.Common
 
                 // Footer cells can be written only after DataBind, because FooterRow exists only
                 // once the grid is bound.
-                if (!string.IsNullOrEmpty(summaryData))
+                if (!string.IsNullOrEmpty(summaryData) && summaryGridView.FooterRow != null)
                 {
                     IEnumerable<dynamic> exports = exportFieldJson as IEnumerable<dynamic>;
                     Dictionary<string, dynamic> dictionarySummaries = JsonConvert.DeserializeObject<Dictionary<string, dynamic>>(summaryData);
@@ -117,10 +117,9 @@ namespace braneTra.Common
                 using (ExcelPackage p = new ExcelPackage())
                 {
                     ExcelWorksheet ws = p.Workbook.Worksheets.Add("Sheet1");
-                    // Column count is taken from the first data row, so the table needs at least
-                    // one row. With none, the index throws and the error surfaces through the
-                    // catch at the end.
-                    int iColCount = summaryGridView.Rows[0].Cells.Count;
+                    // Column count is taken from the first data row, or from the table's columns
+                    // when there are no rows.
+                    int iColCount = summaryGridView.Rows.Count > 0 ? summaryGridView.Rows[0].Cells.Count : dt.Columns.Count;
                     int iRowCount = summaryGridView.Rows.Count;
                     GridViewRow headerData = summaryGridView.HeaderRow;
                     ws.HeaderFooter.OddHeader.LeftAlignedText = string.Format("&15&\"Calibri,Regular Bold\" {0}", companyName);
@@ -130,7 +129,7 @@ namespace braneTra.Common
                     string filterBy = string.Empty;
                     // When filter labels are configured, each active filter is listed with its
                     // column title. Otherwise only an all-column search is shown, or N/A.
-                    if (filterFields != null && filterFields.Count() > 0)
+                    if (filterFields != null && filterFields.Count() > 0 && filters != null)
                     {
                         exportFieldJson = JsonConvert.DeserializeObject<object>(filterFields);
                         IEnumerable<dynamic> exports = exportFieldJson as IEnumerable<dynamic>;
@@ -202,7 +201,7 @@ namespace braneTra.Common
 
                     for (int i = 1; i <= iColCount; i++)
                     {
-                        ws.Cells[1, i].Value = headerData.Cells[i - 1].Text;
+                        ws.Cells[1, i].Value = headerData != null ? headerData.Cells[i - 1].Text : dt.Columns[i - 1].ColumnName;
 
                         ws.Cells[1, i].Style.Font.Bold = true;
                     }
@@ -348,7 +347,7 @@ namespace braneTra.Common
                             }
                         }
                     }
-                    for (int colNum = 1; colNum <= iColCount; colNum++)
+                    for (int colNum = 1; summaryGridView.FooterRow != null && colNum <= iColCount; colNum++)
                     {
                         GridViewRow dataRow = summaryGridView.FooterRow;
                         ExcelRange cellRow = ws.Cells[iRowCount + 2, colNum];
