@@ -52,7 +52,7 @@ namespace braneTra.Common
                 DataTableExtension.ToStandardColumnName(dt, fields);
 
                 //export - gridState fields.
-                dynamic fieldsList = JsonConvert.DeserializeObject<dynamic>(export.Fields);
+                dynamic fieldsList = JsonConvert.DeserializeObject<dynamic>(fields);
                 globalExportFields = fieldsList as IEnumerable<dynamic>;
 
 
@@ -149,7 +149,7 @@ namespace braneTra.Common
 
                 // filterFields is never null here, because empty input was turned into "" above.
                 // Count() counts characters, so any non-empty JSON text takes this branch.
-                if (filterFields != null && filterFields.Count() > 0)
+                if (filterFields != null && filterFields.Count() > 0 && filters != null)
                 {
                     fieldsList = JsonConvert.DeserializeObject<dynamic>(filterFields);
                     IEnumerable<dynamic> fieldTable = fieldsList as IEnumerable<dynamic>;
