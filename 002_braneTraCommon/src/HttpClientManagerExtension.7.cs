@@ -40,7 +40,7 @@ namespace braneTra.Common
                 // this rename.
                 DataTableExtension.ToStandardColumnName(dt, (string)Fields);
 
-                globalExportFields = JsonConvert.DeserializeObject<dynamic>(export.Fields) as IEnumerable<dynamic>;
+                globalExportFields = JsonConvert.DeserializeObject<dynamic>(Fields) as IEnumerable<dynamic>;
 
                 HtmlTextWriter htmlTw = new HtmlTextWriter(new StringWriter());
                 GridView gv = new GridView()
@@ -54,7 +54,7 @@ namespace braneTra.Common
                 // is only read after DataBind has run.
                 if (!string.IsNullOrEmpty(summaryData))
                 {
-                    IEnumerable<dynamic> fields = JsonConvert.DeserializeObject<dynamic>(export.Fields) as IEnumerable<dynamic>;
+                    IEnumerable<dynamic> fields = JsonConvert.DeserializeObject<dynamic>(Fields) as IEnumerable<dynamic>;
                     Dictionary<string, object> sum = JsonConvert.DeserializeObject<Dictionary<string, object>>(summaryData);
                     foreach (string aggregate in export.Parameter.aggregates.Split(':'))
                     {
@@ -125,15 +125,15 @@ namespace braneTra.Common
                 pdfTable.TotalWidth = doc.PageSize.Width;
                 pdfTable.LockedWidth = true;
                 List<float> widths = new List<float>();
-                // Column count comes from the first grid row, so an empty result table throws here
-                // and surfaces through the outer catch.
-                int columnCount = gv.Rows[0].Cells.Count;
+                // Column count comes from the first grid row, or from the table when there are no
+                // rows.
+                int columnCount = gv.Rows.Count > 0 ? gv.Rows[0].Cells.Count : dt.Columns.Count;
                 int rowCount = gv.Rows.Count;
                 GridViewRow headerRow = gv.HeaderRow;
                 // Add header Column
                 for (int i = 1; i <= columnCount; i++)
                 {
-                    PdfPCell pdfCell = new PdfPCell(new Phrase(headerRow.Cells[i - 1].Text));
+                    PdfPCell pdfCell = new PdfPCell(new Phrase(headerRow != null ? headerRow.Cells[i - 1].Text : dt.Columns[i - 1].ColumnName));
                     pdfCell.BorderWidth = 1.0F;
                     pdfTable.AddCell(pdfCell);
                     // Every column gets the same relative width, so the page width is split evenly
@@ -166,7 +166,7 @@ namespace braneTra.Common
                         // An "m/d/y" column holding an 8-character number is read as yyyyMMdd, so
                         // 20240315 becomes year 2024, month 3, day 15 before formatting; if
                         // parsing fails the unformatted cell is still added.
-                        if (col_format.ToLower().Trim() == "m/d/y" && dt.Rows[rows][cols].ToString().Length == 8)
+                        if (col_format != null && col_format.ToLower().Trim() == "m/d/y" && dt.Rows[rows][cols].ToString().Length == 8)
                         {
                             if (columnType == typeof(short) || columnType == typeof(int) || columnType == typeof(long) || columnType == typeof(double) || columnType == typeof(decimal) || columnType == typeof(float))
                             {
@@ -178,10 +178,9 @@ namespace braneTra.Common
                                     int intDay = Convert.ToInt32(value.Substring(6, 2));
                                     DateTime newDate = new DateTime(intYear, intMonth, intDay);
                                     col_format = GetDateTimeFormat(col_format);
-                                    // The column's date pattern is lower-cased before the global
-                                    // date format is substituted for "mm/dd/yyyy", so the
-                                    // substitution only matches that lower-case form.
-                                    col_format = export.GlobalDateFormat != null ? col_format.ToLower().Replace("mm/dd/yyyy", export.GlobalDateFormat) : col_format;
+                                    // The date part of the column's pattern is replaced by the
+                                    // global date format when one is set.
+                                    col_format = export.GlobalDateFormat != null ? ReplaceDateWithGlobalDateFormat(col_format) : col_format;
                                     pdfCell = new PdfPCell(new Phrase(newDate.ToString(col_format)));
                                 }
                                 catch (Exception)
@@ -245,7 +244,7 @@ namespace braneTra.Common
                 {
                     Type columnType = dt.Columns[cols].DataType;
                     GridViewRow footerRow = gv.FooterRow;
-                    var footerCell = new PdfPCell(new Phrase(footerRow.Cells[cols].Text.ToString().Trim() == "&nbsp;" ? string.Empty : footerRow.Cells[cols].Text.ToString().Trim()));
+                    var footerCell = new PdfPCell(new Phrase(footerRow == null || footerRow.Cells[cols].Text.ToString().Trim() == "&nbsp;" ? string.Empty : footerRow.Cells[cols].Text.ToString().Trim()));
                     if (columnType == typeof(short) || columnType == typeof(int) || columnType == typeof(long) || columnType == typeof(double) || columnType == typeof(decimal) || columnType == typeof(float))
                     {
                         footerCell.HorizontalAlignment = 2;
@@ -281,7 +280,7 @@ namespace braneTra.Common
                 PdfPTable flpaTable = new PdfPTable(1);
                 plppCell.Border = Rectangle.NO_BORDER;
                 flpaTable.AddCell(plppCell);
-                if (!string.IsNullOrEmpty(FilterFields) && FilterFields.Count() > 0)
+                if (!string.IsNullOrEmpty(FilterFields) && FilterFields.Count() > 0 && filters != null)
                 {
                     IEnumerable<dynamic> optionSelect = JsonConvert.DeserializeObject<dynamic>(FilterFields) as IEnumerable<dynamic>;
                     // Filters whose column holds the "|^|" separator are a search across all
@@ -343,8 +342,8 @@ namespace braneTra.Common
                 }
                 else
                 {
-                    // "N/A" is shown only when there are neither filter field settings nor any
-                    // filters.
+                    // "N/A" is shown when there are no filter field settings or the search carries
+                    // no filter list.
                     plppCell = new PdfPCell(new Phrase("N/A"));
                     plppCell.Border = Rectangle.NO_BORDER;
                     flpaTable.AddCell(plppCell);
@@ -373,7 +372,6 @@ namespace braneTra.Common
                 doc.Add(pdfTable);
                 doc.Close();
                 doc.Dispose();
-                HttpContext.Current.Response.Write(doc.ToString());
                 HttpContext.Current.Response.Flush();
                 HttpContext.Current.Response.End();
             }
