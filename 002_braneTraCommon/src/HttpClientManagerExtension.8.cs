@@ -49,7 +49,6 @@ namespace braneTra.Common
 
                 HttpContext.Current.Response.ContentType = "application/pdf";
                 HttpContext.Current.Response.AppendHeader("Content-Disposition", "attachment;filename=" + Sanitize.ValidateCrLf(Sanitize.ValidateFileName(fileName)));
-                HttpContext.Current.Response.Write(doc.ToString());
                 HttpContext.Current.Response.Flush();
                 // Response.End stops the request by throwing ThreadAbortException, which the catch
                 // below wraps in a new Exception.
@@ -78,6 +77,7 @@ namespace braneTra.Common
                 gv.DataSource = dt;
                 gv.GridLines = GridLines.None;
                 gv.RowDataBound += new GridViewRowEventHandler(ExportGridRowDataBound);
+                gv.ShowHeaderWhenEmpty = true;
                 gv.DataBind();
                 gv.RenderControl(htw);
                 var sr = new StringReader(sw.ToString());
@@ -90,9 +90,8 @@ namespace braneTra.Common
                 table.TotalWidth = doc.PageSize.Width;
                 table.LockedWidth = true;
                 var columnWidths = new List<float>();
-                // Reads cells from the first data row, so an empty table throws here before any
-                // output is written.
-                int columnCount = gv.Rows[0].Cells.Count;
+                // Reads cells from the header row, which is shown even when the table is empty.
+                int columnCount = gv.HeaderRow.Cells.Count;
                 int rowCount = gv.Rows.Count;
                 var headerRow = gv.HeaderRow;
                 //set the headers
@@ -184,7 +183,6 @@ namespace braneTra.Common
 
                 HttpContext.Current.Response.ContentType = "application/pdf";
                 HttpContext.Current.Response.AppendHeader("Content-Disposition", "attachment;filename=" + Sanitize.ValidateCrLf(Sanitize.ValidateFileName(fileName)));
-                HttpContext.Current.Response.Write(doc.ToString());
                 HttpContext.Current.Response.Flush();
                 HttpContext.Current.Response.End();
             }
@@ -253,11 +251,11 @@ namespace braneTra.Common
                     for (int j = 0; j < columnCount; j++)
                     {
                         var gcell = dt.Rows[i][j];
-                        // Only values that contain a comma are quoted; embedded quotes and line
-                        // breaks are written as they are.
-                        if (gcell.ToString().IndexOf(',') > -1)
+                        // Values that contain a comma, quote or line break are quoted, with
+                        // embedded quotes doubled.
+                        if (gcell.ToString().IndexOfAny(new[] { ',', '"', '\r', '\n' }) > -1)
                         {
-                            gcell = string.Format("\"{0}\"", gcell);
+                            gcell = string.Format("\"{0}\"", gcell.ToString().Replace("\"", "\"\""));
                         }
                         sb.Append(gcell);
                         // Every field, including the last one, is followed by a comma, so each
