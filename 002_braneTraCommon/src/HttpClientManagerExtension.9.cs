@@ -37,7 +37,7 @@ namespace braneTra.Common
 
                 DataTableExtension.ToStandardColumnName(dt, exportFields);
 
-                dynamic v = JsonConvert.DeserializeObject(export.Fields);
+                dynamic v = JsonConvert.DeserializeObject(exportFields);
                 // Kept in a static field so the row handler can read the field list during
                 // binding.
                 globalExportFields = v as IEnumerable<dynamic>;
@@ -52,7 +52,7 @@ namespace braneTra.Common
                 // rows.
                 gridView.RowDataBound += ExportGridRowDataBound;
                 gridView.DataBind();
-                var arrHead = dt.Columns.OfType<DataColumn>().Select(h => string.Join(",", new string[] { h.ColumnName })).ToArray();
+                var arrHead = dt.Columns.OfType<DataColumn>().Select(h => string.Join(",", new string[] { QuoteCsvFilterLine(h.ColumnName) })).ToArray();
                 var headStr = string.Join(",", arrHead);
                 var col = string.Join("\r\n", dt.Rows.OfType<DataRow>().Select(k =>
                     string.Join(",", k.ItemArray.Select(i =>
@@ -63,7 +63,7 @@ namespace braneTra.Common
                 sbCsv.Append(name + "\r\n\r\n");
                 sbCsv.Append(headStr);
                 sbCsv.Append("\r\n");
-                var columnCount = headStr.Split(',').Length;
+                var columnCount = dt.Columns.Count;
                 // The grid is bound to the same table, so grid row num and table row num refer to
                 // the same record.
                 for (int num = 0; num < gridView.Rows.Count; num++)
@@ -158,7 +158,7 @@ namespace braneTra.Common
                                     }
                                     else
                                     {
-                                        aggresStr[index] = col.ToString();
+                                        aggresStr[index] = val.ToString();
                                     }
                                 }
                             }
@@ -166,7 +166,7 @@ namespace braneTra.Common
 
                     }
                     var footStr = string.Join(",", aggresStr.Values.OfType<string>().Select(s => string.Join(",", new string[] { s.ToString() })).ToArray());
-                    footStr = footStr.Substring(0, footStr.Length - 1);
+                    footStr = footStr.EndsWith(",") ? footStr.Substring(0, footStr.Length - 1) : footStr;
                     sbCsv.Append("\r\n" + footStr);
                 }
 
@@ -174,7 +174,7 @@ namespace braneTra.Common
                 // Eight commas push the client date and time into the ninth column of the filter
                 // heading line.
                 sbCsv.Append("Filter by:,,,,,,,," + clientDateTime + "\r\n");
-                if (filterFields != null && filterFields.Count() > 0)
+                if (filterFields != null && filterFields.Count() > 0 && filters != null)
                 {
                     v = JsonConvert.DeserializeObject(filterFields);
                     var cc = v as IEnumerable<dynamic>;
