@@ -13,8 +13,11 @@ namespace braneTra.Common
 {
     public static partial class HttpClientManagerExtension
     {
+        [ThreadStatic]
         private static IEnumerable<dynamic> globalExportFields;
+        [ThreadStatic]
         private static string globalNumberFormat;
+        [ThreadStatic]
         private static string globalDateFormat;
 
         /// <summary>
@@ -77,9 +80,9 @@ namespace braneTra.Common
 
                                     format = GetDateTimeFormat(format);
                                     // When no global date format is set, this always uses
-                                    // MM/dd/yyyy. Otherwise the format is lowercased and any
-                                    // "mm/dd/yyyy" in it is replaced by the global format.
-                                    format = globalDateFormat != null ? format.ToLower().Replace("mm/dd/yyyy", globalDateFormat) : "MM/dd/yyyy";
+                                    // MM/dd/yyyy. Otherwise the date part is replaced by the
+                                    // global format.
+                                    format = globalDateFormat != null ? ReplaceDateWithGlobalDateFormat(format) : "MM/dd/yyyy";
 
                                     e.Row.Cells[i].Text = date.ToString(format);
 
@@ -103,7 +106,7 @@ namespace braneTra.Common
                         {
                             // "$" is stripped before the numeric ToString pattern is applied;
                             // GetFormat then wraps the result.
-                            e.Row.Cells[i].Text = string.Format(GetFormat(format), Convert.ToInt32(v.ToString()).ToString(format.Replace("$", "")));
+                            e.Row.Cells[i].Text = string.Format(GetFormat(format), Convert.ToInt64(v.ToString()).ToString(format.Replace("$", "")));
 
                             if (globalNumberFormat == "1.234.567,89")
                             {
