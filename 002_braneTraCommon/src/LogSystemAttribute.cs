@@ -28,7 +28,7 @@ namespace braneTra.Common
                 // Records the start time in UTC so the exit handler can compute elapsed time
                 // across the call.
                 args.MethodExecutionTag = DateTime.UtcNow;
-                args.FlowBehavior = FlowBehavior.Return;
+                args.FlowBehavior = FlowBehavior.Default;
             }
         }
 
