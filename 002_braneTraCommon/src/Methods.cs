@@ -124,9 +124,14 @@ namespace braneTra.Common
             if (rawEntity == null)
                 return null;
 
-            return jsonArray.Children<JObject>()
+            var match = jsonArray.Children<JObject>()
                    .Where(p => p.Properties().Any(a => a.Name == "i21_id" && a.Value.ToString() == rawEntity.i21_id.ToString()))
-                   .FirstOrDefault().Properties().Where(w => w.Name != "id" && w.Name != "i21_id").ToList();
+                   .FirstOrDefault();
+
+            if (match == null)
+                return null;
+
+            return match.Properties().Where(w => w.Name != "id" && w.Name != "i21_id").ToList();
         }
 
         public static void SetTargetModifiedFields(IRawBaseEntity rawEntity, IModifiedField entity)
@@ -261,7 +266,7 @@ namespace braneTra.Common
                 return null;
             }
 
-            var standardTimezone = "";
+            var standardTimezone = timeZone;
 
             if (timeZone.Length > 11)
             {
