@@ -22,6 +22,8 @@ namespace braneTra.Common
 				// An unknown propertyName yields a null descriptor and throws here.
 				attributes = pdc[propertyName].Attributes;
 				browsableAttr = (BrowsableAttribute)attributes[BrowsableAttribute.Default.GetType()];
+				if (ReferenceEquals(browsableAttr, BrowsableAttribute.Default))
+					return;
 
 				attType = browsableAttr.GetType();
 				// The Browsable flag has no setter, so its private "browsable" field is written by
@@ -54,6 +56,8 @@ namespace braneTra.Common
                     {
                         attributes = pd.Attributes;
                         browsableAttr = (BrowsableAttribute)attributes[BrowsableAttribute.Default.GetType()];
+                        if (ReferenceEquals(browsableAttr, BrowsableAttribute.Default))
+                            continue;
 
                         attType = browsableAttr.GetType();
                         fld = attType.GetField("browsable", BindingFlags.Instance | BindingFlags.NonPublic);
