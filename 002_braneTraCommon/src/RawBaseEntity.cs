@@ -146,7 +146,10 @@ namespace braneTra.Common
                                 {
                                     // Values that cannot be converted to the target type are
                                     // skipped and the field is not marked modified.
-                                    var val = Convert.ChangeType(value, sTargetField.PropertyType);
+                                    var underlyingType = Nullable.GetUnderlyingType(sTargetField.PropertyType);
+                                    var val = underlyingType == null
+                                        ? Convert.ChangeType(value, sTargetField.PropertyType)
+                                        : (value == null ? null : Convert.ChangeType(value, underlyingType));
                                     sTargetField.SetValue(entity, val);
                                     if (!entity.ModifiedFields.Contains(field.ActualField))
                                     {
