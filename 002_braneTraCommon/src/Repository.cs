@@ -122,7 +122,7 @@ namespace braneTra.Common
                 }
                 catch (DbUpdateConcurrencyException e)
                 {
-                    if (continueOnConflict)
+                    if (continueOnConflict && ctr == 0)
                     {
                         foreach (var entry in e.Entries)
                         {
@@ -185,6 +185,13 @@ namespace braneTra.Common
                     // SQL Server error 547 is reported as a referential-integrity error and 2627
                     // as a unique-key violation. Any other number keeps the raw SqlException.
                     var exception = e.GetBaseException() as SqlException;
+                    if (exception == null)
+                    {
+                        saveResult.BaseException = e;
+                        saveResult.Exception = new ServerException(e);
+                        saveResult.HasError = true;
+                        return saveResult;
+                    }
                     switch (exception.Number)
                     {
                         case 547: saveResult.Exception = new ServerException(exception, Error.ReferencialIntegrity, Button.Ok); break;
@@ -288,6 +295,13 @@ namespace braneTra.Common
                 catch (DbUpdateException e)
                 {
                     var exception = e.GetBaseException() as SqlException;
+                    if (exception == null)
+                    {
+                        saveResult.BaseException = e;
+                        saveResult.Exception = new ServerException(e);
+                        saveResult.HasError = true;
+                        return saveResult;
+                    }
                     switch (exception.Number)
                     {
                         case 547: saveResult.Exception = new ServerException(exception, Error.ReferencialIntegrity, Button.Ok); break;
@@ -588,6 +602,10 @@ namespace braneTra.Common
                 catch (Exception)
                 {
                     contextTransaction.Rollback();
+                    foreach (var entity in entities)
+                    {
+                        _context.Entry(entity).State = System.Data.Entity.EntityState.Detached;
+                    }
                     return false;
                 }
             }
@@ -762,9 +780,9 @@ namespace braneTra.Common
                         var primaryKey = Methods.GetPrimaryKey(curValue.GetType(), _context);
                         var validProperties = Methods.GetEntityProperties(curValue.GetType()).Where(p => p.Name != primaryKey);
 
-                        // ModifiedFields is not checked for null here, unlike in
+                        // A null ModifiedFields list flags no fields here, as in
                         // UpdateEntityByChanges.
-                        foreach (var change in changes.Where(w => validProperties.Any(a => a.Name == w)))
+                        foreach (var change in (changes ?? new List<string>()).Where(w => validProperties.Any(a => a.Name == w)))
                         {
                             var dbProp = entry.Property(change);
                             if (dbProp != null)
