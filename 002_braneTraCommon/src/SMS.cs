@@ -17,6 +17,8 @@ namespace braneTra.Common
             var client = new TwilioRestClient(ACCOUNTSID, AUTHTOKEN);
 
             var message = client.SendMessage(FROM, to, body, statusCallback);
+            if (message.RestException != null)
+                throw new System.Exception(message.RestException.Message);
 
             return message.Sid;
         }

@@ -35,5 +35,11 @@ namespace Twilio
         public string From { get; set; }
         public string To { get; set; }
         public string Body { get; set; }
+        public RestException RestException { get; set; }
+    }
+
+    public class RestException
+    {
+        public string Message { get; set; }
     }
 }
