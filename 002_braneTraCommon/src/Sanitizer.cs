@@ -137,21 +137,26 @@ namespace braneTra.Common
             }
 
             result = stringValue;
-            foreach (string blackString in SqlBlackList(SqlType.Strict))
+            string previous;
+            do
             {
-                if (Regex.IsMatch(stringValue, blackString, RegexOptions.IgnoreCase))
+                previous = result;
+                foreach (string blackString in SqlBlackList(SqlType.Strict))
                 {
-                    if (blackString.IndexOf(@"\b") > 0)
+                    if (Regex.IsMatch(result, blackString, RegexOptions.IgnoreCase))
                     {
-                        result = RegexReplace(result, blackString.Replace(@"\b", string.Empty), string.Empty, RegexOptions.IgnoreCase);
+                        if (blackString.IndexOf(@"\b") > 0)
+                        {
+                            result = RegexReplace(result, blackString.Replace(@"\b", string.Empty), string.Empty, RegexOptions.IgnoreCase);
+                        }
+                        else
+                        {
+                            result = RegexReplace(result, blackString, string.Empty, RegexOptions.IgnoreCase);
+                        }
+                        ConcatRemovedStatements(blackString, false);
                     }
-                    else
-                    {
-                        result = RegexReplace(result, blackString, string.Empty, RegexOptions.IgnoreCase);
-                    }
-                    ConcatRemovedStatements(blackString, false);
                 }
-            }
+            } while (result != previous);
             if (!string.IsNullOrEmpty(removedStatements))
             {
                 SetSanitizerHandler(true, removedStatements, result, stringValue, "Invalid SQL Statements or syntax has been detected.", "This only allows Select and Exec");
@@ -187,21 +192,26 @@ namespace braneTra.Common
             }
 
             result = stringValue;
-            foreach (string blackString in SqlBlackList(SqlType.Transactional))
+            string previous;
+            do
             {
-                if (Regex.IsMatch(stringValue, blackString, RegexOptions.IgnoreCase))
+                previous = result;
+                foreach (string blackString in SqlBlackList(SqlType.Transactional))
                 {
-                    if (blackString.IndexOf(@"\b") > 0)
+                    if (Regex.IsMatch(result, blackString, RegexOptions.IgnoreCase))
                     {
-                        result = RegexReplace(result, blackString.Replace(@"\b", string.Empty), string.Empty, RegexOptions.IgnoreCase);
+                        if (blackString.IndexOf(@"\b") > 0)
+                        {
+                            result = RegexReplace(result, blackString.Replace(@"\b", string.Empty), string.Empty, RegexOptions.IgnoreCase);
+                        }
+                        else
+                        {
+                            result = RegexReplace(result, blackString, string.Empty, RegexOptions.IgnoreCase);
+                        }
+                        ConcatRemovedStatements(blackString, false);
                     }
-                    else
-                    {
-                        result = RegexReplace(result, blackString, string.Empty, RegexOptions.IgnoreCase);
-                    }
-                    ConcatRemovedStatements(blackString, false);
                 }
-            }
+            } while (result != previous);
             if (!string.IsNullOrEmpty(removedStatements))
             {
                 SetSanitizerHandler(true, removedStatements, result, stringValue, "Invalid SQL Statements or syntax has been detected.", "This only allows Select,Exec, Insert, Update and Delete Statements.");
@@ -237,21 +247,26 @@ namespace braneTra.Common
             }
 
             result = stringValue;
-            foreach (string blackString in SqlBlackList(SqlType.LimitedTransactional))
+            string previous;
+            do
             {
-                if (Regex.IsMatch(stringValue, blackString, RegexOptions.IgnoreCase))
+                previous = result;
+                foreach (string blackString in SqlBlackList(SqlType.LimitedTransactional))
                 {
-                    if (blackString.IndexOf(@"\b") > 0)
+                    if (Regex.IsMatch(result, blackString, RegexOptions.IgnoreCase))
                     {
-                        result = RegexReplace(result, blackString.Replace(@"\b", string.Empty), string.Empty, RegexOptions.IgnoreCase);
+                        if (blackString.IndexOf(@"\b") > 0)
+                        {
+                            result = RegexReplace(result, blackString.Replace(@"\b", string.Empty), string.Empty, RegexOptions.IgnoreCase);
+                        }
+                        else
+                        {
+                            result = RegexReplace(result, blackString, string.Empty, RegexOptions.IgnoreCase);
+                        }
+                        ConcatRemovedStatements(blackString, false);
                     }
-                    else
-                    {
-                        result = RegexReplace(result, blackString, string.Empty, RegexOptions.IgnoreCase);
-                    }
-                    ConcatRemovedStatements(blackString, false);
                 }
-            }
+            } while (result != previous);
             if (!string.IsNullOrEmpty(removedStatements))
             {
                 SetSanitizerHandler(true, removedStatements, result, stringValue, "Invalid SQL Statements or syntax has been detected.", "This only allows Select, Exec, Insert, and Update Statements.");
@@ -421,7 +436,7 @@ namespace braneTra.Common
             }
             else
             {
-                path = PathLiteral(path);
+                path = PathLiteral(value);
             }
             return Path.Combine(path, fileName);
         }
@@ -706,7 +721,7 @@ namespace braneTra.Common
             }
             else
             {
-                path = PathLiteral(path);
+                path = PathLiteral(value);
             }
             return Path.Combine(path, fileName);
         }
