@@ -16,7 +16,7 @@ namespace braneTra.Common
             {
                 return test;
             }
-            else if (!string.IsNullOrEmpty(company) && !string.IsNullOrWhiteSpace(company))
+            else if (!string.IsNullOrEmpty(company) && !string.IsNullOrWhiteSpace(company) && !company.Contains(":"))
             {
                 string str = "Z:Z:" + company + ":1:1";
                 return System.Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(str));
