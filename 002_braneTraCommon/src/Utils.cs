@@ -157,7 +157,7 @@ namespace braneTra.Common
                 if (strValue == "")
                     return strValue;
 
-                string blackListFolderPath = @"\b(\.\.[\/\\])|%(c0|af|5c|2e|2f|252e|255c|c1|9c|00)|etc/(.?passwd|shadow|httpd|shadow%00)|etc/\b";
+                string blackListFolderPath = @"(\.\.[\/\\])|%(c0|af|5c|2e|2f|252e|255c|c1|9c|00)|etc/(.?passwd|shadow|httpd|shadow%00)|etc/\b";
                 Regex BlackListFolderPath = new Regex(blackListFolderPath, RegexOptions.IgnoreCase);
                 if (BlackListFolderPath.IsMatch(strValue))
                 {
