@@ -243,23 +243,21 @@ namespace braneTra.Configuration
         public static SummaryReportBasis SummaryReportBasis { get { return CompanyPreference._summaryReportBasis; } set { CompanyPreference._summaryReportBasis = value; } }
     
         /// <summary>
-        /// The caption and description here match the property below and refer to check number
-        /// printing, while the value read and written is AllowQuickenDate; the editor label is the
-        /// only link between them.
+        /// The caption and description here refer to the AllowQuickenDate value that is read and
+        /// written.
         /// </summary>
-        [DisplayName("Force Check Number Printing")]
-        [Description("Assign check numbers after printing.")]
+        [DisplayName("Allow Quicken Date")]
+        [Description("Allow Quicken date entry.")]
         [Category("System")]
         [Browsable(true)]
         public bool _AllowQuickenDate { get { return AllowQuickenDate; } set { AllowQuickenDate = value; } }
         public static bool AllowQuickenDate { get { return CompanyPreference._allowQuickenDate; } set { CompanyPreference._allowQuickenDate = value; } }
     
         /// <summary>
-        /// Shown in the "System" category under the same caption as the property above, so the two
-        /// entries appear with identical labels in the editor.
+        /// Shown in the "System" category.
         /// </summary>
-        [DisplayName("Force Check Number Printing")]
-        [Description("Assign check numbers after printing.")]
+        [DisplayName("Update Server Hour")]
+        [Description("Hour of the day at which the server is updated.")]
         [Category("System")]
         [Browsable(true)]
         public int _UpdateServerHour { get { return UpdateServerHour; } set { UpdateServerHour = value; } }
