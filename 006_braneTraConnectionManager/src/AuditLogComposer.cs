@@ -116,7 +116,18 @@ namespace braneTra.ConnectionManager
             else if (e.Result.Exception != null)
                 Log.Warning(e.Result.Exception, "Audit Trail", "Audit Trail", "Audit Trail", "");
 
-            _client.Close();
+            try
+            {
+                _client.Close();
+            }
+            catch (CommunicationException)
+            {
+                _client.Abort();
+            }
+            catch (TimeoutException)
+            {
+                _client.Abort();
+            }
         }
     }
 }
