@@ -257,20 +257,29 @@ namespace braneTra.SuiteManager.BRL
         public IEnumerable<tblSMSecurityPermissionGroupMenu> MenusFromGroups(System.Linq.Expressions.Expression<Func<tblSMSecurityPermissionGroup, bool>> WhereExpression)
         {
             // Only the first permission group matching the expression is used. If none matches,
-            // FirstOrDefault returns null and reading its id throws NullReferenceException.
-            var _GroupID = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault().intSecurityPermissionGroupID;
+            // an empty list is returned.
+            var _Group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
+            if (_Group == null)
+                return new List<tblSMSecurityPermissionGroupMenu>();
+            var _GroupID = _Group.intSecurityPermissionGroupID;
             return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupMenu>().Where(p => p.intSecurityPermissionGroupID == _GroupID).Execute().ToList();
         }
 
         public IEnumerable<tblSMSecurityPermissionGroupForm> FormsFromGroups(System.Linq.Expressions.Expression<Func<tblSMSecurityPermissionGroup, bool>> WhereExpression)
         {
-            var _GroupID = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault().intSecurityPermissionGroupID;
+            var _Group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
+            if (_Group == null)
+                return new List<tblSMSecurityPermissionGroupForm>();
+            var _GroupID = _Group.intSecurityPermissionGroupID;
             return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupForm>().Where(p => p.intSecurityPermissionGroupID == _GroupID).Execute().ToList();
         }
 
         public IEnumerable<tblSMSecurityPermissionGroupControl> ControlsFromGroups(System.Linq.Expressions.Expression<Func<tblSMSecurityPermissionGroup, bool>> WhereExpression)
         {
-            var _GroupID = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault().intSecurityPermissionGroupID;
+            var _Group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
+            if (_Group == null)
+                return new List<tblSMSecurityPermissionGroupControl>();
+            var _GroupID = _Group.intSecurityPermissionGroupID;
             return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupControl>().Where(p => p.intSecurityPermissionGroupID == _GroupID).Execute().ToList();
         }
     }
