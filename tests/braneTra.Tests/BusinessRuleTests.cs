@@ -134,6 +134,7 @@ namespace braneTra.Tests
             Assert.True(new SecurityMenuAccessBRL().IsMenuAccessExists(801, 802));
             Assert.False(new SecurityMenuAccessBRL().IsMenuAccessExists(801, 803));
             Assert.False(new SecurityFormAccessBRL().IsFormAccessExist("frmUser", 802));
+            Assert.Empty(new SecurityUserBRL().MenusFromGroups(g => g.strPermissionGroup == "No such group"));
         }
 
         [Fact]

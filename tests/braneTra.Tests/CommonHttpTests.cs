@@ -101,6 +101,15 @@ namespace braneTra.Tests
                 }
                 Assert.Contains("<td>3</td><td>Zacco</td>", File.ReadAllText(Path.Combine(folder, "rows.doc")));
                 Assert.Contains("(Zacco)Tj", Encoding.ASCII.GetString(new PdfReader(Path.Combine(folder, "rows.pdf")).GetPageContent(1)));
+                Assert.EndsWith("%%EOF", File.ReadAllText(Path.Combine(folder, "rows.pdf")).TrimEnd());
+                using (var excel = new ExcelPackage(new FileInfo(Path.Combine(folder, "empty.xlsx"))))
+                {
+                    Assert.Equal(new object[] { "Name", null }, new[] { excel.Workbook.Worksheets[1].Cells[1, 2].Value, excel.Workbook.Worksheets[1].Cells[2, 2].Value });
+                }
+                var dated = File.ReadAllText(Path.Combine(folder, "dated.txt"));
+                Assert.Contains("\r\n13.12.2026\tAcme\t\r\n", dated);
+                Assert.Contains("\r\n\r\n\t12\r\n", dated);
+                Assert.Contains("\r\n\r\n,12\r\n", File.ReadAllText(Path.Combine(folder, "dated.csv")));
                 Assert.Equal("Id,Name\r\n1,Acme\r\n3,Zacco", File.ReadAllText(Path.Combine(folder, "rows.csv")));
                 Assert.StartsWith("rows\r\n\r\nId\tName\r\n1\tAcme\t\r\n3\tZacco\t", File.ReadAllText(Path.Combine(folder, "rows.txt")));
                 Assert.Equal(apps.Address + "erp/entitymanagement/api/entity/search Acme,Bolt,Zacco Zacco,Acme 2", File.ReadAllText(Path.Combine(folder, "fetched.txt")));
@@ -133,6 +142,13 @@ namespace braneTra.Tests
             write("rows.pdf", dt => dt.ToPdf("rows", fields));
             write("rows.csv", dt => dt.ToCsv("rows", fields));
             write("rows.txt", dt => dt.SearchScreenToTxt(new ExportEntity { Name = "rows", Fields = fields, Parameter = new GetParameter() }));
+            write("empty.xlsx", dt => { dt.Rows.Clear(); dt.ToExcel("rows", fields); });
+            // An 8-digit number in an m/d/y column is a date in the global format; the last column's total is written whole.
+            var dated = new ExportEntity { Name = "dated", Fields = "[{\"c\":\"intId\",\"t\":\"Date\",\"f\":\"m/d/y\"},{\"c\":\"strName\",\"t\":\"Name\"}]", GlobalDateFormat = "dd.MM.yyyy", Parameter = new GetParameter { aggregates = "strName|count" } };
+            HttpClientManagerExtension.summaryData = "{\"strName\":12}";
+            write("dated.txt", dt => { dt.Rows[0][0] = 20261213; dt.SearchScreenToTxt(dated); });
+            write("dated.csv", dt => dt.SearchScreenToCsv(dated));
+            HttpClientManagerExtension.summaryData = string.Empty;
 
             WebRequest.Serve(Token("admin:pw:DEMO:1:5"), null, "/erp/sales");
             var manager = HttpClientManager.Current;

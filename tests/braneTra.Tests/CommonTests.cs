@@ -226,6 +226,7 @@ namespace braneTra.Tests
             var walking = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "etc", "passwd");
             Assert.Equal("Restricted path.", Assert.Throws<Exception>(() => Sanitize.ValidatePath(walking)).Message);
             Assert.DoesNotContain("../", Sanitizer.ReadIO(Sanitizer.WritePath("../../etc/passwd")));
+            Assert.Equal("report.txt", Sanitizer.ReadIO(Sanitizer.WriteFullPath("report.txt")));
         }
 
         [Fact]
