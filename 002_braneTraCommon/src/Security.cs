@@ -10,11 +10,11 @@ namespace braneTra.Common
         public static string GetAuthorizationToken()
         {
             System.Web.HttpRequest request = System.Web.HttpContext.Current.Request;
-            string test = request.Headers.Get("Authorization");
+            string token = request.Headers.Get("Authorization");
             string company = request.Headers.Get("ICompany");
-            if (!string.IsNullOrEmpty(test) && IsBase64(test.Replace("Basic ", "")))
+            if (!string.IsNullOrEmpty(token) && IsBase64(token.Replace("Basic ", "")))
             {
-                return test;
+                return token;
             }
             else if (!string.IsNullOrEmpty(company) && !string.IsNullOrWhiteSpace(company) && !company.Contains(":"))
             {
@@ -56,10 +56,10 @@ namespace braneTra.Common
 
         public static string GetUserName()
         {
-            string test = Security.GetAuthorizationToken();
-            if (String.IsNullOrEmpty(test))
+            string token = Security.GetAuthorizationToken();
+            if (String.IsNullOrEmpty(token))
                 return "";
-            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(test.Replace("Basic ", ""))).Split(':');
+            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(token.Replace("Basic ", ""))).Split(':');
             if (paramList.Length < 3)
                 return "";
             else
@@ -67,10 +67,10 @@ namespace braneTra.Common
         }
         public static string GetPassword()
         {
-            string test = Security.GetAuthorizationToken();
-            if (String.IsNullOrEmpty(test))
+            string token = Security.GetAuthorizationToken();
+            if (String.IsNullOrEmpty(token))
                 return String.Empty;
-            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(test.Replace("Basic ", ""))).Split(':');
+            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(token.Replace("Basic ", ""))).Split(':');
             if (paramList.Length < 3)
                 return String.Empty;
             else
@@ -78,10 +78,10 @@ namespace braneTra.Common
         }
         public static string GetCompanyName()
         {
-            string test = Security.GetAuthorizationToken();
-            if (String.IsNullOrEmpty(test))
+            string token = Security.GetAuthorizationToken();
+            if (String.IsNullOrEmpty(token))
                 return "";
-            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(test.Replace("Basic ", ""))).Split(':');
+            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(token.Replace("Basic ", ""))).Split(':');
             if (paramList.Length < 4)
                 return "";
             else
@@ -89,10 +89,10 @@ namespace braneTra.Common
         }
         public static int GetUserId()
         {
-            string test = Security.GetAuthorizationToken();
-            if (String.IsNullOrEmpty(test))
+            string token = Security.GetAuthorizationToken();
+            if (String.IsNullOrEmpty(token))
                 return 0;
-            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(test.Replace("Basic ", ""))).Split(':');
+            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(token.Replace("Basic ", ""))).Split(':');
             if (paramList.Length < 4)
                 return 0;
             else
@@ -100,10 +100,10 @@ namespace braneTra.Common
         }
         public static int GetEntityId()
         {
-            string test = Security.GetAuthorizationToken();
-            if (String.IsNullOrEmpty(test))
+            string token = Security.GetAuthorizationToken();
+            if (String.IsNullOrEmpty(token))
                 return 0;
-            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(test.Replace("Basic ", ""))).Split(':');
+            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(token.Replace("Basic ", ""))).Split(':');
             if (paramList.Length < 5)
                 return 0;
             else
@@ -111,10 +111,10 @@ namespace braneTra.Common
         }
         public static bool? IsContact()
         {
-            string test = Security.GetAuthorizationToken();
-            if (String.IsNullOrEmpty(test))
+            string token = Security.GetAuthorizationToken();
+            if (String.IsNullOrEmpty(token))
                 return null;
-            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(test.Replace("Basic ", ""))).Split(':');
+            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(token.Replace("Basic ", ""))).Split(':');
             if (paramList.Length < 6)
                 return null;
             else
@@ -122,10 +122,10 @@ namespace braneTra.Common
         }
         public static int GetContactParentId()
         {
-            string test = Security.GetAuthorizationToken();
-            if (String.IsNullOrEmpty(test))
+            string token = Security.GetAuthorizationToken();
+            if (String.IsNullOrEmpty(token))
                 return 0;
-            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(test.Replace("Basic ", ""))).Split(':');
+            String[] paramList = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(token.Replace("Basic ", ""))).Split(':');
             if (paramList.Length < 7)
                 return 0;
             else
@@ -156,14 +156,14 @@ namespace braneTra.Common
         public static string Decrypt(string cipherText)
         {
             byte[] cipherBytes =  System.Convert.FromBase64String(cipherText);
-            using (System.Security.Cryptography.Aes encryptor = System.Security.Cryptography.Aes.Create())
+            using (System.Security.Cryptography.Aes aes = System.Security.Cryptography.Aes.Create())
             {
                 System.Security.Cryptography.Rfc2898DeriveBytes pdb = new System.Security.Cryptography.Rfc2898DeriveBytes(EncryptionKey, System.Text.Encoding.ASCII.GetBytes("SALT_PLACEHOLDER"));
-                encryptor.Key = pdb.GetBytes(32);
-                encryptor.IV = pdb.GetBytes(16);
+                aes.Key = pdb.GetBytes(32);
+                aes.IV = pdb.GetBytes(16);
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
                 {
-                    using (System.Security.Cryptography.CryptoStream cs = new System.Security.Cryptography.CryptoStream(ms, encryptor.CreateDecryptor(), System.Security.Cryptography.CryptoStreamMode.Write))
+                    using (System.Security.Cryptography.CryptoStream cs = new System.Security.Cryptography.CryptoStream(ms, aes.CreateDecryptor(), System.Security.Cryptography.CryptoStreamMode.Write))
                     {
                         cs.Write(cipherBytes, 0, cipherBytes.Length);
                         cs.Close();
@@ -275,7 +275,7 @@ namespace braneTra.Common
 
         public static async System.Threading.Tasks.Task<string> GetUserNumberFormat(int? userId = null)
         {
-            string dateFormat = "1,234,567.89";
+            string numberFormat = "1,234,567.89";
             int? user = userId ?? GetEntityId();
             string scheme = System.Web.HttpContext.Current.Request.Url.Scheme;
             string authority = System.Web.HttpContext.Current.Request.Url.Authority;
@@ -292,7 +292,7 @@ namespace braneTra.Common
                     if (response.IsSuccessStatusCode)
                     {
                         var result = await response.Content.ReadAsAsync<string>();
-                        dateFormat = result;
+                        numberFormat = result;
                     }
                 }
                 catch
@@ -300,7 +300,7 @@ namespace braneTra.Common
 
                 }
             }
-            return dateFormat;
+            return numberFormat;
         }
 
         public static async System.Threading.Tasks.Task<int> GetCurrencyDecimals()
