@@ -143,14 +143,14 @@ namespace braneTra.Common
             }
 
             var rawModifiedFields = rawEntity.ModifiedFields;
-            var x = rawEntity.GetType().GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(ICollection<>).GetGenericTypeDefinition()).Union(rawEntity.GetType().GetProperties().Where(p => p.PropertyType.GetInterfaces().Contains(typeof(IRawBaseEntity))));
+            var childProperties = rawEntity.GetType().GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(ICollection<>).GetGenericTypeDefinition()).Union(rawEntity.GetType().GetProperties().Where(p => p.PropertyType.GetInterfaces().Contains(typeof(IRawBaseEntity))));
 
             foreach (var mapField in rawModifiedFields)
             {
                 var map = fieldMapping.FirstOrDefault(e => e.MapField == mapField);
                 if (map != null)
                 {
-                    var rawField = x.Where(p => p.Name == mapField).FirstOrDefault();
+                    var rawField = childProperties.Where(p => p.Name == mapField).FirstOrDefault();
                     var field = entity.GetType().GetProperties().Where(p => p.Name == map.ActualField).FirstOrDefault();
 
                     if (rawField != null && field != null)
@@ -159,19 +159,19 @@ namespace braneTra.Common
                         IEnumerable enumerable = value as System.Collections.IEnumerable;
                         if (enumerable != null && enumerable.AsQueryable().Count() > 0)
                         {
-                            var f = field.GetValue(entity) as IEnumerable<IBaseEntity>;
-                            if (f != null && f.AsQueryable().Count() > 0)
+                            var targetChildren = field.GetValue(entity) as IEnumerable<IBaseEntity>;
+                            if (targetChildren != null && targetChildren.AsQueryable().Count() > 0)
                             {
 
                                 foreach (var item in enumerable)
                                 {
-                                    var ex = item as IRawBaseEntity;
-                                    if (ex != null)
+                                    var rawItem = item as IRawBaseEntity;
+                                    if (rawItem != null)
                                     {
-                                        var matchedData = f.Where(w => w.strClientID == ex.i21_id).FirstOrDefault();
+                                        var matchedData = targetChildren.Where(w => w.strClientID == rawItem.i21_id).FirstOrDefault();
                                         if (matchedData != null)
                                         {
-                                            SetTargetModifiedFields(ex, matchedData);
+                                            SetTargetModifiedFields(rawItem, matchedData);
                                         }
                                     }
                                 }
@@ -179,13 +179,13 @@ namespace braneTra.Common
                         }
                         else
                         {
-                            var fet = value as IRawBaseEntity;
-                            if (fet != null)
+                            var rawChild = value as IRawBaseEntity;
+                            if (rawChild != null)
                             {
-                                var w = field.GetValue(entity) as IBaseEntity;
-                                if (w != null)
+                                var targetChild = field.GetValue(entity) as IBaseEntity;
+                                if (targetChild != null)
                                 {
-                                    SetTargetModifiedFields(fet, w);
+                                    SetTargetModifiedFields(rawChild, targetChild);
                                 }
                             }
                         }
