@@ -692,7 +692,7 @@ namespace braneTra.Common
                 if (member == null || member.CurrentValue == null)
                     return; // continue to next
 
-                ArrayList arrObj = new ArrayList();
+                ArrayList children = new ArrayList();
                 BaseEntity obj = member.CurrentValue as BaseEntity;
                 if (obj != null)
                 {
@@ -715,15 +715,15 @@ namespace braneTra.Common
 
                 // The children are copied first, because attaching or deleting entries can change
                 // the collection while it is being enumerated.
-                foreach (object curObjList in objList)
+                foreach (object child in objList)
                 {
-                    arrObj.Add(curObjList);
+                    children.Add(child);
                 }
-                foreach (object curObjList in arrObj)
+                foreach (object child in children)
                 {
-                    var entryDetail = _context.Entry(curObjList);
-                    var iCurObjLst = curObjList as BaseEntity;
-                    if (iCurObjLst == null || string.IsNullOrEmpty(iCurObjLst.strRowState))
+                    var entryDetail = _context.Entry(child);
+                    var childEntity = child as BaseEntity;
+                    if (childEntity == null || string.IsNullOrEmpty(childEntity.strRowState))
                         continue;
 
                     if (SetRowStateByChanges(entryDetail))
@@ -746,14 +746,14 @@ namespace braneTra.Common
                 return false;
 
             var type = curValue.GetType();
-            var objCommand = _context.Set(type);
+            var dbSet = _context.Set(type);
 
             switch (curValue.strRowState)
             {
                 case "Delete":
                     if (entry.State != EntityState.Deleted)
                     {
-                        objCommand.Attach(curValue);
+                        dbSet.Attach(curValue);
                         entry.State = EntityState.Deleted;
                     }
                     else
@@ -764,7 +764,7 @@ namespace braneTra.Common
                     break;
                 case "Added":
                     if (entry.State != EntityState.Added)
-                        objCommand.Add(curValue);
+                        dbSet.Add(curValue);
                     else
                         return false;
                     
@@ -772,7 +772,7 @@ namespace braneTra.Common
                 case "Modified":
                     if (entry.State != EntityState.Modified)
                     {
-                        objCommand.Attach(curValue);
+                        dbSet.Attach(curValue);
 
                         // Find all changes
                         List<string> changes = curValue.ModifiedFields;
@@ -830,7 +830,7 @@ namespace braneTra.Common
                 if (member == null || member.CurrentValue == null)
                     return; // continue to next
 
-                ArrayList arrObj = new ArrayList();
+                ArrayList children = new ArrayList();
                 BaseEntity obj = member.CurrentValue as BaseEntity;
                 if (obj != null)
                 {
@@ -850,15 +850,15 @@ namespace braneTra.Common
                 if (objList == null || objList.AsQueryable().Count() < 1)
                     return;
 
-                foreach (object curObjList in objList)
+                foreach (object child in objList)
                 {
-                    arrObj.Add(curObjList);
+                    children.Add(child);
                 }
-                foreach (object curObjList in arrObj)
+                foreach (object child in children)
                 {
-                    var entryDetail = _context.Entry(curObjList);
-                    var iCurObjLst = curObjList as BaseEntity;
-                    if (iCurObjLst == null || string.IsNullOrEmpty(iCurObjLst.strRowState))
+                    var entryDetail = _context.Entry(child);
+                    var childEntity = child as BaseEntity;
+                    if (childEntity == null || string.IsNullOrEmpty(childEntity.strRowState))
                         continue;
 
                     if (SetRowState(entryDetail))
@@ -883,22 +883,22 @@ namespace braneTra.Common
                 if (member == null || member.CurrentValue == null)
                     return; // continue to next
 
-                ArrayList arrObj = new ArrayList();
+                ArrayList children = new ArrayList();
                 if (member.CurrentValue is BaseEntity)
                     return;
                 var objList = member.CurrentValue as IEnumerable;
                 if (objList == null || objList.AsQueryable().Count() < 1)
                     return;
 
-                foreach (object curObjList in objList)
+                foreach (object child in objList)
                 {
-                    arrObj.Add(curObjList);
+                    children.Add(child);
                 }
-                foreach (object curObjList in arrObj)
+                foreach (object child in children)
                 {
-                    var entryDetail = _context.Entry(curObjList);
-                    var iCurObjLst = curObjList as BaseEntity;
-                    if (iCurObjLst == null || string.IsNullOrEmpty(iCurObjLst.strRowState))
+                    var entryDetail = _context.Entry(child);
+                    var childEntity = child as BaseEntity;
+                    if (childEntity == null || string.IsNullOrEmpty(childEntity.strRowState))
                         continue;
 
                     if (DetachRow(entryDetail))
@@ -921,7 +921,7 @@ namespace braneTra.Common
                 return false;
 
             var type = curValue.GetType();
-            var objCommand = _context.Set(type);
+            var dbSet = _context.Set(type);
 
             switch (curValue.strRowState)
             {
@@ -945,14 +945,14 @@ namespace braneTra.Common
                 return false;
 
             var type = curValue.GetType();
-            var objCommand = _context.Set(type);
+            var dbSet = _context.Set(type);
 
             switch (curValue.strRowState)
             {
                 case "Delete":
                     if (entry.State != EntityState.Deleted)
                     {
-                        objCommand.Attach(curValue);
+                        dbSet.Attach(curValue);
                         // The deleted row's child collections are detached first, so their pending
                         // changes are not saved together with the parent's delete.
                         this.DetachNestedDetail(entry);
@@ -963,14 +963,14 @@ namespace braneTra.Common
                     break;
                 case "Added":
                     if (entry.State != EntityState.Added)
-                        objCommand.Add(curValue);
+                        dbSet.Add(curValue);
                     else
                         return false;
                     break;
                 case "Modified":
                     if (entry.State != EntityState.Modified)
                     {
-                        objCommand.Attach(curValue);
+                        dbSet.Attach(curValue);
                         entry.State = EntityState.Modified;
                     }
                     else
