@@ -24,9 +24,9 @@ namespace braneTra.Common
 
         public static IQueryable<T> Filter<T>(this IQueryable<T> query, IFilter param, bool returnTrueOnNothing = false) where T : class
         {
-            var predicateBuilder = ExpressionBuilder.GetPredicateBasedOnSearch<T>(param.filter, returnTrueOnNothing);
+            var predicate = ExpressionBuilder.GetPredicateBasedOnSearch<T>(param.filter, returnTrueOnNothing);
 
-            return query.Where(predicateBuilder);
+            return query.Where(predicate);
         }
 
 
@@ -320,16 +320,16 @@ namespace braneTra.Common
                 if (itemAggregate.Count <= 0)
                     return null;
 
-                List<KeyValuePair<string, Object>> _foo = new List<KeyValuePair<string, object>>();
+                List<KeyValuePair<string, Object>> aggregateResults = new List<KeyValuePair<string, object>>();
 
                 foreach(var item in itemAggregate)
                 {
                     var aggregateResult = await AggregateAsync(query, item.Key, item.Value);
-                    _foo.Add(new KeyValuePair<string, object>(item.Key, aggregateResult));
+                    aggregateResults.Add(new KeyValuePair<string, object>(item.Key, aggregateResult));
                 }
                    
 
-                return _foo.Select(s => new { s.Key, s.Value }).ToDictionary(s => s.Key, v => v.Value);
+                return aggregateResults.Select(s => new { s.Key, s.Value }).ToDictionary(s => s.Key, v => v.Value);
             }
             catch (Exception)
             {
