@@ -47,11 +47,11 @@ namespace braneTra.Common
 
             if (continueOnConf != null)
             {
-                bool ContOnConstLocal = false;
+                bool continueOnConflict = false;
                 // If the value is not "true" or "false" (any case), TryParse sets the flag to
                 // false.
-                bool.TryParse(continueOnConf.RawValue.ToString(), out ContOnConstLocal);
-                res.continueOnConflict = ContOnConstLocal;
+                bool.TryParse(continueOnConf.RawValue.ToString(), out continueOnConflict);
+                res.continueOnConflict = continueOnConflict;
             }
 
             bindingContext.Model = res;
