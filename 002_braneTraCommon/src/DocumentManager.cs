@@ -13,8 +13,8 @@ namespace braneTra.Common
     {
         public static async Task<bool> Upload(string name, string type, int size, string screenNamespace, int recordId, int reportId, byte[] data)
         {
-            var app = HttpContext.Current.Request.Url.Scheme;
-            var appDomain = HttpContext.Current.Request.Url.Authority;
+            var scheme = HttpContext.Current.Request.Url.Scheme;
+            var authority = HttpContext.Current.Request.Url.Authority;
             var appPath = HttpContext.Current.Request.ApplicationPath;
 
             bool retVal = false;
@@ -25,7 +25,7 @@ namespace braneTra.Common
             {
                 try
                 {
-                    client.BaseAddress = new Uri("" + app + "://" + appDomain + "");
+                    client.BaseAddress = new Uri("" + scheme + "://" + authority + "");
                     client.DefaultRequestHeaders.Accept.Clear();
                     client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("multipart/form-data"));
 
