@@ -48,29 +48,29 @@ namespace braneTra.Common
     /// </summary>
     public class MessageArgs
     {
-        string resourceFolderLocation;
+        string resourceNameSpace;
         public string ResourceNameSpace
         {
             get
             {
-                return resourceFolderLocation;
+                return resourceNameSpace;
             }
             set
             {
-                resourceFolderLocation = value;
+                resourceNameSpace = value;
             }
         }
 
-        System.Reflection.Assembly assemblyLocation;
+        System.Reflection.Assembly resourceAssembly;
         public System.Reflection.Assembly ResourceAssembly
         {
             get
             {
-                return assemblyLocation;
+                return resourceAssembly;
             }
             set
             {
-                assemblyLocation = value;
+                resourceAssembly = value;
             }
         }
 
