@@ -698,7 +698,7 @@ namespace braneTra.Common
                 predicates.Add(PredicateBuilder.True<T>());
                 return PredicateBuilder.Or<T>(predicates.ToArray());
             }
-            string exact = filters[0];
+            string matchMode = filters[0];
             var columnName = filters[1];
             var value = filters[2];
 
@@ -707,7 +707,7 @@ namespace braneTra.Common
                 predicates.Add(PredicateBuilder.True<T>());
                 return PredicateBuilder.Or<T>(predicates.ToArray());
             }
-            FilterOperator fiterOp = exact == "exact" ? FilterOperator.Equal : exact == "starts" ? FilterOperator.StartsWith : FilterOperator.Contains;
+            FilterOperator fiterOp = matchMode == "exact" ? FilterOperator.Equal : matchMode == "starts" ? FilterOperator.StartsWith : FilterOperator.Contains;
 
             // A column list in parentheses builds one OR term per field. A numeric or date field
             // that fails to parse the value is left out, so "abc" does not search amount columns.
