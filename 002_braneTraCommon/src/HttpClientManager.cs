@@ -236,14 +236,14 @@ namespace braneTra.Common
             // Splits the requested limit into pages of MaxLimit, e.g. limit 25000 gives 2.5,
             // rounded up to 3 requests at start 0, 10000 and 20000. A null or zero limit yields no
             // pages, so nothing is fetched.
-            var pageSize = (parameter.limit ?? 0) / (decimal)MaxLimit;
+            var pageCount = (parameter.limit ?? 0) / (decimal)MaxLimit;
             // Unreachable for a negative limit only if it is zero; a negative limit still gives
             // one page.
-            if (pageSize < 0)
-                pageSize = 1M;
-            var totalPageSize = Math.Ceiling(pageSize);
+            if (pageCount < 0)
+                pageCount = 1M;
+            var totalPages = Math.Ceiling(pageCount);
 
-            for (int i = 0; i < totalPageSize; i++)
+            for (int i = 0; i < totalPages; i++)
             {
                 _parameters.Add(new GetParameter()
                 {
