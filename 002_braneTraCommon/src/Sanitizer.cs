@@ -330,10 +330,10 @@ namespace braneTra.Common
         /// </summary>
         public static string CleanedString(string dirtyString)
         {
-            HashSet<Char> invalidLegalChars = new HashSet<Char>(@" ?&^$#@!()+-,:;<>’'-_*");
+            HashSet<Char> invalidChars = new HashSet<Char>(@" ?&^$#@!()+-,:;<>’'-_*");
             StringBuilder sb = new StringBuilder(dirtyString.Length);
             foreach (Char c in dirtyString)
-                if (!invalidLegalChars.Contains(c))
+                if (!invalidChars.Contains(c))
                     sb.Append(c);
 
             return sb.ToString();
