@@ -158,8 +158,8 @@ namespace braneTra.Common
                     return strValue;
 
                 string blackListFolderPath = @"(\.\.[\/\\])|%(c0|af|5c|2e|2f|252e|255c|c1|9c|00)|etc/(.?passwd|shadow|httpd|shadow%00)|etc/\b";
-                Regex BlackListFolderPath = new Regex(blackListFolderPath, RegexOptions.IgnoreCase);
-                if (BlackListFolderPath.IsMatch(strValue))
+                Regex blackListFolderPathRegex = new Regex(blackListFolderPath, RegexOptions.IgnoreCase);
+                if (blackListFolderPathRegex.IsMatch(strValue))
                 {
                     throw new Exception("Contains invalid character.");
                 }
