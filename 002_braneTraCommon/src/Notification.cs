@@ -201,7 +201,7 @@ namespace braneTra.Common
 
                     var data = new List<ExpandoObject>();
                     int i = 1;
-                    int? entityIdZero = null;
+                    int? noEntityId = null;
                     if (ids == null)
                         ids = new List<int>() { 0 };
                     foreach (var id in ids)
@@ -213,7 +213,7 @@ namespace braneTra.Common
                         rem.strMessage = message;
                         rem.strQuery = query;
                         rem.strNamespace = screenNamespace;
-                        rem.intEntityId = id == 0 ? entityIdZero : id;
+                        rem.intEntityId = id == 0 ? noEntityId : id;
                         i++;
 
                         data.Add(rem);
@@ -262,7 +262,7 @@ namespace braneTra.Common
                     client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Security.GetAuthorizationToken());
 
                     var data = new List<ExpandoObject>();
-                    int? entityIdZero = null;
+                    int? noEntityId = null;
                     if (ids == null)
                         ids = new List<int>() { 0 };
                     foreach (var id in ids)
@@ -270,7 +270,7 @@ namespace braneTra.Common
                         dynamic rem = new ExpandoObject();
                         rem.strReminder = alertType;
                         rem.strType = type;
-                        rem.intEntityId = id == 0 ? entityIdZero : id;
+                        rem.intEntityId = id == 0 ? noEntityId : id;
 
                         data.Add(rem);
                     }
@@ -319,7 +319,7 @@ namespace braneTra.Common
                     client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", authToken);
 
                     var data = new List<ExpandoObject>();
-                    int? entityIdZero = null;
+                    int? noEntityId = null;
                     if (ids == null)
                         ids = new List<int>() { 0 };
                     foreach (var id in ids)
@@ -328,7 +328,7 @@ namespace braneTra.Common
                         rem.strReminder = alertType;
                         rem.strType = type;
                         rem.strMessage = message;
-                        rem.intEntityId = id == 0 ? entityIdZero : id;
+                        rem.intEntityId = id == 0 ? noEntityId : id;
 
                         data.Add(rem);
                     }
