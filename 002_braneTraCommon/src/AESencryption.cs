@@ -156,9 +156,8 @@ namespace braneTra.Common
 
                     using (MemoryStream ms = new MemoryStream())
                     {
-                        // The IV is written ahead of the ciphertext so decryption can recover it;
-                        // 16 must equal IV_LENGTH.
-                        ms.Write(cypher.IV, 0, 16);
+                        // The IV is written ahead of the ciphertext so decryption can recover it.
+                        ms.Write(cypher.IV, 0, IV_LENGTH);
 
                         using (var cs = new CryptoStream(ms, encryptor, CryptoStreamMode.Write))
                         {
