@@ -27,7 +27,7 @@ namespace braneTra.Common
             if (action != null)
             {
                 // Matching ignores case. Any other action value leaves res.action at its default.
-                switch (action.RawValue.ToString().ToString().ToLower())
+                switch (action.RawValue.ToString().ToLower())
                 {
                     case "create":
                         res.action = ValidateAction.SyncCreate;
