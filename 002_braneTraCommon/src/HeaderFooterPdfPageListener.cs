@@ -15,8 +15,6 @@ namespace braneTra.Common
         public override void OnEndPage(PdfWriter writer, iTextSharp.text.Document document)
         {
             base.OnEndPage(writer, document);
-            PdfContentByte cb = writer.DirectContent;
-            Rectangle pageSize = new Rectangle(document.PageSize);
             // The header starts 15 points from the left edge and 10 points below the top of the
             // page.
             TableHeader.WriteSelectedRows(0, -1, 15, document.PageSize.Height - 10, writer.DirectContent);

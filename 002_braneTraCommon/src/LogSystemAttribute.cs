@@ -21,8 +21,6 @@ namespace braneTra.Common
         public override void OnEntry(MethodExecutionArgs args)
         {
             base.OnEntry(args);
-            var ht = args.Instance;
-            var arg = args.Arguments;
 
             {
                 // Records the start time in UTC so the exit handler can compute elapsed time
