@@ -151,14 +151,10 @@ namespace braneTra.Common
         public virtual async System.Threading.Tasks.Task<HttpResponseMessage> Sync(bool continueOnConflict = false)
         {
             BusinessResult<T> ret = new BusinessResult<T>();
-            // The body is parsed through a local alias that is then cleared; validation, saving
-            // and UpdateRaw still run on the same _bl instance.
-            var bl = _bl;
 
             var taskStr = Request.Content.ReadAsStringAsync();
 
-            var result = bl.Sync(await taskStr);
-            bl = null;
+            var result = _bl.Sync(await taskStr);
 
             // When parsing fails or yields no data, ret stays a new BusinessResult, so the
             // response reports its default success and message with the parsed raw payload.
@@ -189,14 +185,12 @@ namespace braneTra.Common
         public virtual async System.Threading.Tasks.Task<HttpResponseMessage> Import(bool continueOnConflict = false)
         {
             BusinessResult<T> ret = new BusinessResult<T>();
-            var bl = _bl;
 
             var taskStr = Request.Content.ReadAsStringAsync();
 
             // Same flow as Sync: parse the raw body, validate with the Import action, save, then
             // update the raw payload only after a successful save.
-            var result = bl.Import(await taskStr);
-            bl = null;
+            var result = _bl.Import(await taskStr);
 
             if (result.success && result.data != null)
             {

@@ -196,8 +196,7 @@ namespace braneTra.Common
                 foreach (var entity in entities)
                 {
                     (entity as BaseEntity).ModifiedFields.ToArray();
-                    var validationResult = new FluentValidation.Results.ValidationResult();
-                    validationResult = _validator.Validate(entity);
+                    var validationResult = _validator.Validate(entity);
 
                     if (validationResult.Errors.Count() > 0)
                     {
@@ -241,8 +240,7 @@ namespace braneTra.Common
                 {
                     
                     (entity as BaseEntity).ModifiedFields.ToArray();
-                    var validationResult = new FluentValidation.Results.ValidationResult();
-                    validationResult = (_validator as IValidator).Validate(new ValidationContext<Y>(entity));
+                    var validationResult = (_validator as IValidator).Validate(new ValidationContext<Y>(entity));
 
                     if (validationResult.Errors.Count() > 0)
                     {

@@ -36,9 +36,7 @@ namespace braneTra.Common
                 CreateProperty(tb, field.FieldName, field.FieldType);
             }
 
-            Type objectType = tb.CreateType();
-
-            return objectType;
+            return tb.CreateType();
         }
 
         private static TypeBuilder GetTypeBuilder()

@@ -122,9 +122,7 @@ namespace braneTra.Common
         /// </summary>
         public static IQueryable ExecuteProjection<T>(this IQueryable<T> query, IGetParameter param, string sortField = "", string direction = "ASC")
         {
-            IQueryable _query = query.EagerLoad(param).PagingBySelector(param, sortField, direction).Projection(param);
-
-            return _query.AsNoTracking();
+            return query.EagerLoad(param).PagingBySelector(param, sortField, direction).Projection(param).AsNoTracking();
         }
 
         public static IQueryable<T> Execute<T>(this IQueryable<T> query, IGetParameter param, string sortField = "", string direction = "ASC")
