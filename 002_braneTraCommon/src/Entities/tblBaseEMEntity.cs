@@ -2,7 +2,7 @@ using System.Web;
 
 namespace braneTra.Common.Entities
 {
-    //New table structure for EMEntity (Using inheritance for phase 1 integration for backward compatibility)
+    //New table structure for EMEntity (Using inheritance for backward compatibility)
     public class tblBaseEMEntity : tblEMEntity
     {
         
