@@ -6,7 +6,7 @@ namespace braneTra.Model
 
     // The aspect tables that the woven entities index by position: each slot holds the shared
     // entity aspect from which an entity makes its own through CreateInstance.
-    internal static class qq
+    internal static class EntityAspectTable
     {
         internal static readonly InstanceLevelAspect[] aspects1 = ModelAspects.Create(46);
     }

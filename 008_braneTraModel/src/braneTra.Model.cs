@@ -615,7 +615,7 @@ public static tblSMSecurityUserGroupMenu.LocationBindingMembers.SecurityUserGrou
             {
 // The static constructor runs once per application domain, on first access. Any entity constructed
 // before this succeeds cannot get an aspect.
-EntityAspect = (IdeaBlade.Aop.ProvideEntityAspect)qq.aspects1[20];
+EntityAspect = (IdeaBlade.Aop.ProvideEntityAspect)EntityAspectTable.aspects1[20];
             }
         }
 

@@ -269,7 +269,7 @@ namespace braneTra.Model {
             /// can be constructed.
             /// </summary>
             static EntityAspects() {
-                ProvideEntity = ((ProvideEntityAspect)(qq.aspects1[39]));
+                ProvideEntity = ((ProvideEntityAspect)(EntityAspectTable.aspects1[39]));
             }
 
             internal readonly static ProvideEntityAspect ProvideEntity;

@@ -523,7 +523,7 @@ namespace braneTra.Model {
                 // Runs once per application domain, on first access to AspectHolder. An exception
                 // here is wrapped in TypeInitializationException, and every later access to
                 // ProvideEntity fails the same way.
-                tblSMCurrency.AspectHolder.ProvideEntity = ((ProvideEntityAspect)(qq.aspects1[34]));
+                tblSMCurrency.AspectHolder.ProvideEntity = ((ProvideEntityAspect)(EntityAspectTable.aspects1[34]));
             }
         }
         /// <summary>

@@ -270,7 +270,7 @@ namespace braneTra.Model {
                 // Every entity of this type shares one aspect template, taken once in the static
                 // constructor; per-entity instances are created from it.
                 global::braneTra.Model.tblSMSearchMatching.__Aspects.aspects_ProvideEntityAspect = new global::IdeaBlade.Aop.ProvideEntityAspect[] {
-                        ((global::IdeaBlade.Aop.ProvideEntityAspect)(qq.aspects1[44]))};
+                        ((global::IdeaBlade.Aop.ProvideEntityAspect)(EntityAspectTable.aspects1[44]))};
             }
         }
         

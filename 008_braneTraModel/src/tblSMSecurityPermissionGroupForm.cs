@@ -109,7 +109,7 @@ namespace braneTra.Model {
 			static AspectHolder() {
 				// The aspect is picked from a shared array by fixed position; the index must match
 				// the slot prepared for this entity type, or another type's aspect would be used.
-				AspectHolder.EntityAspect = ((IdeaBlade.Aop.ProvideEntityAspect)(braneTra.Model.qq.aspects1[41]));
+				AspectHolder.EntityAspect = ((IdeaBlade.Aop.ProvideEntityAspect)(braneTra.Model.EntityAspectTable.aspects1[41]));
 			}
 		}
 		

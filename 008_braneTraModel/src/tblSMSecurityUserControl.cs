@@ -331,7 +331,7 @@ namespace braneTra.Model
       /// </summary>
       static ___ib__AspectHolder()
       {
-        aspect = (IdeaBlade.Aop.ProvideEntityAspect) qq.aspects1[45];
+        aspect = (IdeaBlade.Aop.ProvideEntityAspect) EntityAspectTable.aspects1[45];
       }
     }
 

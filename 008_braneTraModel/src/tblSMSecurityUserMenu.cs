@@ -165,7 +165,7 @@ namespace braneTra.Model {
     private void initializeAspects() {
       // The aspect is looked up by position in a shared aspect table; the index must match the
       // ProvideEntityAspect registered for this type, or the cast fails at construction.
-      entityAspect = (ProvideEntityAspect)qq.aspects1[32].CreateInstance(new global::PostSharp.Aspects.AdviceArgs(this));
+      entityAspect = (ProvideEntityAspect)EntityAspectTable.aspects1[32].CreateInstance(new global::PostSharp.Aspects.AdviceArgs(this));
       // Runtime initialization must follow creation, because every property accessor below calls
       // into this aspect and would fail on an uninitialized one.
       entityAspect.RuntimeInitializeInstance();

@@ -1069,7 +1069,7 @@ namespace braneTra.Model
                 // the cast fails with InvalidCastException. It can also fail when the static
                 // constructor runs with IndexOutOfRangeException, which surfaces as
                 // TypeInitializationException.
-                entityAspect = ((ProvideEntityAspect)(qq.aspects1[10]));
+                entityAspect = ((ProvideEntityAspect)(EntityAspectTable.aspects1[10]));
             }
         }
         
