@@ -634,7 +634,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
             internal static readonly global::Gibraltar.Agent.PostSharp.GException ConstructorCall;
             
             /// <summary>
-            /// Each aspect is taken from a fixed slot of ak.aspects1, cast to GException. A failed
+            /// Each aspect is taken from a fixed slot of ExceptionAspectTable.aspects1, cast to GException. A failed
             /// cast or a slot out of range throws TypeInitializationException the first time any
             /// member of tblUsers hits an exception, and every later use of ExceptionAspects
             /// rethrows that same error. The slots 222 to 251 run in declaration order, two per
@@ -642,36 +642,36 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
             /// or reordering members here must keep that mapping in step.
             /// </summary>
             static ExceptionAspects() {
-                ExtensionDataGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[222]));
-                ExtensionDataSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[223]));
-                ConnectionsGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[224]));
-                ConnectionsSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[225]));
-                intConcurrencyIDGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[226]));
-                intConcurrencyIDSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[227]));
-                intUserIDGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[228]));
-                intUserIDSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[229]));
-                strFirstNameGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[230]));
-                strFirstNameSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[231]));
-                strLastNameGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[232]));
-                strLastNameSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[233]));
-                strPasswordGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[234]));
-                strPasswordSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[235]));
-                strUserNameGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[236]));
-                strUserNameSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[237]));
-                tblBranch_intBranchIDGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[238]));
-                tblBranch_intBranchIDSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[239]));
-                tblUserTypeGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[240]));
-                tblUserTypeSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[241]));
-                tblUserType_intUserTypeIDGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[242]));
-                tblUserType_intUserTypeIDSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[243]));
-                ysnAdminGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[244]));
-                ysnAdminSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[245]));
-                ysnSummitEnabledGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[246]));
-                ysnSummitEnabledSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[247]));
-                PropertyChangedAdd = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[248]));
-                PropertyChangedRemove = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[249]));
-                RaisePropertyChangedCall = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[250]));
-                ConstructorCall = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ak.aspects1[251]));
+                ExtensionDataGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[222]));
+                ExtensionDataSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[223]));
+                ConnectionsGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[224]));
+                ConnectionsSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[225]));
+                intConcurrencyIDGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[226]));
+                intConcurrencyIDSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[227]));
+                intUserIDGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[228]));
+                intUserIDSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[229]));
+                strFirstNameGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[230]));
+                strFirstNameSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[231]));
+                strLastNameGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[232]));
+                strLastNameSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[233]));
+                strPasswordGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[234]));
+                strPasswordSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[235]));
+                strUserNameGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[236]));
+                strUserNameSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[237]));
+                tblBranch_intBranchIDGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[238]));
+                tblBranch_intBranchIDSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[239]));
+                tblUserTypeGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[240]));
+                tblUserTypeSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[241]));
+                tblUserType_intUserTypeIDGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[242]));
+                tblUserType_intUserTypeIDSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[243]));
+                ysnAdminGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[244]));
+                ysnAdminSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[245]));
+                ysnSummitEnabledGet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[246]));
+                ysnSummitEnabledSet = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[247]));
+                PropertyChangedAdd = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[248]));
+                PropertyChangedRemove = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[249]));
+                RaisePropertyChangedCall = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[250]));
+                ConstructorCall = ((global::Gibraltar.Agent.PostSharp.GException)(global::braneTra.ConnectionManager.ExceptionAspectTable.aspects1[251]));
             }
         }
     }
