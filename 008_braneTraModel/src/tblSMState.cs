@@ -41,7 +41,7 @@ namespace braneTra.Model
 				// the backing field is reached only through the binding, so the interceptor can
 				// supply or track the value instead of the raw field.
 				var args = new LocationInterceptionArgsImpl<int>(this, Arguments.Empty);
-				args.TypedBinding = brirara___Binding__Getintstateid.singleton;
+				args.TypedBinding = IntStateIDBinding.singleton;
 				args.LocationName = "intStateID";
 				instance.PropertyGetInterceptor(args);
 				return args.TypedValue;
@@ -51,7 +51,7 @@ namespace braneTra.Model
 				var args = new LocationInterceptionArgsImpl<int>(this, Arguments.Empty);
 				// The setter reuses the getter's binding singleton, since one binding object
 				// carries both GetValue and SetValue for this field.
-				args.TypedBinding = brirara___Binding__Getintstateid.singleton;
+				args.TypedBinding = IntStateIDBinding.singleton;
 				args.TypedValue = value;
 				args.LocationName = "intStateID";
 				// The value is handed to the interceptor rather than stored here; the field
@@ -72,7 +72,7 @@ namespace braneTra.Model
 			get
 			{
 				var args = new LocationInterceptionArgsImpl<string>(this, Arguments.Empty);
-				args.TypedBinding = brirara___Binding__Getstrstate.singleton;
+				args.TypedBinding = StrStateBinding.singleton;
 				args.LocationName = "strState";
 				instance.PropertyGetInterceptor(args);
 				return args.TypedValue;
@@ -80,7 +80,7 @@ namespace braneTra.Model
 			set
 			{
 				var args = new LocationInterceptionArgsImpl<string>(this, Arguments.Empty);
-				args.TypedBinding = brirara___Binding__Getstrstate.singleton;
+				args.TypedBinding = StrStateBinding.singleton;
 				args.TypedValue = value;
 				args.LocationName = "strState";
 				instance.PropertySetInterceptor(args);
@@ -114,7 +114,7 @@ namespace braneTra.Model
 			get
 			{
 				var args = new LocationInterceptionArgsImpl<IdeaBlade.EntityModel.RelatedEntityList<braneTra.Model.tblSMCompanySetup>>(this, Arguments.Empty);
-				args.TypedBinding = brirara___Binding__Gettblsmcompanysetups.singleton;
+				args.TypedBinding = CompanySetupsBinding.singleton;
 				args.LocationName = "tblSMCompanySetups";
 				instance.PropertyGetInterceptor(args);
 				return args.TypedValue;
@@ -122,7 +122,7 @@ namespace braneTra.Model
 			set
 			{
 				var args = new LocationInterceptionArgsImpl<IdeaBlade.EntityModel.RelatedEntityList<braneTra.Model.tblSMCompanySetup>>(this, Arguments.Empty);
-				args.TypedBinding = brirara___Binding__Gettblsmcompanysetups.singleton;
+				args.TypedBinding = CompanySetupsBinding.singleton;
 				args.TypedValue = value;
 				args.LocationName = "tblSMCompanySetups";
 				instance.PropertySetInterceptor(args);
@@ -143,7 +143,7 @@ namespace braneTra.Model
 			get
 			{
 				var args = new LocationInterceptionArgsImpl<IdeaBlade.EntityModel.RelatedEntityList<braneTra.Model.tblSMZipCode>>(this, Arguments.Empty);
-				args.TypedBinding = brirara___Binding__Gettblsmzipcodes.singleton;
+				args.TypedBinding = ZipCodesBinding.singleton;
 				args.LocationName = "tblSMZipCodes";
 				instance.PropertyGetInterceptor(args);
 				return args.TypedValue;
@@ -151,7 +151,7 @@ namespace braneTra.Model
 			set
 			{
 				var args = new LocationInterceptionArgsImpl<IdeaBlade.EntityModel.RelatedEntityList<braneTra.Model.tblSMZipCode>>(this, Arguments.Empty);
-				args.TypedBinding = brirara___Binding__Gettblsmzipcodes.singleton;
+				args.TypedBinding = ZipCodesBinding.singleton;
 				args.TypedValue = value;
 				args.LocationName = "tblSMZipCodes";
 				instance.PropertySetInterceptor(args);
@@ -194,7 +194,7 @@ namespace braneTra.Model
 		/// Raw access to the identifier field, used only by the binding class so the interceptor
 		/// can reach it.
 		/// </summary>
-		int brirara___Property_Getintstateid
+		int __intStateID
 		{
 			get
 			{
@@ -210,27 +210,27 @@ namespace braneTra.Model
 		/// Stateless bridge from the aspect to the field; a single shared instance serves every
 		/// entity, with the target passed in as instance.
 		/// </summary>
-		private sealed class brirara___Binding__Getintstateid : global::PostSharp.Aspects.Internals.LocationBinding<int>
+		private sealed class IntStateIDBinding : global::PostSharp.Aspects.Internals.LocationBinding<int>
 		{
 			[global::System.Diagnostics.DebuggerNonUserCode]
-			private brirara___Binding__Getintstateid()
+			private IntStateIDBinding()
 			{				
 			}
 
-			public static brirara___Binding__Getintstateid singleton = new brirara___Binding__Getintstateid();
+			public static IntStateIDBinding singleton = new IntStateIDBinding();
 
 			public override int GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs)
 			{
-				return ((tblSMState) instance).brirara___Property_Getintstateid;
+				return ((tblSMState) instance).__intStateID;
 			}
 			
 			public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, int value, object aspectArgs)
 			{
-				((tblSMState) instance).brirara___Property_Getintstateid = value;
+				((tblSMState) instance).__intStateID = value;
 			}
 		}
 
-		string brirara___Property_Getstrstate
+		string __strState
 		{
 			get
 			{
@@ -242,23 +242,23 @@ namespace braneTra.Model
 			}
 		}
 
-		private sealed class brirara___Binding__Getstrstate : global::PostSharp.Aspects.Internals.LocationBinding<string>
+		private sealed class StrStateBinding : global::PostSharp.Aspects.Internals.LocationBinding<string>
 		{
 			[global::System.Diagnostics.DebuggerNonUserCode]
-			private brirara___Binding__Getstrstate()
+			private StrStateBinding()
 			{				
 			}
 
-			public static brirara___Binding__Getstrstate singleton = new brirara___Binding__Getstrstate();
+			public static StrStateBinding singleton = new StrStateBinding();
 
 			public override string GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs)
 			{
-				return ((tblSMState) instance).brirara___Property_Getstrstate;
+				return ((tblSMState) instance).__strState;
 			}
 			
 			public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, string value, object aspectArgs)
 			{
-				((tblSMState) instance).brirara___Property_Getstrstate = value;
+				((tblSMState) instance).__strState = value;
 			}
 		}
 
@@ -266,7 +266,7 @@ namespace braneTra.Model
 		/// The write and read sides of the list field are split into two properties, one used by
 		/// SetValue and one by GetValue.
 		/// </summary>
-		private IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMCompanySetup> brirara___Property_Gettblsmcompanysetups
+		private IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMCompanySetup> __tblSMCompanySetupsSetter
 		{
 			set
 			{
@@ -274,7 +274,7 @@ namespace braneTra.Model
 			}
 		}
 
-		IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMCompanySetup> brirara___Property_Gettblsmcompanysetups2
+		IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMCompanySetup> __tblSMCompanySetupsGetter
 		{
 			get
 			{
@@ -282,27 +282,27 @@ namespace braneTra.Model
 			}
 		}
 
-		private sealed class brirara___Binding__Gettblsmcompanysetups : global::PostSharp.Aspects.Internals.LocationBinding<global::IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMCompanySetup>>
+		private sealed class CompanySetupsBinding : global::PostSharp.Aspects.Internals.LocationBinding<global::IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMCompanySetup>>
 		{
 			[global::System.Diagnostics.DebuggerNonUserCode]
-			private brirara___Binding__Gettblsmcompanysetups()
+			private CompanySetupsBinding()
 			{				
 			}
 
-			public static brirara___Binding__Gettblsmcompanysetups singleton = new brirara___Binding__Gettblsmcompanysetups();
+			public static CompanySetupsBinding singleton = new CompanySetupsBinding();
 
 			public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, global::IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMCompanySetup> value, object aspectArgs)
 			{
-				((tblSMState) instance).brirara___Property_Gettblsmcompanysetups = value;
+				((tblSMState) instance).__tblSMCompanySetupsSetter = value;
 			}
 			
 			public override global::IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMCompanySetup> GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs)
 			{
-				return ((tblSMState) instance).brirara___Property_Gettblsmcompanysetups2;
+				return ((tblSMState) instance).__tblSMCompanySetupsGetter;
 			}
 		}
 
-		private IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMZipCode> brirara___Property_Gettblsmzipcodes
+		private IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMZipCode> __tblSMZipCodesSetter
 		{
 			set
 			{
@@ -310,7 +310,7 @@ namespace braneTra.Model
 			}
 		}
 
-		IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMZipCode> brirara___Property_Gettblsmzipcodes2
+		IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMZipCode> __tblSMZipCodesGetter
 		{
 			get
 			{
@@ -318,23 +318,23 @@ namespace braneTra.Model
 			}
 		}
 
-		private sealed class brirara___Binding__Gettblsmzipcodes : global::PostSharp.Aspects.Internals.LocationBinding<global::IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMZipCode>>
+		private sealed class ZipCodesBinding : global::PostSharp.Aspects.Internals.LocationBinding<global::IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMZipCode>>
 		{
 			[global::System.Diagnostics.DebuggerNonUserCode]
-			private brirara___Binding__Gettblsmzipcodes()
+			private ZipCodesBinding()
 			{				
 			}
 
-			public static brirara___Binding__Gettblsmzipcodes singleton = new brirara___Binding__Gettblsmzipcodes();
+			public static ZipCodesBinding singleton = new ZipCodesBinding();
 
 			public override global::IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMZipCode> GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs)
 			{
-				return ((tblSMState) instance).brirara___Property_Gettblsmzipcodes2;
+				return ((tblSMState) instance).__tblSMZipCodesGetter;
 			}
 
 			public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, global::IdeaBlade.EntityModel.RelatedEntityList<global::braneTra.Model.tblSMZipCode> value, object aspectArgs)
 			{
-				((tblSMState) instance).brirara___Property_Gettblsmzipcodes = value;
+				((tblSMState) instance).__tblSMZipCodesSetter = value;
 			}
 		}
 
