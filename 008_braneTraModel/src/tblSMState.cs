@@ -43,7 +43,7 @@ namespace braneTra.Model
 				var args = new LocationInterceptionArgsImpl<int>(this, Arguments.Empty);
 				args.TypedBinding = IntStateIDBinding.singleton;
 				args.LocationName = "intStateID";
-				instance.PropertyGetInterceptor(args);
+				_entityAspect.PropertyGetInterceptor(args);
 				return args.TypedValue;
 			}
 			set
@@ -56,7 +56,7 @@ namespace braneTra.Model
 				args.LocationName = "intStateID";
 				// The value is handed to the interceptor rather than stored here; the field
 				// changes only if the interceptor calls back through the binding.
-				instance.PropertySetInterceptor(args);
+				_entityAspect.PropertySetInterceptor(args);
 			}
 		}
 		private string strState_;
@@ -74,7 +74,7 @@ namespace braneTra.Model
 				var args = new LocationInterceptionArgsImpl<string>(this, Arguments.Empty);
 				args.TypedBinding = StrStateBinding.singleton;
 				args.LocationName = "strState";
-				instance.PropertyGetInterceptor(args);
+				_entityAspect.PropertyGetInterceptor(args);
 				return args.TypedValue;
 			}
 			set
@@ -83,7 +83,7 @@ namespace braneTra.Model
 				args.TypedBinding = StrStateBinding.singleton;
 				args.TypedValue = value;
 				args.LocationName = "strState";
-				instance.PropertySetInterceptor(args);
+				_entityAspect.PropertySetInterceptor(args);
 			}
 		}
 		#endregion
@@ -116,7 +116,7 @@ namespace braneTra.Model
 				var args = new LocationInterceptionArgsImpl<IdeaBlade.EntityModel.RelatedEntityList<braneTra.Model.tblSMCompanySetup>>(this, Arguments.Empty);
 				args.TypedBinding = CompanySetupsBinding.singleton;
 				args.LocationName = "tblSMCompanySetups";
-				instance.PropertyGetInterceptor(args);
+				_entityAspect.PropertyGetInterceptor(args);
 				return args.TypedValue;
 			}
 			set
@@ -125,7 +125,7 @@ namespace braneTra.Model
 				args.TypedBinding = CompanySetupsBinding.singleton;
 				args.TypedValue = value;
 				args.LocationName = "tblSMCompanySetups";
-				instance.PropertySetInterceptor(args);
+				_entityAspect.PropertySetInterceptor(args);
 			}
 		}
 		/// <summary>
@@ -145,7 +145,7 @@ namespace braneTra.Model
 				var args = new LocationInterceptionArgsImpl<IdeaBlade.EntityModel.RelatedEntityList<braneTra.Model.tblSMZipCode>>(this, Arguments.Empty);
 				args.TypedBinding = ZipCodesBinding.singleton;
 				args.LocationName = "tblSMZipCodes";
-				instance.PropertyGetInterceptor(args);
+				_entityAspect.PropertyGetInterceptor(args);
 				return args.TypedValue;
 			}
 			set
@@ -154,7 +154,7 @@ namespace braneTra.Model
 				args.TypedBinding = ZipCodesBinding.singleton;
 				args.TypedValue = value;
 				args.LocationName = "tblSMZipCodes";
-				instance.PropertySetInterceptor(args);
+				_entityAspect.PropertySetInterceptor(args);
 			}
 		}
 		#endregion
@@ -165,16 +165,16 @@ namespace braneTra.Model
 		/// carried with the entity's data.
 		/// </summary>
 		[NonSerialized]
-		private IdeaBlade.Aop.ProvideEntityAspect instance;
+		private IdeaBlade.Aop.ProvideEntityAspect _entityAspect;
 
 		[global::System.Diagnostics.DebuggerNonUserCode]
 		private void InitializeInstance()
 		{
-            // The aspect is produced from the shared _a5 instance bound to this entity; every
-            // property accessor dereferences instance, so it must be set before any property is
+            // The aspect is produced from the shared ProvideEntity instance bound to this entity; every
+            // property accessor dereferences _entityAspect, so it must be set before any property is
             // read or written, or the accessors throw.
-            instance = (IdeaBlade.Aop.ProvideEntityAspect)__InstanceAspects1._a5.CreateInstance(new PostSharp.Aspects.AdviceArgs(this));
-            instance.RuntimeInitializeInstance();
+            _entityAspect = (IdeaBlade.Aop.ProvideEntityAspect)EntityAspects.ProvideEntity.CreateInstance(new PostSharp.Aspects.AdviceArgs(this));
+            _entityAspect.RuntimeInitializeInstance();
 		}
 
 		/// <summary>
@@ -343,13 +343,13 @@ namespace braneTra.Model
 		/// type when first used.
 		/// </summary>
 		[global::System.Diagnostics.DebuggerNonUserCode]
-		internal sealed class __InstanceAspects1
+		internal sealed class EntityAspects
 		{
-			internal static readonly IdeaBlade.Aop.ProvideEntityAspect _a5;
+			internal static readonly IdeaBlade.Aop.ProvideEntityAspect ProvideEntity;
 
-			static __InstanceAspects1()
+			static EntityAspects()
 			{
-				__InstanceAspects1._a5 = (IdeaBlade.Aop.ProvideEntityAspect) ModelAspects.aspects1[5];
+				EntityAspects.ProvideEntity = (IdeaBlade.Aop.ProvideEntityAspect) ModelAspects.aspects1[5];
 			}
 		}
 		#endregion
