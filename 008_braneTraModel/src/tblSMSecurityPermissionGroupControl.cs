@@ -10,7 +10,7 @@ namespace braneTra.Model
 	
 	using IdeaBlade.Validation;
 	
-	using IryBase = braneTra.BaseModel;
+	using braneTra.BaseModel;
 
 	///<summary>
 	///<para>Entity type for entity type tblSMSecurityPermissionGroupControl.</para>
@@ -21,7 +21,7 @@ namespace braneTra.Model
 	// CLASS DOCUMENTATION
 	[Table("tblSMSecurityPermissionGroupControl", Schema="dbo")]
 
-	public class tblSMSecurityPermissionGroupControl : IryBase.braneTraEntity
+	public class tblSMSecurityPermissionGroupControl : braneTraEntity
 	{
 		
 		#region Constructors
