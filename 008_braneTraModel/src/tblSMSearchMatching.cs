@@ -45,10 +45,10 @@ namespace braneTra.Model {
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "intSearchMatchingID", AutoGenerateField = true)]
         public int intSearchMatchingID {
             get {
-                return this.GetAspectValue(__Aspects0_00.Singleton, "intSearchMatchingID");
+                return this.GetAspectValue(IntSearchMatchingIDBinding.Singleton, "intSearchMatchingID");
             }
             set {
-                this.SetAspectValue(__Aspects0_00.Singleton, "intSearchMatchingID", value);
+                this.SetAspectValue(IntSearchMatchingIDBinding.Singleton, "intSearchMatchingID", value);
             }
         }
         
@@ -71,10 +71,10 @@ namespace braneTra.Model {
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "intSearchID", AutoGenerateField = false)]
         public int intSearchID {
             get {
-                return this.GetAspectValue(__Aspects0_01.Singleton, "intSearchID");
+                return this.GetAspectValue(IntSearchIDBinding.Singleton, "intSearchID");
             }
             set {
-                this.SetAspectValue(__Aspects0_01.Singleton, "intSearchID", value);
+                this.SetAspectValue(IntSearchIDBinding.Singleton, "intSearchID", value);
             }
         }
         
@@ -96,10 +96,10 @@ namespace braneTra.Model {
         [global::System.ComponentModel.Bindable(false)]
         public int intSearchDetailID {
             get {
-                return this.GetAspectValue(__Aspects0_02.Singleton, "intSearchDetailID");
+                return this.GetAspectValue(IntSearchDetailIDBinding.Singleton, "intSearchDetailID");
             }
             set {
-                this.SetAspectValue(__Aspects0_02.Singleton, "intSearchDetailID", value);
+                this.SetAspectValue(IntSearchDetailIDBinding.Singleton, "intSearchDetailID", value);
             }
         }
         
@@ -121,10 +121,10 @@ namespace braneTra.Model {
         [global::System.ComponentModel.DataAnnotations.DisplayAttribute(Name = "strMatchType", AutoGenerateField = true)]
         public string strMatchType {
             get {
-                return this.GetAspectValue(__Aspects0_03.Singleton, "strMatchType");
+                return this.GetAspectValue(StrMatchTypeBinding.Singleton, "strMatchType");
             }
             set {
-                this.SetAspectValue(__Aspects0_03.Singleton, "strMatchType", value);
+                this.SetAspectValue(StrMatchTypeBinding.Singleton, "strMatchType", value);
             }
         }
         
@@ -144,10 +144,10 @@ namespace braneTra.Model {
         [global::System.ComponentModel.Bindable(false)]
         public global::braneTra.Model.tblSMSearch tblSMSearch {
             get {
-                return this.GetAspectValue(__Aspects0_04.Singleton, "tblSMSearch");
+                return this.GetAspectValue(SearchBinding.Singleton, "tblSMSearch");
             }
             set {
-                this.SetAspectValue(__Aspects0_04.Singleton, "tblSMSearch", value);
+                this.SetAspectValue(SearchBinding.Singleton, "tblSMSearch", value);
             }
         }
         
@@ -167,10 +167,10 @@ namespace braneTra.Model {
         [global::System.ComponentModel.DataAnnotations.Schema.InversePropertyAttribute("tblSMSearchMatchings")]
         public global::braneTra.Model.tblSMSearchDetail tblSMSearchDetail {
             get {
-                return this.GetAspectValue(__Aspects0_05.Singleton, "tblSMSearchDetail");
+                return this.GetAspectValue(SearchDetailBinding.Singleton, "tblSMSearchDetail");
             }
             set {
-                this.SetAspectValue(__Aspects0_05.Singleton, "tblSMSearchDetail", value);
+                this.SetAspectValue(SearchDetailBinding.Singleton, "tblSMSearchDetail", value);
             }
         }
         #endregion
@@ -179,17 +179,17 @@ namespace braneTra.Model {
         /// Backing fields reached only through the binding classes below; the public properties
         /// never read or write them directly.
         /// </summary>
-        private int _Aspects1_00_IntValue;
+        private int _intSearchMatchingID;
         
-        private int _Aspects1_01_IntValue;
+        private int _intSearchID;
         
-        private int _Aspects1_02_IntValue;
+        private int _intSearchDetailID;
         
-        private string _Aspects1_03_StringValue;
+        private string _strMatchType;
         
-        private global::braneTra.Model.tblSMSearch _Aspects1_04_ReferenceValue;
+        private global::braneTra.Model.tblSMSearch _tblSMSearch;
         
-        private global::braneTra.Model.tblSMSearchDetail _Aspects1_05_ReferenceValue;
+        private global::braneTra.Model.tblSMSearchDetail _tblSMSearchDetail;
         
         
         /// <summary>
@@ -219,7 +219,7 @@ namespace braneTra.Model {
             // The aspect instance is built per entity from the shared aspect template and then
             // runtime-initialized; every property accessor routes through it, so a get or set
             // before this runs would dereference a null field.
-            this._providedEntityAspect = ((global::IdeaBlade.Aop.ProvideEntityAspect)(__Aspects.aspects_ProvideEntityAspect[0].CreateInstance(new global::PostSharp.Aspects.AdviceArgs(this))));
+            this._providedEntityAspect = ((global::IdeaBlade.Aop.ProvideEntityAspect)(EntityAspects.ProvideEntityAspects[0].CreateInstance(new global::PostSharp.Aspects.AdviceArgs(this))));
             this._providedEntityAspect.RuntimeInitializeInstance();
         }
         
@@ -253,23 +253,23 @@ namespace braneTra.Model {
             this._providedEntityAspect.PropertySetInterceptor(args);
         }
         
-        private int _Aspects1_00_GetValue() {
-            return this._Aspects1_00_IntValue;
+        private int GetintSearchMatchingID() {
+            return this._intSearchMatchingID;
         }
         
-        private void _Aspects1_00_SetValue(int value) {
-            this._Aspects1_00_IntValue = value;
+        private void SetintSearchMatchingID(int value) {
+            this._intSearchMatchingID = value;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        internal sealed class __Aspects {
+        internal sealed class EntityAspects {
             
-            internal static readonly global::IdeaBlade.Aop.ProvideEntityAspect[] aspects_ProvideEntityAspect;
+            internal static readonly global::IdeaBlade.Aop.ProvideEntityAspect[] ProvideEntityAspects;
             
-            static __Aspects() {
+            static EntityAspects() {
                 // Every entity of this type shares one aspect template, taken once in the static
                 // constructor; per-entity instances are created from it.
-                global::braneTra.Model.tblSMSearchMatching.__Aspects.aspects_ProvideEntityAspect = new global::IdeaBlade.Aop.ProvideEntityAspect[] {
+                global::braneTra.Model.tblSMSearchMatching.EntityAspects.ProvideEntityAspects = new global::IdeaBlade.Aop.ProvideEntityAspect[] {
                         ((global::IdeaBlade.Aop.ProvideEntityAspect)(EntityAspectTable.aspects1[44]))};
             }
         }
@@ -278,14 +278,14 @@ namespace braneTra.Model {
         /// Gives the aspect raw access to the key's backing field. A single shared instance serves
         /// every entity because the target entity arrives as the instance argument.
         /// </summary>
-        private sealed class __Aspects0_00 : global::PostSharp.Aspects.Internals.LocationBinding<int> {
+        private sealed class IntSearchMatchingIDBinding : global::PostSharp.Aspects.Internals.LocationBinding<int> {
             
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
-            private __Aspects0_00() {
+            private IntSearchMatchingIDBinding() {
             }
             
-            public static readonly global::braneTra.Model.tblSMSearchMatching.__Aspects0_00 Singleton = new global::braneTra.Model.tblSMSearchMatching.__Aspects0_00();
+            public static readonly global::braneTra.Model.tblSMSearchMatching.IntSearchMatchingIDBinding Singleton = new global::braneTra.Model.tblSMSearchMatching.IntSearchMatchingIDBinding();
             
             
             /// <summary>
@@ -293,163 +293,163 @@ namespace braneTra.Model {
             /// cast.
             /// </summary>
             public override int GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs) {
-                return ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_00_GetValue();
+                return ((global::braneTra.Model.tblSMSearchMatching)(instance)).GetintSearchMatchingID();
             }
             
             public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, int value, object aspectArgs) {
-                ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_00_SetValue(value);
+                ((global::braneTra.Model.tblSMSearchMatching)(instance)).SetintSearchMatchingID(value);
             }
         }
         
-        private int _Aspects1_01_GetValue() {
-            return this._Aspects1_01_IntValue;
+        private int GetintSearchID() {
+            return this._intSearchID;
         }
         
-        private void _Aspects1_01_SetValue(int value) {
-            this._Aspects1_01_IntValue = value;
+        private void SetintSearchID(int value) {
+            this._intSearchID = value;
         }
         
         /// <summary>
         /// Raw field access for intSearchID, shared by all entities in the same way as the key
         /// binding.
         /// </summary>
-        private sealed class __Aspects0_01 : global::PostSharp.Aspects.Internals.LocationBinding<int> {
+        private sealed class IntSearchIDBinding : global::PostSharp.Aspects.Internals.LocationBinding<int> {
             
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
-            private __Aspects0_01() {
+            private IntSearchIDBinding() {
             }
             
-            public static readonly global::braneTra.Model.tblSMSearchMatching.__Aspects0_01 Singleton = new global::braneTra.Model.tblSMSearchMatching.__Aspects0_01();
+            public static readonly global::braneTra.Model.tblSMSearchMatching.IntSearchIDBinding Singleton = new global::braneTra.Model.tblSMSearchMatching.IntSearchIDBinding();
             
             
             public override int GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs) {
-                return ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_01_GetValue();
+                return ((global::braneTra.Model.tblSMSearchMatching)(instance)).GetintSearchID();
             }
             
             public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, int value, object aspectArgs) {
-                ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_01_SetValue(value);
+                ((global::braneTra.Model.tblSMSearchMatching)(instance)).SetintSearchID(value);
             }
         }
         
-        private int _Aspects1_02_GetValue() {
-            return this._Aspects1_02_IntValue;
+        private int GetintSearchDetailID() {
+            return this._intSearchDetailID;
         }
         
-        private void _Aspects1_02_SetValue(int value) {
-            this._Aspects1_02_IntValue = value;
+        private void SetintSearchDetailID(int value) {
+            this._intSearchDetailID = value;
         }
         
         /// <summary>
         /// Raw field access for intSearchDetailID, shared by all entities.
         /// </summary>
-        private sealed class __Aspects0_02 : global::PostSharp.Aspects.Internals.LocationBinding<int> {
+        private sealed class IntSearchDetailIDBinding : global::PostSharp.Aspects.Internals.LocationBinding<int> {
             
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
-            private __Aspects0_02() {
+            private IntSearchDetailIDBinding() {
             }
             
-            public static readonly global::braneTra.Model.tblSMSearchMatching.__Aspects0_02 Singleton = new global::braneTra.Model.tblSMSearchMatching.__Aspects0_02();
+            public static readonly global::braneTra.Model.tblSMSearchMatching.IntSearchDetailIDBinding Singleton = new global::braneTra.Model.tblSMSearchMatching.IntSearchDetailIDBinding();
             
             
             public override int GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs) {
-                return ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_02_GetValue();
+                return ((global::braneTra.Model.tblSMSearchMatching)(instance)).GetintSearchDetailID();
             }
             
             public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, int value, object aspectArgs) {
-                ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_02_SetValue(value);
+                ((global::braneTra.Model.tblSMSearchMatching)(instance)).SetintSearchDetailID(value);
             }
         }
         
-        private string _Aspects1_03_GetValue() {
-            return this._Aspects1_03_StringValue;
+        private string GetstrMatchType() {
+            return this._strMatchType;
         }
         
-        private void _Aspects1_03_SetValue(string value) {
-            this._Aspects1_03_StringValue = value;
+        private void SetstrMatchType(string value) {
+            this._strMatchType = value;
         }
         
         /// <summary>
         /// Raw field access for strMatchType; the length and required checks are not applied at
         /// this level.
         /// </summary>
-        private sealed class __Aspects0_03 : global::PostSharp.Aspects.Internals.LocationBinding<string> {
+        private sealed class StrMatchTypeBinding : global::PostSharp.Aspects.Internals.LocationBinding<string> {
             
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
-            private __Aspects0_03() {
+            private StrMatchTypeBinding() {
             }
             
-            public static readonly global::braneTra.Model.tblSMSearchMatching.__Aspects0_03 Singleton = new global::braneTra.Model.tblSMSearchMatching.__Aspects0_03();
+            public static readonly global::braneTra.Model.tblSMSearchMatching.StrMatchTypeBinding Singleton = new global::braneTra.Model.tblSMSearchMatching.StrMatchTypeBinding();
             
             
             public override string GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs) {
-                return ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_03_GetValue();
+                return ((global::braneTra.Model.tblSMSearchMatching)(instance)).GetstrMatchType();
             }
             
             public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, string value, object aspectArgs) {
-                ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_03_SetValue(value);
+                ((global::braneTra.Model.tblSMSearchMatching)(instance)).SetstrMatchType(value);
             }
         }
         
-        private global::braneTra.Model.tblSMSearch _Aspects1_04_GetValue() {
-            return this._Aspects1_04_ReferenceValue;
+        private global::braneTra.Model.tblSMSearch GettblSMSearch() {
+            return this._tblSMSearch;
         }
         
-        private void _Aspects1_04_SetValue(global::braneTra.Model.tblSMSearch value) {
-            this._Aspects1_04_ReferenceValue = value;
+        private void SettblSMSearch(global::braneTra.Model.tblSMSearch value) {
+            this._tblSMSearch = value;
         }
         
         /// <summary>
         /// Raw field access for the tblSMSearch reference.
         /// </summary>
-        private sealed class __Aspects0_04 : global::PostSharp.Aspects.Internals.LocationBinding<global::braneTra.Model.tblSMSearch> {
+        private sealed class SearchBinding : global::PostSharp.Aspects.Internals.LocationBinding<global::braneTra.Model.tblSMSearch> {
             
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
-            private __Aspects0_04() {
+            private SearchBinding() {
             }
             
-            public static readonly global::braneTra.Model.tblSMSearchMatching.__Aspects0_04 Singleton = new global::braneTra.Model.tblSMSearchMatching.__Aspects0_04();
+            public static readonly global::braneTra.Model.tblSMSearchMatching.SearchBinding Singleton = new global::braneTra.Model.tblSMSearchMatching.SearchBinding();
             
             
             public override global::braneTra.Model.tblSMSearch GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs) {
-                return ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_04_GetValue();
+                return ((global::braneTra.Model.tblSMSearchMatching)(instance)).GettblSMSearch();
             }
             
             public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, global::braneTra.Model.tblSMSearch value, object aspectArgs) {
-                ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_04_SetValue(value);
+                ((global::braneTra.Model.tblSMSearchMatching)(instance)).SettblSMSearch(value);
             }
         }
         
-        private global::braneTra.Model.tblSMSearchDetail _Aspects1_05_GetValue() {
-            return this._Aspects1_05_ReferenceValue;
+        private global::braneTra.Model.tblSMSearchDetail GettblSMSearchDetail() {
+            return this._tblSMSearchDetail;
         }
         
-        private void _Aspects1_05_SetValue(global::braneTra.Model.tblSMSearchDetail value) {
-            this._Aspects1_05_ReferenceValue = value;
+        private void SettblSMSearchDetail(global::braneTra.Model.tblSMSearchDetail value) {
+            this._tblSMSearchDetail = value;
         }
         
         /// <summary>
         /// Raw field access for the tblSMSearchDetail reference.
         /// </summary>
-        private sealed class __Aspects0_05 : global::PostSharp.Aspects.Internals.LocationBinding<global::braneTra.Model.tblSMSearchDetail> {
+        private sealed class SearchDetailBinding : global::PostSharp.Aspects.Internals.LocationBinding<global::braneTra.Model.tblSMSearchDetail> {
             
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
-            private __Aspects0_05() {
+            private SearchDetailBinding() {
             }
             
-            public static readonly global::braneTra.Model.tblSMSearchMatching.__Aspects0_05 Singleton = new global::braneTra.Model.tblSMSearchMatching.__Aspects0_05();
+            public static readonly global::braneTra.Model.tblSMSearchMatching.SearchDetailBinding Singleton = new global::braneTra.Model.tblSMSearchMatching.SearchDetailBinding();
             
             
             public override global::braneTra.Model.tblSMSearchDetail GetValue(ref object instance, global::PostSharp.Aspects.Arguments index, object aspectArgs) {
-                return ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_05_GetValue();
+                return ((global::braneTra.Model.tblSMSearchMatching)(instance)).GettblSMSearchDetail();
             }
             
             public override void SetValue(ref object instance, global::PostSharp.Aspects.Arguments index, global::braneTra.Model.tblSMSearchDetail value, object aspectArgs) {
-                ((global::braneTra.Model.tblSMSearchMatching)(instance))._Aspects1_05_SetValue(value);
+                ((global::braneTra.Model.tblSMSearchMatching)(instance)).SettblSMSearchDetail(value);
             }
         }
     }
