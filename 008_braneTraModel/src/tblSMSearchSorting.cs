@@ -35,7 +35,7 @@ namespace braneTra.Model
         // Not serialized, so it is null after deserialization until InitializeAspects builds it
         // again.
         [NonSerialized]
-        private ProvideEntityAspect m_1_ProvideEntityAspect;
+        private ProvideEntityAspect m_entityAspect;
 
         private int m_intSearchSortID;
 
@@ -55,10 +55,10 @@ namespace braneTra.Model
             // Reads never touch the field directly; the aspect is handed the binding and decides
             // whether to read the backing field or do something else, so the returned value is
             // whatever it leaves in TypedValue.
-            get { var eventArgs = new LocationInterceptionArgsImpl<int>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingForintSearchSortID.Bind, LocationName = "intSearchSortID" }; m_1_ProvideEntityAspect.PropertyGetInterceptor(eventArgs); return eventArgs.TypedValue; }
+            get { var eventArgs = new LocationInterceptionArgsImpl<int>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingForintSearchSortID.Bind, LocationName = "intSearchSortID" }; m_entityAspect.PropertyGetInterceptor(eventArgs); return eventArgs.TypedValue; }
             // The new value goes through the aspect rather than into the field, which gives the
             // aspect the chance to validate or track it before the binding stores it.
-            set { var eventArgs = new LocationInterceptionArgsImpl<int>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingForintSearchSortID.Bind, TypedValue = value, LocationName = "intSearchSortID" }; m_1_ProvideEntityAspect.PropertySetInterceptor(eventArgs); }
+            set { var eventArgs = new LocationInterceptionArgsImpl<int>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingForintSearchSortID.Bind, TypedValue = value, LocationName = "intSearchSortID" }; m_entityAspect.PropertySetInterceptor(eventArgs); }
         }
 
         // Gives the aspect direct access to the backing field, bypassing the intercepted property
@@ -94,8 +94,8 @@ namespace braneTra.Model
         [Column("intSearchDetailID")]
         public int? intSearchDetailID
         {
-            get { var eventArgs = new LocationInterceptionArgsImpl<int?>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingForintSearchDetailID.Bind, LocationName = "intSearchDetailID" }; m_1_ProvideEntityAspect.PropertyGetInterceptor(eventArgs); return eventArgs.TypedValue; }
-            set { var eventArgs = new LocationInterceptionArgsImpl<int?>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingForintSearchDetailID.Bind, TypedValue = value, LocationName = "intSearchDetailID" }; m_1_ProvideEntityAspect.PropertySetInterceptor(eventArgs); }
+            get { var eventArgs = new LocationInterceptionArgsImpl<int?>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingForintSearchDetailID.Bind, LocationName = "intSearchDetailID" }; m_entityAspect.PropertyGetInterceptor(eventArgs); return eventArgs.TypedValue; }
+            set { var eventArgs = new LocationInterceptionArgsImpl<int?>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingForintSearchDetailID.Bind, TypedValue = value, LocationName = "intSearchDetailID" }; m_entityAspect.PropertySetInterceptor(eventArgs); }
         }
 
         private sealed class FieldInfoBindingForintSearchDetailID : LocationBinding<int?>
@@ -129,8 +129,8 @@ namespace braneTra.Model
         [Column("strSortOrder")]
         public string strSortOrder
         {
-            get { var eventArgs = new LocationInterceptionArgsImpl<string>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingForstrSortOrder.Bind, LocationName = "strSortOrder" }; m_1_ProvideEntityAspect.PropertyGetInterceptor(eventArgs); return eventArgs.TypedValue; }
-            set { var eventArgs = new LocationInterceptionArgsImpl<string>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingForstrSortOrder.Bind, TypedValue = value, LocationName = "strSortOrder" }; m_1_ProvideEntityAspect.PropertySetInterceptor(eventArgs); }
+            get { var eventArgs = new LocationInterceptionArgsImpl<string>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingForstrSortOrder.Bind, LocationName = "strSortOrder" }; m_entityAspect.PropertyGetInterceptor(eventArgs); return eventArgs.TypedValue; }
+            set { var eventArgs = new LocationInterceptionArgsImpl<string>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingForstrSortOrder.Bind, TypedValue = value, LocationName = "strSortOrder" }; m_entityAspect.PropertySetInterceptor(eventArgs); }
         }
 
         private sealed class FieldInfoBindingForstrSortOrder : LocationBinding<string>
@@ -161,8 +161,8 @@ namespace braneTra.Model
         [InverseProperty("tblSMSearchSorting")]
         public tblSMSearch tblSMSearch
         {
-            get { var eventArgs = new LocationInterceptionArgsImpl<tblSMSearch>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingFortblSMSearch.Bind, LocationName = "tblSMSearch" }; m_1_ProvideEntityAspect.PropertyGetInterceptor(eventArgs); return eventArgs.TypedValue; }
-            set { var eventArgs = new LocationInterceptionArgsImpl<tblSMSearch>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingFortblSMSearch.Bind, TypedValue = value, LocationName = "tblSMSearch" }; m_1_ProvideEntityAspect.PropertySetInterceptor(eventArgs); }
+            get { var eventArgs = new LocationInterceptionArgsImpl<tblSMSearch>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingFortblSMSearch.Bind, LocationName = "tblSMSearch" }; m_entityAspect.PropertyGetInterceptor(eventArgs); return eventArgs.TypedValue; }
+            set { var eventArgs = new LocationInterceptionArgsImpl<tblSMSearch>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingFortblSMSearch.Bind, TypedValue = value, LocationName = "tblSMSearch" }; m_entityAspect.PropertySetInterceptor(eventArgs); }
         }
 
         private sealed class FieldInfoBindingFortblSMSearch : LocationBinding<tblSMSearch>
@@ -193,8 +193,8 @@ namespace braneTra.Model
         [InverseProperty("tblSMSearchSortings")]
         public tblSMSearchDetail tblSMSearchDetail
         {
-            get { var eventArgs = new LocationInterceptionArgsImpl<tblSMSearchDetail>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingFortblSMSearchDetail.Bind, LocationName = "tblSMSearchDetail" }; m_1_ProvideEntityAspect.PropertyGetInterceptor(eventArgs); return eventArgs.TypedValue; }
-            set { var eventArgs = new LocationInterceptionArgsImpl<tblSMSearchDetail>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingFortblSMSearchDetail.Bind, TypedValue = value, LocationName = "tblSMSearchDetail" }; m_1_ProvideEntityAspect.PropertySetInterceptor(eventArgs); }
+            get { var eventArgs = new LocationInterceptionArgsImpl<tblSMSearchDetail>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingFortblSMSearchDetail.Bind, LocationName = "tblSMSearchDetail" }; m_entityAspect.PropertyGetInterceptor(eventArgs); return eventArgs.TypedValue; }
+            set { var eventArgs = new LocationInterceptionArgsImpl<tblSMSearchDetail>(this, Arguments.Empty) { TypedBinding = FieldInfoBindingFortblSMSearchDetail.Bind, TypedValue = value, LocationName = "tblSMSearchDetail" }; m_entityAspect.PropertySetInterceptor(eventArgs); }
         }
 
         private sealed class FieldInfoBindingFortblSMSearchDetail : LocationBinding<tblSMSearchDetail>
@@ -230,8 +230,8 @@ namespace braneTra.Model
             // Each entity gets its own aspect instance, built from the shared one in
             // AspectInstances; every property accessor dereferences this field, so touching a
             // property before this runs throws a NullReferenceException.
-            m_1_ProvideEntityAspect = (ProvideEntityAspect)AspectInstances.EntityAspect.CreateInstance(new AdviceArgs(this));
-            m_1_ProvideEntityAspect.RuntimeInitializeInstance();
+            m_entityAspect = (ProvideEntityAspect)AspectInstances.EntityAspect.CreateInstance(new AdviceArgs(this));
+            m_entityAspect.RuntimeInitializeInstance();
         }
 
         // Runs the base setup first, then attaches this type's own aspect.
