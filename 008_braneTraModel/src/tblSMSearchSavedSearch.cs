@@ -354,7 +354,7 @@ namespace braneTra.Model
 		[global::System.NonSerialized]
 		global::IdeaBlade.Aop.ProvideEntityAspect aspect_tblSMSearchSavedSearch;
 		[global::System.Diagnostics.DebuggerNonUserCode]
-		internal sealed class Context_tblSMSearchSavedSearch
+		internal sealed class EntityAspects
 		{
 			/// <summary>
 			/// One aspect prototype is shared by every tblSMSearchSavedSearch and read once when
@@ -368,10 +368,10 @@ namespace braneTra.Model
 		private void InitializeEntityAspect()
 		{
 			// Each entity gets its own aspect instance, created from the shared
-			// Context_tblSMSearchSavedSearch.Aspect with this entity as the advice target. Every
+			// EntityAspects.Aspect with this entity as the advice target. Every
 			// public property dereferences aspect_tblSMSearchSavedSearch, so touching one before
 			// this line runs throws NullReferenceException.
-			aspect_tblSMSearchSavedSearch = (global::IdeaBlade.Aop.ProvideEntityAspect)Context_tblSMSearchSavedSearch.Aspect.CreateInstance(new global::PostSharp.Aspects.AdviceArgs(this));
+			aspect_tblSMSearchSavedSearch = (global::IdeaBlade.Aop.ProvideEntityAspect)EntityAspects.Aspect.CreateInstance(new global::PostSharp.Aspects.AdviceArgs(this));
 			// The new aspect is made ready at runtime before any property access can go through
 			// it.
 			aspect_tblSMSearchSavedSearch.RuntimeInitializeInstance();
