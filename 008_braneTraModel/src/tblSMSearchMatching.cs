@@ -7,7 +7,7 @@ using IdeaBlade.Validation;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 namespace braneTra.Model {
-[global::System.ComponentModel.DataAnnotations.Schema.TableAttribute((string)("tblSMSearchMatching"), Schema = "dbo")]
+[global::System.ComponentModel.DataAnnotations.Schema.TableAttribute("tblSMSearchMatching", Schema = "dbo")]
     public class tblSMSearchMatching : global::braneTra.BaseModel.braneTraEntity {
         
         /// <summary>
