@@ -89,7 +89,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
                     // If OnException throws, that exception replaces the original one.
-                    ExceptionAspects.ExtensionDataGet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.ExtensionDataGet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -102,7 +102,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.ExtensionDataSet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.ExtensionDataSet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -117,7 +117,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.ConnectionsGet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.ConnectionsGet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -134,7 +134,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.ConnectionsSet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.ConnectionsSet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -149,7 +149,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.intConcurrencyIDGet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.intConcurrencyIDGet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -165,7 +165,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.intConcurrencyIDSet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.intConcurrencyIDSet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -180,7 +180,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.intUserIDGet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.intUserIDGet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -195,7 +195,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.intUserIDSet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.intUserIDSet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -210,7 +210,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.strFirstNameGet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.strFirstNameGet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -228,7 +228,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.strFirstNameSet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.strFirstNameSet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -243,7 +243,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.strLastNameGet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.strLastNameGet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -259,7 +259,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.strLastNameSet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.strLastNameSet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -274,7 +274,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.strPasswordGet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.strPasswordGet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -290,7 +290,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.strPasswordSet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.strPasswordSet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -305,7 +305,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.strUserNameGet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.strUserNameGet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -321,7 +321,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.strUserNameSet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.strUserNameSet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -336,7 +336,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.tblBranch_intBranchIDGet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.tblBranch_intBranchIDGet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -352,7 +352,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.tblBranch_intBranchIDSet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.tblBranch_intBranchIDSet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -367,7 +367,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.tblUserTypeGet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.tblUserTypeGet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -383,7 +383,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.tblUserTypeSet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.tblUserTypeSet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -398,7 +398,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.tblUserType_intUserTypeIDGet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.tblUserType_intUserTypeIDGet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -414,7 +414,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.tblUserType_intUserTypeIDSet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.tblUserType_intUserTypeIDSet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -429,7 +429,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.ysnAdminGet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.ysnAdminGet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -444,7 +444,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.ysnAdminSet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.ysnAdminSet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -459,7 +459,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.ysnSummitEnabledGet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.ysnSummitEnabledGet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -474,7 +474,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.ysnSummitEnabledSet.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.ysnSummitEnabledSet.OnException(methodArgs);
                     throw;
                 }
             }
@@ -503,7 +503,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.PropertyChangedAdd.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.PropertyChangedAdd.OnException(methodArgs);
                     throw;
                 }
             }
@@ -524,7 +524,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
                 catch (Exception ex) {
                     global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                     methodArgs.Exception = ex;
-                    ExceptionAspects.PropertyChangedRemove.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                    ExceptionAspects.PropertyChangedRemove.OnException(methodArgs);
                     throw;
                 }
             }
@@ -546,7 +546,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
             catch (Exception ex) {
                 global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                 methodArgs.Exception = ex;
-                ExceptionAspects.RaisePropertyChangedCall.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                ExceptionAspects.RaisePropertyChangedCall.OnException(methodArgs);
                 throw;
             }
         }
@@ -562,7 +562,7 @@ namespace braneTra.ConnectionManager.PortalConnectionProxy
             catch (Exception ex) {
                 global::PostSharp.Aspects.MethodExecutionArgs methodArgs = new global::PostSharp.Aspects.MethodExecutionArgs(null, null);
                 methodArgs.Exception = ex;
-                ExceptionAspects.ConstructorCall.OnException(((global::PostSharp.Aspects.MethodExecutionArgs)(methodArgs)));
+                ExceptionAspects.ConstructorCall.OnException(methodArgs);
                 throw;
             }
         }
