@@ -61,7 +61,7 @@ namespace braneTra.Model {
         // Creates a per-instance aspect from the shared ProvideEntity template, then runs its
         // runtime initialisation. Both steps are needed before the interceptors can be used.
         private void InitializeEntityAspect() {
-            this._entityAspect = ((ProvideEntityAspect)(((InstanceLevelAspect)(EntityAspects.ProvideEntity)).CreateInstance(new AdviceArgs(this))));
+            this._entityAspect = ((ProvideEntityAspect)(EntityAspects.ProvideEntity.CreateInstance(new AdviceArgs(this))));
             this._entityAspect.RuntimeInitializeInstance();
         }
         

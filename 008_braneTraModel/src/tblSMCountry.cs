@@ -179,7 +179,7 @@ namespace braneTra.Model
             // Each instance gets its own aspect created from the shared static one, with this
             // entity as the advice target; every intercepted property read and write goes through
             // __aspect, so any access before this line runs fails on a null aspect.
-            this.__aspect = (ProvideEntityAspect)((InstanceLevelAspect)__aspect1).CreateInstance(new AdviceArgs(this));
+            this.__aspect = (ProvideEntityAspect)__aspect1.CreateInstance(new AdviceArgs(this));
             // Runtime initialization must follow creation and come before any property access,
             // because the interceptors rely on state the aspect sets up here.
             this.__aspect.RuntimeInitializeInstance();

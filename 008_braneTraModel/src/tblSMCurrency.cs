@@ -494,7 +494,7 @@ namespace braneTra.Model {
             // The shared aspect comes from AspectHolder, whose static constructor fills it once,
             // before the first use of AspectHolder. The cast assumes that slot holds a
             // ProvideEntityAspect; if it does not, every construction throws InvalidCastException.
-            this.entityAspect = ((ProvideEntityAspect)((InstanceLevelAspect)tblSMCurrency.AspectHolder.ProvideEntity).CreateInstance(new AdviceArgs(this)));
+            this.entityAspect = ((ProvideEntityAspect)tblSMCurrency.AspectHolder.ProvideEntity.CreateInstance(new AdviceArgs(this)));
             this.entityAspect.RuntimeInitializeInstance();
         }
         /// <summary>

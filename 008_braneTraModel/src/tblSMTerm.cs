@@ -1031,7 +1031,7 @@ namespace braneTra.Model
             // in AspectInstances, with this entity passed in through AdviceArgs. The cast throws
             // InvalidCastException if CreateInstance returns anything other than a
             // ProvideEntityAspect.
-            this._entityAspect = ((ProvideEntityAspect)(((InstanceLevelAspect)(AspectInstances.entityAspect)).CreateInstance(new AdviceArgs(this))));
+            this._entityAspect = ((ProvideEntityAspect)(AspectInstances.entityAspect.CreateInstance(new AdviceArgs(this))));
             // This runs only after CreateInstance has produced the aspect, because it acts on that
             // aspect. Swapping the two steps would call it on a null or stale field.
             this._entityAspect.RuntimeInitializeInstance();
