@@ -199,9 +199,9 @@ namespace braneTra.Configuration
         }
 
         /// <summary>
-        /// Hidden from the editor so users cannot alter the concurrency stamp by hand. Unlike the
-        /// add-on settings, its backing ConcurrencyID is not static in this part of the class, so
-        /// it can differ per instance.
+        /// Hidden from the editor so users cannot alter the concurrency stamp by hand. Like the
+        /// add-on settings, it forwards to the static ConcurrencyID (in another part of the
+        /// class), so every instance shares one value.
         /// </summary>
         [Browsable(false), DisplayName("Concurrency ID"), Category("Miscellaneous")]
         public int _ConcurrencyID

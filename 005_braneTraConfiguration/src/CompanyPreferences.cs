@@ -6,8 +6,8 @@ namespace braneTra.Configuration
     public partial class CompanyPreference
     {
         /// <summary>
-        /// This flag has no grid wrapper, so it is not shown in the property grid and is only set
-        /// from code.
+        /// The grid shows and edits this flag through its wrapper _EnableComplexARAP, which lies in
+        /// another part of the class.
         /// </summary>
         public static bool EnableComplexARAP
         {
