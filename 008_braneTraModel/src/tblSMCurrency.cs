@@ -494,7 +494,7 @@ namespace braneTra.Model {
             // The shared aspect comes from AspectHolder, whose static constructor fills it once,
             // before the first use of AspectHolder. The cast assumes that slot holds a
             // ProvideEntityAspect; if it does not, every construction throws InvalidCastException.
-            this.entityAspect = ((ProvideEntityAspect)((InstanceLevelAspect)tblSMCurrency.AspectHolder.ProvideEntity).CreateInstance(new AdviceArgs(this)));
+            this.entityAspect = ((ProvideEntityAspect)tblSMCurrency.AspectHolder.ProvideEntity.CreateInstance(new AdviceArgs(this)));
             this.entityAspect.RuntimeInitializeInstance();
         }
         /// <summary>
@@ -523,7 +523,7 @@ namespace braneTra.Model {
                 // Runs once per application domain, on first access to AspectHolder. An exception
                 // here is wrapped in TypeInitializationException, and every later access to
                 // ProvideEntity fails the same way.
-                tblSMCurrency.AspectHolder.ProvideEntity = ((ProvideEntityAspect)(qq.aspects1[34]));
+                tblSMCurrency.AspectHolder.ProvideEntity = ((ProvideEntityAspect)(EntityAspectTable.aspects1[34]));
             }
         }
         /// <summary>

@@ -1031,7 +1031,7 @@ namespace braneTra.Model
             // in AspectInstances, with this entity passed in through AdviceArgs. The cast throws
             // InvalidCastException if CreateInstance returns anything other than a
             // ProvideEntityAspect.
-            this._entityAspect = ((ProvideEntityAspect)(((InstanceLevelAspect)(AspectInstances.entityAspect)).CreateInstance(new AdviceArgs(this))));
+            this._entityAspect = ((ProvideEntityAspect)(AspectInstances.entityAspect.CreateInstance(new AdviceArgs(this))));
             // This runs only after CreateInstance has produced the aspect, because it acts on that
             // aspect. Swapping the two steps would call it on a null or stale field.
             this._entityAspect.RuntimeInitializeInstance();
@@ -1069,7 +1069,7 @@ namespace braneTra.Model
                 // the cast fails with InvalidCastException. It can also fail when the static
                 // constructor runs with IndexOutOfRangeException, which surfaces as
                 // TypeInitializationException.
-                entityAspect = ((ProvideEntityAspect)(qq.aspects1[10]));
+                entityAspect = ((ProvideEntityAspect)(EntityAspectTable.aspects1[10]));
             }
         }
         
