@@ -25,7 +25,6 @@ namespace braneTra.ConnectionManager
         protected override bool ExecuteSave()
         {
             TokenProxy.TokenResult tResult;
-            var stoken = "";
             var qTrail = "";
 
             try
@@ -45,7 +44,6 @@ namespace braneTra.ConnectionManager
                     qTrail = scredentials.Split('_')[4];
                 
                 tResult = Server.ProcessToken(smachine, iconnection, iapp, sconnection, syear, sname, false);
-                stoken = tResult.Token;
 
                 if (tResult.Token == "")
                      throw new Exception("No available Token!");
