@@ -25,25 +25,25 @@ namespace braneTra.ConnectionManager
         protected override bool ExecuteSave()
         {
             TokenProxy.TokenResult tResult;
-            var qTrail = "";
+            var auditTrailUri = "";
 
             try
             {
                 //Get Credentials
-                var sname = Principal.Identity.Name;
+                var token = Principal.Identity.Name;
                 var scredentials = Principal.Identity.AuthenticationType;
                 if(scredentials.Split('_').Length < 6)
                     throw new Exception("Invalid credentials!");
 
-                var iapp = int.Parse(scredentials.Split('_')[0]);
+                var companyID = int.Parse(scredentials.Split('_')[0]);
                 var iconnection = int.Parse(scredentials.Split('_')[1]);
                 var sconnection = scredentials.Split('_')[2];
                 var smachine = scredentials.Split('_')[3];
-                var syear = scredentials.Split('_')[5];
+                var connectionType = scredentials.Split('_')[5];
                 if (scredentials.Split('_').Count() > 4)
-                    qTrail = scredentials.Split('_')[4];
+                    auditTrailUri = scredentials.Split('_')[4];
                 
-                tResult = Server.ProcessToken(smachine, iconnection, iapp, sconnection, syear, sname, false);
+                tResult = Server.ProcessToken(smachine, iconnection, companyID, sconnection, connectionType, token, false);
 
                 if (tResult.Token == "")
                      throw new Exception("No available Token!");
@@ -57,7 +57,7 @@ namespace braneTra.ConnectionManager
                     throw tResult.Exception;
 
                 var composer = new AuditLogComposer();
-                composer.Compose(entities, iapp, smachine, iconnection, qTrail);
+                composer.Compose(entities, companyID, smachine, iconnection, auditTrailUri);
             }
             catch (Exception error)
             {
