@@ -88,13 +88,13 @@ namespace braneTra.ConnectionManager
                     throw new LoginException(LoginExceptionType.LoginFailed, "Invalid credentials!");
                 }
 
-                int severity = int.Parse(parts[0]);
-                string server = parts[2];
+                int connectionID = int.Parse(parts[0]);
+                string machine = parts[2];
                 string database = parts[1];
                 string connectionType = parts[4];
                 int companyID = int.Parse(credential.UserName);
                 TokenResult result = Server.ProcessToken(
-                                server, severity, companyID, database,
+                                machine, connectionID, companyID, database,
                                 connectionType, token, false);
 
                 if (result.HasError) throw result.Exception;
