@@ -100,10 +100,10 @@ namespace braneTra.ConnectionManager
         [SuppressError]
         private void Process(tblAuditMaster entry, string auditTrailUri)
         {
-            var hosten = auditTrailUri.Replace("http://", "");
+            var host = auditTrailUri.Replace("http://", "");
 
             _client = new AuditServiceClient();
-            _client.Endpoint.Address = new EndpointAddress(string.Format("http://{0}/Service/AuditService.svc", hosten));
+            _client.Endpoint.Address = new EndpointAddress(string.Format("http://{0}/Service/AuditService.svc", host));
             _client.ProcessCompleted += OnProcessCompleted;
             _client.ProcessAsync(entry);
         }
