@@ -7,15 +7,15 @@ namespace braneTra.ConnectionManager
     {
         public static IEnumerable<string> GetConnectionKeys(IEnumerable<XElement> element)
         {
-            var ie = new List<string>();
+            var keys = new List<string>();
 
             foreach (var subElement in element)
             {
                 foreach (var elem in subElement.Elements())
-                    ie.Add(elem.Name.ToString());
+                    keys.Add(elem.Name.ToString());
             }
 
-            return ie;
+            return keys;
         }
     }
 }
