@@ -11,7 +11,7 @@ namespace braneTra.ConnectionManager
 		{
 			int applicationID;
 			int connectionID;
-			var sconn = "";
+			var connectionString = "";
 
 			var keys = keyExtension.Split(new[] {'_'}, StringSplitOptions.RemoveEmptyEntries);
 			if (keys.Length != 3)
@@ -22,29 +22,29 @@ namespace braneTra.ConnectionManager
 
 			try
 			{
-				var connclient = new ConnectionServiceClient
+				var client = new ConnectionServiceClient
 					{
 						Endpoint = {Address = new EndpointAddress(string.Format("http://{0}/Service/ConnectionService.svc", keys[0].Replace('$','/')))}
 					};
 
-				var con = connclient.GetConnectionDetail(applicationID, connectionID);
-				sconn = string.Format(@"Data source={0};
+				var detail = client.GetConnectionDetail(applicationID, connectionID);
+				connectionString = string.Format(@"Data source={0};
                                               initial catalog={1};
                                               user id={2};
                                               password={3};
                                               multipleactiveresultsets=True;
                                               App=EntityFramework;",
-				                     con.strServerName,
-				                     con.strDatabaseName,
-				                     con.strUserName,
-				                     con.strPassword);
+				                     detail.strServerName,
+				                     detail.strDatabaseName,
+				                     detail.strUserName,
+				                     detail.strPassword);
 			}
 			catch (Exception error)
 			{
 				Log.RecordException(error, "Connection Builder", true);
 			}
 
-			return sconn;
+			return connectionString;
 		}
 	}
 }
