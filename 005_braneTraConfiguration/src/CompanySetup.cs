@@ -29,7 +29,7 @@ namespace braneTra.Configuration
         static string _email;
         static string _federalTaxID;
         static string _stateTaxID;
-        static string _businessTaxID;
+        static string _businessType;
         static string _upcCode;
         static string _industryID;
 
@@ -121,12 +121,12 @@ namespace braneTra.Configuration
         }
 
         /// <summary>
-        /// This property is backed by _businessTaxID and by no other field.
+        /// This property is backed by _businessType and by no other field.
         /// </summary>
         public static string BusinessType
         {
-            get { return _businessTaxID; }
-            set { _businessTaxID = value; }
+            get { return _businessType; }
+            set { _businessType = value; }
         }
 
         public static string UPCCode
