@@ -452,10 +452,9 @@ namespace braneTra.Configuration
         }
 
         /// <summary>
-        /// The spelling of the field, property and display text differs across the three. Bindings
-        /// that look up members by name must use BypassHypen and _BypassHypen exactly.
+        /// Bindings that look up members by name must use BypassHypen and _BypassHypen exactly.
         /// </summary>
-        private static bool _bypasssHypen;
+        private static bool _bypassHypen;
         [Browsable(true)]
         [Category("System")]
         [DisplayName("Allow Bypass Hypen")]
@@ -467,8 +466,8 @@ namespace braneTra.Configuration
         }
         public static bool BypassHypen
         {
-            get { return _bypasssHypen; }
-            set { _bypasssHypen = value; }
+            get { return _bypassHypen; }
+            set { _bypassHypen = value; }
         }
 
         /// <summary>
@@ -868,7 +867,7 @@ namespace braneTra.Configuration
             set { _smtpFromEmail = value; }
         }
 
-        private static string _smptpFromName;
+        private static string _smtpFromName;
 
         [Browsable(true)]
         [Category("Email Setup")]
@@ -880,8 +879,8 @@ namespace braneTra.Configuration
         }
         public static string SMTPFromName
         {
-            get { return _smptpFromName; }
-            set { _smptpFromName = value; }
+            get { return _smtpFromName; }
+            set { _smtpFromName = value; }
         }
 
         private static string _smtpReplyToEmail;
@@ -1109,10 +1108,10 @@ namespace braneTra.Configuration
         }       
 
         /// <summary>
-        /// The field name doubles "New", but the public members are EmailNewSignature and
-        /// _EmailNewSignature. Only the field is internal.
+        /// The public members are EmailNewSignature and _EmailNewSignature. Only the field is
+        /// internal.
         /// </summary>
-        private static string _emailNewNewSignature;
+        private static string _emailNewSignature;
 
         [Browsable(true)]
         [Category("Email Setup")]
@@ -1124,8 +1123,8 @@ namespace braneTra.Configuration
         }
         public static string EmailNewSignature
         {
-            get { return _emailNewNewSignature; }
-            set { _emailNewNewSignature = value; }
+            get { return _emailNewSignature; }
+            set { _emailNewSignature = value; }
         }
 
         /// <summary>
