@@ -14,13 +14,13 @@ namespace braneTra.VisionCore.BusinessObjectServer.Services.Connection
         public IEnumerable<string> GetConnectionKeys()
         {
             string result;
-            FileInfo m_FileInfo = new FileInfo((System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\braneTra\Connection.xml"));
+            FileInfo file = new FileInfo((System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\braneTra\Connection.xml"));
 
             // Send empty file back.
-            if (!m_FileInfo.Exists) { yield return ""; yield break; }
+            if (!file.Exists) { yield return ""; yield break; }
 
-            XDocument m_Document = XDocument.Load(m_FileInfo.FullName);
-            var connections = m_Document.Descendants("Connection").Descendants("ConnectionKey");
+            XDocument document = XDocument.Load(file.FullName);
+            var connections = document.Descendants("Connection").Descendants("ConnectionKey");
             foreach (var connection in connections)
             {
                 foreach (var item in connection.Elements())
