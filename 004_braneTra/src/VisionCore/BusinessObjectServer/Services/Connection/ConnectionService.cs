@@ -13,7 +13,6 @@ namespace braneTra.VisionCore.BusinessObjectServer.Services.Connection
     {
         public IEnumerable<string> GetConnectionKeys()
         {
-            string result;
             FileInfo file = new FileInfo((System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\braneTra\Connection.xml"));
 
             // Send empty file back.
@@ -25,8 +24,7 @@ namespace braneTra.VisionCore.BusinessObjectServer.Services.Connection
             {
                 foreach (var item in connection.Elements())
                 {
-                    result = item.Name.ToString();
-                    yield return result;
+                    yield return item.Name.ToString();
                 }
             }
         }
