@@ -5,7 +5,6 @@ using braneTra.BaseModel;
 using braneTra.DataAccessLayer;
 using braneTra.Model;
 using IdeaBlade.Linq;
-using gl = IdeaBlade.EntityModel;
 using IdeaBlade.EntityModel;
 using System.ComponentModel;
 using System.ComponentModel.Composition;
