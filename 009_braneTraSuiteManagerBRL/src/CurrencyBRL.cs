@@ -41,10 +41,10 @@ namespace braneTra.SuiteManager.BRL
                 {
                     tblSMCurrency entity = (e.Entity as tblSMCurrency);
                     entity.intSort = (int)Methods.IsNull(EntityResult.Max(p => p.intSort), 0) + 1;
-                    (e.Entity as tblSMCurrency).dblBuy = 1.00M;
-                    (e.Entity as tblSMCurrency).dblSell = 1.00M;
-                    (e.Entity as tblSMCurrency).dblExchangeRate = 1.00M;
-                    (e.Entity as tblSMCurrency).dtmDate = DateTime.Today;
+                    entity.dblBuy = 1.00M;
+                    entity.dblSell = 1.00M;
+                    entity.dblExchangeRate = 1.00M;
+                    entity.dtmDate = DateTime.Today;
                 }
             }
         }
