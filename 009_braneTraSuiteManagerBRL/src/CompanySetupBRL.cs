@@ -107,7 +107,7 @@ namespace braneTra.SuiteManager.BRL
             base.Load(query);
         }
 
-        IEnumerable<braneTra.Model.tblSMPreferencesCompany> cp;
+        IEnumerable<braneTra.Model.tblSMPreferencesCompany> _CurrentPreference;
         public void GetPreference()
         {
             // CurrentPreference holds every returned row, not just the first, and is set only once
@@ -121,8 +121,8 @@ namespace braneTra.SuiteManager.BRL
         }
         public IEnumerable<braneTra.Model.tblSMPreferencesCompany> CurrentPreference
         {
-            get { return cp; }
-            set { cp = value; }
+            get { return _CurrentPreference; }
+            set { _CurrentPreference = value; }
         }
         void OnLoadCompleted(object sender, System.Collections.IEnumerable e)
         {
@@ -170,12 +170,12 @@ namespace braneTra.SuiteManager.BRL
             this.DefaultValue = new tblSMSecurityMenuList();
         }
 
-        IEnumerable<braneTra.Model.tblSMSecurityMenuList> cs;
+        IEnumerable<braneTra.Model.tblSMSecurityMenuList> _Menu;
 
         public IEnumerable<braneTra.Model.tblSMSecurityMenuList> Menu
         {
-            get { return cs; }
-            set { cs = value; }
+            get { return _Menu; }
+            set { _Menu = value; }
         }
         public override void Load(int primaryKey)
         {
