@@ -226,8 +226,8 @@ namespace braneTra.SuiteManager.BRL
             {
                 file = new tblSMImageFile();
                 file.imgFile = System.IO.File.ReadAllBytes(filePath);
-                var o = this.Current.tblSMImageFiles.FirstOrDefault();
-                o.imgFile = file.imgFile;
+                var image = this.Current.tblSMImageFiles.FirstOrDefault();
+                image.imgFile = file.imgFile;
             }
             else
             {
