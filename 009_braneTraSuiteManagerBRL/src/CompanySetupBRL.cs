@@ -213,7 +213,7 @@ namespace braneTra.SuiteManager.BRL
             base.Load(query);
         }
 
-        #region Part 4
+        #region Image upload
 
         public void UploadData(string filePath)
         {
