@@ -43,9 +43,9 @@ namespace braneTra.SuiteManager.BRL
 
               // With duplicate rows the loop keeps only the last value; no rows leaves check at 0
               // and returns false.
-              foreach (var tool in query)
+              foreach (var menuID in query)
               {
-                       check = tool.Value;
+                       check = menuID.Value;
               }
 
 
