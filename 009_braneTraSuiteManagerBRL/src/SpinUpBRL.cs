@@ -38,21 +38,21 @@ namespace braneTra.SuiteManager.BRL
         /// </summary>
         public IEnumerable<INotifyCompleted> Initialize()
         {
-            var query = this.ContextManager.BaseQuery.ExecuteAsync();
-            yield return query;
+            var preferenceOperation = this.ContextManager.BaseQuery.ExecuteAsync();
+            yield return preferenceOperation;
 
             // Company setup is read together with its zip code, city, country and state.
-            var q2 = this.ContextManager.GetCustomQuery<tblSMCompanySetup>()
+            var companySetupOperation = this.ContextManager.GetCustomQuery<tblSMCompanySetup>()
                 .Include(p => p.tblSMZipCode)
                     .Include(p => p.tblSMCity)
                         .Include(p => p.tblSMCountry)
                             .Include(p => p.tblSMState)
                                 .ExecuteAsync();
-            yield return q2;
+            yield return companySetupOperation;
 
-            var q3 = this.ContextManager.GetCustomQuery<tblSMSecurityUser>()
+            var userOperation = this.ContextManager.GetCustomQuery<tblSMSecurityUser>()
                                 .ExecuteAsync();
-            yield return q3;
+            yield return userOperation;
         }
 
         /// <summary>
