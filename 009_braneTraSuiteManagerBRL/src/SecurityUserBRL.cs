@@ -153,8 +153,8 @@ namespace braneTra.SuiteManager.BRL
         {
             // A user whose login already exists is not added again, and the method returns false
             // instead of saving.
-            var tblSMUser = ContextManager.BaseQuery.Where(p => p.strUserID == userName).FirstOrDefault();
-            if (tblSMUser != null)
+            var existingUser = ContextManager.BaseQuery.Where(p => p.strUserID == userName).FirstOrDefault();
+            if (existingUser != null)
                 return false;
 
             // New users always join the group named "Custom User". If no group has that name,
