@@ -258,29 +258,29 @@ namespace braneTra.SuiteManager.BRL
         {
             // Only the first permission group matching the expression is used. If none matches,
             // an empty list is returned.
-            var _Group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
-            if (_Group == null)
+            var group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
+            if (group == null)
                 return new List<tblSMSecurityPermissionGroupMenu>();
-            var _GroupID = _Group.intSecurityPermissionGroupID;
-            return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupMenu>().Where(p => p.intSecurityPermissionGroupID == _GroupID).Execute().ToList();
+            var groupID = group.intSecurityPermissionGroupID;
+            return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupMenu>().Where(p => p.intSecurityPermissionGroupID == groupID).Execute().ToList();
         }
 
         public IEnumerable<tblSMSecurityPermissionGroupForm> FormsFromGroups(System.Linq.Expressions.Expression<Func<tblSMSecurityPermissionGroup, bool>> WhereExpression)
         {
-            var _Group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
-            if (_Group == null)
+            var group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
+            if (group == null)
                 return new List<tblSMSecurityPermissionGroupForm>();
-            var _GroupID = _Group.intSecurityPermissionGroupID;
-            return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupForm>().Where(p => p.intSecurityPermissionGroupID == _GroupID).Execute().ToList();
+            var groupID = group.intSecurityPermissionGroupID;
+            return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupForm>().Where(p => p.intSecurityPermissionGroupID == groupID).Execute().ToList();
         }
 
         public IEnumerable<tblSMSecurityPermissionGroupControl> ControlsFromGroups(System.Linq.Expressions.Expression<Func<tblSMSecurityPermissionGroup, bool>> WhereExpression)
         {
-            var _Group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
-            if (_Group == null)
+            var group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
+            if (group == null)
                 return new List<tblSMSecurityPermissionGroupControl>();
-            var _GroupID = _Group.intSecurityPermissionGroupID;
-            return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupControl>().Where(p => p.intSecurityPermissionGroupID == _GroupID).Execute().ToList();
+            var groupID = group.intSecurityPermissionGroupID;
+            return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupControl>().Where(p => p.intSecurityPermissionGroupID == groupID).Execute().ToList();
         }
     }
 }
