@@ -168,8 +168,7 @@ namespace braneTra.SuiteManager.BRL
             user.intConcurrencyID = 1;
             // Save commits every pending change in the shared entity manager, not only the user
             // created here.
-            var save = Save();
-            return save.Ok;
+            return Save().Ok;
         }
 
         /// <summary>
@@ -200,8 +199,7 @@ namespace braneTra.SuiteManager.BRL
                 list_users.Add(newUser);
             }
             ContextManager.AddEntitiesToManager(list_users);
-            var save = Save();
-            return save.SavedEntities.Count();
+            return Save().SavedEntities.Count();
         }
 
         public IEnumerable<tblSMSecurityUser> GetUsers()
