@@ -179,7 +179,7 @@ namespace braneTra.SuiteManager.BRL
         /// </summary>
         public int InsertUsers(Dictionary<string, bool> users)
         {
-            List<tblSMSecurityUser> list_users = new List<tblSMSecurityUser>();
+            List<tblSMSecurityUser> newUsers = new List<tblSMSecurityUser>();
             // All groups are loaded once up front, so the lookup inside the loop runs in memory
             // and not as one query per user.
             var groups = ContextManager.GetCustomQuery<tblSMSecurityUserGroup>().ToList();
@@ -196,9 +196,9 @@ namespace braneTra.SuiteManager.BRL
                 var newUser = ContextManager.CreateNewEntity();
                 newUser.strUserID = user.Key;
                 newUser.tblSMSecurityUserGroup = userGroup;
-                list_users.Add(newUser);
+                newUsers.Add(newUser);
             }
-            ContextManager.AddEntitiesToManager(list_users);
+            ContextManager.AddEntitiesToManager(newUsers);
             return Save().SavedEntities.Count();
         }
 
