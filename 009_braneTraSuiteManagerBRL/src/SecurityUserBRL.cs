@@ -153,8 +153,8 @@ namespace braneTra.SuiteManager.BRL
         {
             // A user whose login already exists is not added again, and the method returns false
             // instead of saving.
-            var tblSMUser = ContextManager.BaseQuery.Where(p => p.strUserID == userName).FirstOrDefault();
-            if (tblSMUser != null)
+            var existingUser = ContextManager.BaseQuery.Where(p => p.strUserID == userName).FirstOrDefault();
+            if (existingUser != null)
                 return false;
 
             // New users always join the group named "Custom User". If no group has that name,
@@ -168,8 +168,7 @@ namespace braneTra.SuiteManager.BRL
             user.intConcurrencyID = 1;
             // Save commits every pending change in the shared entity manager, not only the user
             // created here.
-            var save = Save();
-            return save.Ok;
+            return Save().Ok;
         }
 
         /// <summary>
@@ -180,7 +179,7 @@ namespace braneTra.SuiteManager.BRL
         /// </summary>
         public int InsertUsers(Dictionary<string, bool> users)
         {
-            List<tblSMSecurityUser> list_users = new List<tblSMSecurityUser>();
+            List<tblSMSecurityUser> newUsers = new List<tblSMSecurityUser>();
             // All groups are loaded once up front, so the lookup inside the loop runs in memory
             // and not as one query per user.
             var groups = ContextManager.GetCustomQuery<tblSMSecurityUserGroup>().ToList();
@@ -197,11 +196,10 @@ namespace braneTra.SuiteManager.BRL
                 var newUser = ContextManager.CreateNewEntity();
                 newUser.strUserID = user.Key;
                 newUser.tblSMSecurityUserGroup = userGroup;
-                list_users.Add(newUser);
+                newUsers.Add(newUser);
             }
-            ContextManager.AddEntitiesToManager(list_users);
-            var save = Save();
-            return save.SavedEntities.Count();
+            ContextManager.AddEntitiesToManager(newUsers);
+            return Save().SavedEntities.Count();
         }
 
         public IEnumerable<tblSMSecurityUser> GetUsers()
@@ -258,29 +256,29 @@ namespace braneTra.SuiteManager.BRL
         {
             // Only the first permission group matching the expression is used. If none matches,
             // an empty list is returned.
-            var _Group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
-            if (_Group == null)
+            var group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
+            if (group == null)
                 return new List<tblSMSecurityPermissionGroupMenu>();
-            var _GroupID = _Group.intSecurityPermissionGroupID;
-            return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupMenu>().Where(p => p.intSecurityPermissionGroupID == _GroupID).Execute().ToList();
+            var groupID = group.intSecurityPermissionGroupID;
+            return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupMenu>().Where(p => p.intSecurityPermissionGroupID == groupID).Execute().ToList();
         }
 
         public IEnumerable<tblSMSecurityPermissionGroupForm> FormsFromGroups(System.Linq.Expressions.Expression<Func<tblSMSecurityPermissionGroup, bool>> WhereExpression)
         {
-            var _Group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
-            if (_Group == null)
+            var group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
+            if (group == null)
                 return new List<tblSMSecurityPermissionGroupForm>();
-            var _GroupID = _Group.intSecurityPermissionGroupID;
-            return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupForm>().Where(p => p.intSecurityPermissionGroupID == _GroupID).Execute().ToList();
+            var groupID = group.intSecurityPermissionGroupID;
+            return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupForm>().Where(p => p.intSecurityPermissionGroupID == groupID).Execute().ToList();
         }
 
         public IEnumerable<tblSMSecurityPermissionGroupControl> ControlsFromGroups(System.Linq.Expressions.Expression<Func<tblSMSecurityPermissionGroup, bool>> WhereExpression)
         {
-            var _Group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
-            if (_Group == null)
+            var group = ContextManager.GetCustomQuery<tblSMSecurityPermissionGroup>().Where(WhereExpression).FirstOrDefault();
+            if (group == null)
                 return new List<tblSMSecurityPermissionGroupControl>();
-            var _GroupID = _Group.intSecurityPermissionGroupID;
-            return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupControl>().Where(p => p.intSecurityPermissionGroupID == _GroupID).Execute().ToList();
+            var groupID = group.intSecurityPermissionGroupID;
+            return ContextManager.GetCustomQuery<tblSMSecurityPermissionGroupControl>().Where(p => p.intSecurityPermissionGroupID == groupID).Execute().ToList();
         }
     }
 }
