@@ -22,12 +22,12 @@ namespace braneTra.Common
         {
             try
             {
-                string companyName = export.Name;
+                string exportName = export.Name;
                 string exportFields = string.IsNullOrEmpty(export.Fields) ? "" : export.Fields;
                 string filterFields = string.IsNullOrEmpty(export.FilterFields) ? "" : export.FilterFields;
                 string[] separators = new string[] { "|^|" };
                 IEnumerable<SearchFilter> filters = export.Parameter.filter;
-                string filename = string.Format("{0}.xls", ReplaceInvalidFileNameCharaters(companyName));
+                string filename = string.Format("{0}.xls", ReplaceInvalidFileNameCharaters(exportName));
                 // These statics are set before anything else runs because later steps in this
                 // method read them, for example globalDateFormat when date formats are rewritten.
                 globalNumberFormat = export.GlobalNumberFormat;
@@ -114,15 +114,15 @@ namespace braneTra.Common
                         }
                     }
                 }
-                using (ExcelPackage p = new ExcelPackage())
+                using (ExcelPackage excelPackage = new ExcelPackage())
                 {
-                    ExcelWorksheet ws = p.Workbook.Worksheets.Add("Sheet1");
+                    ExcelWorksheet ws = excelPackage.Workbook.Worksheets.Add("Sheet1");
                     // Column count is taken from the first data row, or from the table's columns
                     // when there are no rows.
                     int iColCount = summaryGridView.Rows.Count > 0 ? summaryGridView.Rows[0].Cells.Count : dt.Columns.Count;
                     int iRowCount = summaryGridView.Rows.Count;
                     GridViewRow headerData = summaryGridView.HeaderRow;
-                    ws.HeaderFooter.OddHeader.LeftAlignedText = string.Format("&15&\"Calibri,Regular Bold\" {0}", companyName);
+                    ws.HeaderFooter.OddHeader.LeftAlignedText = string.Format("&15&\"Calibri,Regular Bold\" {0}", exportName);
                     ws.HeaderFooter.OddHeader.CenteredText = string.Format("&15&\"Calibri,Regular Bold\" {0}", export.CompanyName);
                     ws.HeaderFooter.OddHeader.RightAlignedText = string.Format("Created: {0}", export.ClientDateTime);
 
@@ -210,19 +210,19 @@ namespace braneTra.Common
                         for (int colNum = 1; colNum <= iColCount; colNum++)
                         {
                             GridViewRow dataRow = summaryGridView.Rows[rowNum - 1];
-                            ExcelRange cellRow = ws.Cells[rowNum + 1, colNum];
+                            ExcelRange cell = ws.Cells[rowNum + 1, colNum];
                             var enumText = dataRow.Cells[colNum - 1].Text.ToString().Trim() == "&nbsp;" ? string.Empty : dataRow.Cells[colNum - 1].Text.ToString().Trim();
                             // The raw value is written first. Every branch below either overrides
                             // it or leaves it as is, so a cell that matches no rule keeps the
                             // database value.
-                            cellRow.Value = dt.Rows[rowNum - 1][colNum - 1];
+                            cell.Value = dt.Rows[rowNum - 1][colNum - 1];
                             var propertyName = dt.Columns[colNum - 1].ColumnName;
                             Type originalType = dt.Columns[colNum - 1].DataType;
                             // The format is looked up by matching t against the column name as it
                             // stands after renaming.
                             string format = globalExportFields.FirstOrDefault(s => s.t == propertyName).f;
-                            DateTime ocxDate;
-                            DateTime.TryParse(dt.Rows[rowNum - 1][colNum - 1].ToString(), out ocxDate);
+                            DateTime parsedDate;
+                            DateTime.TryParse(dt.Rows[rowNum - 1][colNum - 1].ToString(), out parsedDate);
 
                             // An eight-digit number with an m/d/y format is read as yyyyMMdd. For
                             // example, 19991231 gives year 1999, month 12, day 31, and the cell is
@@ -237,11 +237,11 @@ namespace braneTra.Common
                                         int year = Convert.ToInt32(dateString.Substring(0, 4));
                                         int month = Convert.ToInt32(dateString.Substring(4, 2));
                                         int day = Convert.ToInt32(dateString.Substring(6, 2));
-                                        DateTime imprDate = new DateTime(year, month, day);
+                                        DateTime date = new DateTime(year, month, day);
                                         format = GetDateTimeFormat(format);
                                         format = (export.GlobalDateFormat != null) ? format.ToLower().Replace("mm/dd/yyyy", export.GlobalDateFormat) : format;
-                                        cellRow.Value = imprDate;
-                                        cellRow.Style.Numberformat.Format = format;
+                                        cell.Value = date;
+                                        cell.Style.Numberformat.Format = format;
 
                                         continue;
                                     }
@@ -264,46 +264,46 @@ namespace braneTra.Common
                                     format = GetDateTimeFormat(format);
                                     format = (globalDateFormat != null) ? ReplaceDateWithGlobalDateFormat(format) : format;
                                     format = format.Replace("tt", "AM/PM");
-                                    cellRow.Value = dt.Rows[rowNum - 1][colNum - 1];
-                                    cellRow.Style.Numberformat.Format = format;
+                                    cell.Value = dt.Rows[rowNum - 1][colNum - 1];
+                                    cell.Style.Numberformat.Format = format;
                                 }
                                 else
                                 {
-                                    cellRow.Value = dt.Rows[rowNum - 1][colNum - 1];
+                                    cell.Value = dt.Rows[rowNum - 1][colNum - 1];
                                     // With no format, or with plain m/d/Y, the global date format
                                     // is used, falling back to mm/dd/yyyy.
-                                    cellRow.Style.Numberformat.Format = export.GlobalDateFormat != null ? export.GlobalDateFormat : "mm/dd/yyyy";
+                                    cell.Style.Numberformat.Format = export.GlobalDateFormat != null ? export.GlobalDateFormat : "mm/dd/yyyy";
                                 }
                             }
                             else
                             {
-                                if (cellRow.Value.GetType() != typeof(DBNull) && originalType == typeof(string) && format != null)
+                                if (cell.Value.GetType() != typeof(DBNull) && originalType == typeof(string) && format != null)
                                 {
                                     // A string column is treated as a date when its format is
                                     // m/d/Y or when its text parses as a date. A value that does
                                     // not parse keeps its text but still gets the date format.
-                                    if (format.Equals("m/d/Y", StringComparison.CurrentCultureIgnoreCase) || ocxDate != DateTime.MinValue)
+                                    if (format.Equals("m/d/Y", StringComparison.CurrentCultureIgnoreCase) || parsedDate != DateTime.MinValue)
                                     {
                                         format = GetDateTimeFormat(format);
                                         format = (export.GlobalDateFormat != null) ? format.ToLower().Replace("mm/dd/yyyy", export.GlobalDateFormat) : format;
                                         format = format.Replace("tt", "AM/PM");
-                                        DateTime myXL = DateTime.MinValue;
+                                        DateTime cellDate = DateTime.MinValue;
 
                                         if (System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern == "en-GB")
                                         {
                                             System.Globalization.CultureInfo provider = new System.Globalization.CultureInfo("en-GB");
-                                            DateTime.TryParseExact(dt.Rows[rowNum - 1][colNum - 1].ToString(), "g", provider, System.Globalization.DateTimeStyles.None, out myXL);
+                                            DateTime.TryParseExact(dt.Rows[rowNum - 1][colNum - 1].ToString(), "g", provider, System.Globalization.DateTimeStyles.None, out cellDate);
                                         }
                                         else
                                         {
-                                            DateTime.TryParse(dt.Rows[rowNum - 1][colNum - 1].ToString(), out myXL);
+                                            DateTime.TryParse(dt.Rows[rowNum - 1][colNum - 1].ToString(), out cellDate);
                                         }
 
-                                        if (myXL != DateTime.MinValue)
+                                        if (cellDate != DateTime.MinValue)
                                         {
-                                            cellRow.Value = myXL;
+                                            cell.Value = cellDate;
                                         }
-                                        cellRow.Style.Numberformat.Format = format;
+                                        cell.Style.Numberformat.Format = format;
                                         continue;
                                     }
                                 }
@@ -314,32 +314,32 @@ namespace braneTra.Common
                                 {
                                     if (format.ToString().ToLower().Contains("yes"))
                                     {
-                                        cellRow.Value = IsValidBoolean(cellRow.Value.ToString().Trim()) ? "Yes" : "No";
+                                        cell.Value = IsValidBoolean(cell.Value.ToString().Trim()) ? "Yes" : "No";
                                     }
                                     else
                                     {
-                                        cellRow.Value = IsValidBoolean(cellRow.Value.ToString().Trim()) ? "True" : "False";
+                                        cell.Value = IsValidBoolean(cell.Value.ToString().Trim()) ? "True" : "False";
                                     }
                                 }
                                 else
                                 {
                                     // Number formats are applied only to numeric column types. A
                                     // string column with a number format keeps its raw text.
-                                    if (cellRow.Value.GetType() != typeof(DBNull) && format != null)
+                                    if (cell.Value.GetType() != typeof(DBNull) && format != null)
                                     {
                                         if ((originalType == typeof(Int16) || originalType == typeof(Int32) || originalType == typeof(Int64) || originalType == typeof(Double) || originalType == typeof(Decimal) || originalType == typeof(Single)))
                                         {
-                                            cellRow.Style.Numberformat.Format = format;
+                                            cell.Style.Numberformat.Format = format;
                                             if (format.IndexOf("%") > -1)
                                             {
                                                 // Percent formats multiply by 100 when displayed, so
                                                 // the stored value is divided first. For example,
                                                 // 12.5 becomes 0.125 and shows as 12.5%.
-                                                cellRow.Value = Convert.ToDouble(dt.Rows[rowNum - 1][colNum - 1]) / 100;
+                                                cell.Value = Convert.ToDouble(dt.Rows[rowNum - 1][colNum - 1]) / 100;
                                             }
                                             else
                                             {
-                                                cellRow.Value = dt.Rows[rowNum - 1][colNum - 1];
+                                                cell.Value = dt.Rows[rowNum - 1][colNum - 1];
                                             }
                                         }
                                     }
@@ -350,7 +350,7 @@ namespace braneTra.Common
                     for (int colNum = 1; summaryGridView.FooterRow != null && colNum <= iColCount; colNum++)
                     {
                         GridViewRow dataRow = summaryGridView.FooterRow;
-                        ExcelRange cellRow = ws.Cells[iRowCount + 2, colNum];
+                        ExcelRange cell = ws.Cells[iRowCount + 2, colNum];
                         // A GridView renders an empty cell as &nbsp;, so that text is treated as
                         // no total.
                         string aggregate = dataRow.Cells[colNum - 1].Text.ToString().Trim() == "&nbsp;" ? string.Empty : dataRow.Cells[colNum - 1].Text.ToString().Trim();
@@ -361,14 +361,14 @@ namespace braneTra.Common
                         {
                             if ((originalType == typeof(Int16) || originalType == typeof(Int32) || originalType == typeof(Int64) || originalType == typeof(Double) || originalType == typeof(Decimal) || originalType == typeof(Single)))
                             {
-                                cellRow.Style.Numberformat.Format = aggregateFormat;
+                                cell.Style.Numberformat.Format = aggregateFormat;
                                 // The footer text is converted back to the column's numeric type
                                 // so the total is stored as a number and the format applies.
-                                cellRow.Value = Convert.ChangeType(Convert.ToDouble(aggregate), originalType);
+                                cell.Value = Convert.ChangeType(Convert.ToDouble(aggregate), originalType);
                                 continue;
                             }
                         }
-                        cellRow.Value = aggregate;
+                        cell.Value = aggregate;
                     }
 
                     // Borders cover the header and data rows only. The totals row is left
@@ -398,7 +398,7 @@ namespace braneTra.Common
                         // Headers must be set before any body is written to the response.
                         HttpContext.Current.Response.ContentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
                         HttpContext.Current.Response.AddHeader("content-disposition", "attachment;filename=" + Sanitize.ValidateCrLf(Sanitize.ValidateFileName(filename)));
-                        p.SaveAs(exportData);
+                        excelPackage.SaveAs(exportData);
                         exportData.WriteTo(HttpContext.Current.Response.OutputStream);
 
                         HttpContext.Current.Response.Flush();
