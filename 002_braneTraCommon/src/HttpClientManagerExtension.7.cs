@@ -65,15 +65,15 @@ namespace braneTra.Common
                             // Each aggregate is "column|..." and entries are separated by ':'; the
                             // column must be a key in the summary data, otherwise the indexer
                             // throws.
-                            dynamic fld = sum[columnName];
-                            if (!string.IsNullOrEmpty(fld.ToString()) && !string.IsNullOrWhiteSpace(fld.ToString()))
+                            dynamic total = sum[columnName];
+                            if (!string.IsNullOrEmpty(total.ToString()) && !string.IsNullOrWhiteSpace(total.ToString()))
                             {
                                 // Summary totals are keyed by the field code "c", while the table
                                 // column is found by the display title "t" that
                                 // ToStandardColumnName gave the columns.
-                                var foot = fields.FirstOrDefault(s => s.c == columnName);
-                                string footerName = foot.t;
-                                string format = foot.f;
+                                var footerField = fields.FirstOrDefault(s => s.c == columnName);
+                                string footerName = footerField.t;
+                                string format = footerField.f;
                                 if (!string.IsNullOrEmpty(footerName))
                                 {
                                     // DataColumnCollection returns null for an unknown name, so
@@ -91,18 +91,18 @@ namespace braneTra.Common
                                             if (Convert.ToString(format).IndexOf("%") > -1 || Convert.ToString(format).IndexOf("+") > -1)
                                             {
                                                 TableCell tableCellValue = gv.FooterRow.Cells[columnIndex];
-                                                tableCellValue.Text = string.Format(GetFormat(format), fld);
+                                                tableCellValue.Text = string.Format(GetFormat(format), total);
                                             }
                                             else
                                             {
                                                 TableCell tableCellValue = gv.FooterRow.Cells[columnIndex];
-                                                tableCellValue.Text = string.Format(GetFormat(format), fld.ToString(format.Replace("$", "")));
+                                                tableCellValue.Text = string.Format(GetFormat(format), total.ToString(format.Replace("$", "")));
                                             }
                                         }
                                         else
                                         {
                                             TableCell tableCellValue = gv.FooterRow.Cells[columnIndex];
-                                            tableCellValue.Text = fld.ToString();
+                                            tableCellValue.Text = total.ToString();
                                         }
                                         // A "1.234.567,89" setting swaps separators through a
                                         // placeholder, so 1,234.50 becomes 1.234,50; replacing
@@ -161,8 +161,8 @@ namespace braneTra.Common
                         // otherwise field is null and reading its format throws.
                         var field = exportFields.FirstOrDefault(s => s.t == columnName);
                         string col_format = field.f;
-                        DateTime dt_format;
-                        DateTime.TryParse(value, out dt_format);
+                        DateTime parsedDate;
+                        DateTime.TryParse(value, out parsedDate);
                         // An "m/d/y" column holding an 8-character number is read as yyyyMMdd, so
                         // 20240315 becomes year 2024, month 3, day 15 before formatting; if
                         // parsing fails the unformatted cell is still added.
@@ -193,7 +193,7 @@ namespace braneTra.Common
                         // Any value that parses as a date takes the grid's rendered text, even in
                         // a non-date column, and the grid's "&nbsp;" placeholder for empty cells
                         // is printed as blank.
-                        if (columnType == typeof(DateTime) || dt_format != DateTime.MinValue)
+                        if (columnType == typeof(DateTime) || parsedDate != DateTime.MinValue)
                         {
                             pdfCell = new PdfPCell(new Phrase(gridViewRow.Cells[cols].Text.ToString().Trim() == "&nbsp;" ? string.Empty : gridViewRow.Cells[cols].Text.ToString().Trim()));
                         }
@@ -253,33 +253,33 @@ namespace braneTra.Common
                 }
 
                 // Add Table Header
-                PdfPTable phdLoPATable = new PdfPTable(3);
-                int phd_size = GetPdfPageColumnSize(dt, 3);
-                PdfPCell phdLoPACell = new PdfPCell(new Phrase(title, FontFactory.GetFont("Calibri", 15f)));
-                phdLoPACell.HorizontalAlignment = Element.ALIGN_LEFT;
-                phdLoPACell.Border = Rectangle.NO_BORDER;
-                phdLoPATable.AddCell(phdLoPACell);
+                PdfPTable pageHeaderTable = new PdfPTable(3);
+                int pageHeaderColumnSize = GetPdfPageColumnSize(dt, 3);
+                PdfPCell pageHeaderCell = new PdfPCell(new Phrase(title, FontFactory.GetFont("Calibri", 15f)));
+                pageHeaderCell.HorizontalAlignment = Element.ALIGN_LEFT;
+                pageHeaderCell.Border = Rectangle.NO_BORDER;
+                pageHeaderTable.AddCell(pageHeaderCell);
 
-                phdLoPACell = new PdfPCell(new Phrase(export.CompanyName.Trim(), FontFactory.GetFont("Calibri", 15f)));
-                phdLoPACell.HorizontalAlignment = Element.ALIGN_CENTER;
-                phdLoPACell.Border = Rectangle.NO_BORDER;
-                phdLoPATable.AddCell(phdLoPACell);
+                pageHeaderCell = new PdfPCell(new Phrase(export.CompanyName.Trim(), FontFactory.GetFont("Calibri", 15f)));
+                pageHeaderCell.HorizontalAlignment = Element.ALIGN_CENTER;
+                pageHeaderCell.Border = Rectangle.NO_BORDER;
+                pageHeaderTable.AddCell(pageHeaderCell);
 
-                phdLoPACell = new PdfPCell(new Phrase(export.ClientDateTime, FontFactory.GetFont("Calibri", 11f)));
-                phdLoPACell.HorizontalAlignment = Element.ALIGN_RIGHT;
-                phdLoPACell.Border = Rectangle.NO_BORDER;
-                phdLoPATable.AddCell(phdLoPACell);
-                pdfsizeInPer = new float[] { phd_size, phd_size, phd_size };
-                phdLoPATable.TotalWidth = doc.PageSize.Width;
-                phdLoPATable.LockedWidth = true;
-                phdLoPATable.SetWidthPercentage(pdfsizeInPer, rectangle);
-                phdLoPATable.SetWidths(pdfsizeInPer);
+                pageHeaderCell = new PdfPCell(new Phrase(export.ClientDateTime, FontFactory.GetFont("Calibri", 11f)));
+                pageHeaderCell.HorizontalAlignment = Element.ALIGN_RIGHT;
+                pageHeaderCell.Border = Rectangle.NO_BORDER;
+                pageHeaderTable.AddCell(pageHeaderCell);
+                pdfsizeInPer = new float[] { pageHeaderColumnSize, pageHeaderColumnSize, pageHeaderColumnSize };
+                pageHeaderTable.TotalWidth = doc.PageSize.Width;
+                pageHeaderTable.LockedWidth = true;
+                pageHeaderTable.SetWidthPercentage(pdfsizeInPer, rectangle);
+                pageHeaderTable.SetWidths(pdfsizeInPer);
 
-                int flpa_size = GetPdfPageColumnSize(dt, 1);
-                PdfPCell plppCell = new PdfPCell(new Phrase("Filter by:", FontFactory.GetFont("Calibri")));
-                PdfPTable flpaTable = new PdfPTable(1);
-                plppCell.Border = Rectangle.NO_BORDER;
-                flpaTable.AddCell(plppCell);
+                int filterColumnSize = GetPdfPageColumnSize(dt, 1);
+                PdfPCell filterCell = new PdfPCell(new Phrase("Filter by:", FontFactory.GetFont("Calibri")));
+                PdfPTable filterTable = new PdfPTable(1);
+                filterCell.Border = Rectangle.NO_BORDER;
+                filterTable.AddCell(filterCell);
                 if (!string.IsNullOrEmpty(FilterFields) && FilterFields.Count() > 0 && filters != null)
                 {
                     IEnumerable<dynamic> optionSelect = JsonConvert.DeserializeObject<dynamic>(FilterFields) as IEnumerable<dynamic>;
@@ -291,9 +291,9 @@ namespace braneTra.Common
                         {
                             if (filter.c.IndexOf("|^|") > -1)
                             {
-                                plppCell = new PdfPCell(new Phrase("All Column " + GetConditionValue(filter) + " '" + filter.v + "'"));
-                                plppCell.Border = Rectangle.NO_BORDER;
-                                flpaTable.AddCell(plppCell);
+                                filterCell = new PdfPCell(new Phrase("All Column " + GetConditionValue(filter) + " '" + filter.v + "'"));
+                                filterCell.Border = Rectangle.NO_BORDER;
+                                filterTable.AddCell(filterCell);
                                 continue;
                             }
                             // The selection-key filter is internal and left out of the printed
@@ -311,18 +311,18 @@ namespace braneTra.Common
                                     // A trailing "|^|" is cut first so splitting does not yield an
                                     // empty last value; each remaining value gets its own line.
                                     string[] subFilter = (filter.v.EndsWith("|^|") ? filter.v.Substring(0, filter.v.LastIndexOf("|^|")) : filter.v).Split(separators, StringSplitOptions.None);
-                                    for (int xx = 0; xx < subFilter.Length; xx++)
+                                    for (int valueIndex = 0; valueIndex < subFilter.Length; valueIndex++)
                                     {
-                                        plppCell = new PdfPCell(new Phrase(columnDisplayValue.ToString() + " " + GetConditionValue(filter) + " '" + subFilter[xx].ToString() + "'"));
-                                        plppCell.Border = Rectangle.NO_BORDER;
-                                        flpaTable.AddCell(plppCell);
+                                        filterCell = new PdfPCell(new Phrase(columnDisplayValue.ToString() + " " + GetConditionValue(filter) + " '" + subFilter[valueIndex].ToString() + "'"));
+                                        filterCell.Border = Rectangle.NO_BORDER;
+                                        filterTable.AddCell(filterCell);
                                     }
                                 }
                                 else
                                 {
-                                    plppCell = new PdfPCell(new Phrase(columnDisplayValue.ToString() + " " + GetConditionValue(filter) + " '" + filter.v + "'"));
-                                    plppCell.Border = Rectangle.NO_BORDER;
-                                    flpaTable.AddCell(plppCell);
+                                    filterCell = new PdfPCell(new Phrase(columnDisplayValue.ToString() + " " + GetConditionValue(filter) + " '" + filter.v + "'"));
+                                    filterCell.Border = Rectangle.NO_BORDER;
+                                    filterTable.AddCell(filterCell);
                                 }
                             }
                         }
@@ -332,27 +332,27 @@ namespace braneTra.Common
                 {
                     // With no filter field settings only a leading all-column filter can be shown;
                     // any other filters print no line.
-                    SearchFilter @and = filters.FirstOrDefault();
-                    if (@and != null && @and.c != null && @and.c.IndexOf("|^|") > -1)
+                    SearchFilter firstFilter = filters.FirstOrDefault();
+                    if (firstFilter != null && firstFilter.c != null && firstFilter.c.IndexOf("|^|") > -1)
                     {
-                        plppCell = new PdfPCell(new Phrase(string.Format("All Column {0} '{1}'", GetConditionValue(@and), @and.v)));
-                        plppCell.Border = Rectangle.NO_BORDER;
-                        flpaTable.AddCell(plppCell);
+                        filterCell = new PdfPCell(new Phrase(string.Format("All Column {0} '{1}'", GetConditionValue(firstFilter), firstFilter.v)));
+                        filterCell.Border = Rectangle.NO_BORDER;
+                        filterTable.AddCell(filterCell);
                     }
                 }
                 else
                 {
                     // "N/A" is shown when there are no filter field settings or the search carries
                     // no filter list.
-                    plppCell = new PdfPCell(new Phrase("N/A"));
-                    plppCell.Border = Rectangle.NO_BORDER;
-                    flpaTable.AddCell(plppCell);
+                    filterCell = new PdfPCell(new Phrase("N/A"));
+                    filterCell.Border = Rectangle.NO_BORDER;
+                    filterTable.AddCell(filterCell);
                 }
-                pdfsizeInPer = new float[] { flpa_size };
-                flpaTable.TotalWidth = doc.PageSize.Width;
-                flpaTable.LockedWidth = true;
-                flpaTable.SetWidthPercentage(pdfsizeInPer, rectangle);
-                flpaTable.SetWidths(pdfsizeInPer);
+                pdfsizeInPer = new float[] { filterColumnSize };
+                filterTable.TotalWidth = doc.PageSize.Width;
+                filterTable.LockedWidth = true;
+                filterTable.SetWidthPercentage(pdfsizeInPer, rectangle);
+                filterTable.SetWidths(pdfsizeInPer);
 
                 // The writer streams straight into the HTTP response, so the content type and
                 // disposition header are set after Open on the same response that is then flushed
@@ -361,14 +361,14 @@ namespace braneTra.Common
                 // The bottom margin grows with the filter list, 18 points per row plus 10, so the
                 // footer drawn on each page does not overlap the table; three filter rows give a
                 // margin of 64.
-                doc.SetMargins(15, 15, 60, (flpaTable.Rows.Count * 18) + 10); // Set line height base on filter by rows.
+                doc.SetMargins(15, 15, 60, (filterTable.Rows.Count * 18) + 10); // Set line height base on filter by rows.
                 doc.Open();
                 HttpContext.Current.Response.ContentType = "application/pdf";
                 HttpContext.Current.Response.AppendHeader("Content-Disposition", "attachment;filename=" + Sanitize.ValidateCrLf(Sanitize.ValidateFileName(pdfFilename)));
-                HeaderFooterPdfPageListener pagEvents = new HeaderFooterPdfPageListener();
-                pagEvents.TableFooter = flpaTable;
-                pagEvents.TableHeader = phdLoPATable;
-                writer.PageEvent = pagEvents;
+                HeaderFooterPdfPageListener pageEvents = new HeaderFooterPdfPageListener();
+                pageEvents.TableFooter = filterTable;
+                pageEvents.TableHeader = pageHeaderTable;
+                writer.PageEvent = pageEvents;
                 doc.Add(pdfTable);
                 doc.Close();
                 doc.Dispose();
