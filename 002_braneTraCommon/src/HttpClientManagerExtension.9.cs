@@ -21,7 +21,7 @@ namespace braneTra.Common
                 var exportFields = string.IsNullOrEmpty(export.Fields) ? "" : export.Fields;
                 var filterFields = string.IsNullOrEmpty(export.FilterFields) ? "" : export.FilterFields;
                 var filters = export.Parameter.filter;
-                var del = new string[] { "|^|" };
+                var separators = new string[] { "|^|" };
                 var clientDateTime = export.ClientDateTime;
 
                 var fileName = string.Format("{0}_{1}.csv", ReplaceInvalidFileNameCharaters(name),
@@ -37,10 +37,10 @@ namespace braneTra.Common
 
                 DataTableExtension.ToStandardColumnName(dt, exportFields);
 
-                dynamic v = JsonConvert.DeserializeObject(exportFields);
+                dynamic parsedFields = JsonConvert.DeserializeObject(exportFields);
                 // Kept in a static field so the row handler can read the field list during
                 // binding.
-                globalExportFields = v as IEnumerable<dynamic>;
+                globalExportFields = parsedFields as IEnumerable<dynamic>;
 
                 /* Write to csv */
                 var gridView = new GridView
@@ -71,9 +71,9 @@ namespace braneTra.Common
                     for (int j = 0; j < columnCount; j++)
                     {
                         var val = dt.Rows[num][j];
-                        Type typ = dt.Columns[j].DataType;
-                        DateTime dummy;
-                        DateTime.TryParse(val.ToString(), out dummy);
+                        Type columnType = dt.Columns[j].DataType;
+                        DateTime parsedDate;
+                        DateTime.TryParse(val.ToString(), out parsedDate);
 
                         GridViewRow gridRow = gridView.Rows[num];
                         // GridView renders an empty cell as "&nbsp;", so that text is mapped back
@@ -82,10 +82,10 @@ namespace braneTra.Common
 
                         // Date columns, and any value that parses as a date, take the grid cell
                         // text so the file shows the date as it was displayed. A failed TryParse
-                        // leaves dummy at DateTime.MinValue, which is what marks a non-date.
-                        if (typ == typeof(DateTime) || dummy != DateTime.MinValue)
+                        // leaves parsedDate at DateTime.MinValue, which is what marks a non-date.
+                        if (columnType == typeof(DateTime) || parsedDate != DateTime.MinValue)
                             sbCsv.Append(NeutralizeCsvFormula(exportStr));
-                        else if (typ == typeof(String))
+                        else if (columnType == typeof(String))
                         {
                             // Neutralizing comes before quoting, so the apostrophe lands inside
                             // the quotes.
@@ -108,8 +108,8 @@ namespace braneTra.Common
 
                 if (!string.IsNullOrEmpty(summaryData))
                 {
-                    IEnumerable<dynamic> cc = v as IEnumerable<dynamic>;
-                    Dictionary<string, object> kv = JsonConvert.DeserializeObject<Dictionary<string, Object>>(summaryData);
+                    IEnumerable<dynamic> exportFieldList = parsedFields as IEnumerable<dynamic>;
+                    Dictionary<string, object> summaries = JsonConvert.DeserializeObject<Dictionary<string, Object>>(summaryData);
 
                     var aggre = export.Parameter.aggregates.Split(':');
                     Dictionary<int, string> aggresStr = new Dictionary<int, string>();
@@ -124,37 +124,37 @@ namespace braneTra.Common
                     {
                         // Aggregates arrive as ':'-separated entries whose first '|' part is the
                         // column name. Empty entries are skipped.
-                        var t1 = aggre[i].Split('|');
-                        if (t1.Length == 0 || string.IsNullOrEmpty(t1[0].ToString()))
+                        var aggregateParts = aggre[i].Split('|');
+                        if (aggregateParts.Length == 0 || string.IsNullOrEmpty(aggregateParts[0].ToString()))
                             continue;
 
-                        string columnName = t1[0];
+                        string columnName = aggregateParts[0];
 
-                        dynamic val = kv[columnName];
+                        dynamic val = summaries[columnName];
                         if (!string.IsNullOrEmpty(val.ToString()) && !string.IsNullOrWhiteSpace(val.ToString()))
                         {
-                            String aggreKey;
-                            String aggreVal;
+                            String columnTitle;
+                            String aggregateFormat;
 
-                            aggreKey = cc.FirstOrDefault(s => s.c == columnName).t;
-                            aggreVal = cc.FirstOrDefault(s => s.c == columnName).f;
+                            columnTitle = exportFieldList.FirstOrDefault(s => s.c == columnName).t;
+                            aggregateFormat = exportFieldList.FirstOrDefault(s => s.c == columnName).f;
 
-                            if (!string.IsNullOrEmpty(aggreKey))
+                            if (!string.IsNullOrEmpty(columnTitle))
                             {
                                 // The footer slot is the column's ordinal in the table, after the
                                 // selection column has been removed.
-                                var index = dt.Columns[aggreKey].Ordinal;
+                                var index = dt.Columns[columnTitle].Ordinal;
                                 if (index >= 0)
                                 {
-                                    if (!string.IsNullOrEmpty(aggreVal))
+                                    if (!string.IsNullOrEmpty(aggregateFormat))
                                     {
                                         // Formats containing %, + or , are applied to the raw
                                         // value through GetFormat alone. Any other format is also
                                         // used as the value's ToString format, with "$" removed.
-                                        if (Convert.ToString(aggreVal).IndexOf("%") > -1 || Convert.ToString(aggreVal).IndexOf("+") > -1 || Convert.ToString(aggreVal).IndexOf(",") > -1)
-                                            aggresStr[index] = string.Format(GetFormat(aggreVal), val);
+                                        if (Convert.ToString(aggregateFormat).IndexOf("%") > -1 || Convert.ToString(aggregateFormat).IndexOf("+") > -1 || Convert.ToString(aggregateFormat).IndexOf(",") > -1)
+                                            aggresStr[index] = string.Format(GetFormat(aggregateFormat), val);
                                         else
-                                            aggresStr[index] = string.Format(GetFormat(aggreVal), val.ToString(aggreVal.Replace("$", "")));
+                                            aggresStr[index] = string.Format(GetFormat(aggregateFormat), val.ToString(aggregateFormat.Replace("$", "")));
                                     }
                                     else
                                     {
@@ -176,8 +176,8 @@ namespace braneTra.Common
                 sbCsv.Append("Filter by:,,,,,,,," + clientDateTime + "\r\n");
                 if (filterFields != null && filterFields.Count() > 0 && filters != null)
                 {
-                    v = JsonConvert.DeserializeObject(filterFields);
-                    var cc = v as IEnumerable<dynamic>;
+                    parsedFields = JsonConvert.DeserializeObject(filterFields);
+                    var filterFieldList = parsedFields as IEnumerable<dynamic>;
                     foreach (var filter in filters)
                     {
                         if (filter.c != null)
@@ -195,26 +195,26 @@ namespace braneTra.Common
                                 {
                                     // Filters whose column has no entry in the filter field list
                                     // are silently left out.
-                                    var t = cc.FirstOrDefault(s => s.c == filter.c);
+                                    var filterField = filterFieldList.FirstOrDefault(s => s.c == filter.c);
 
-                                    if (t != null)
+                                    if (filterField != null)
                                     {
-                                        var valueTmp = t.t;
+                                        var fieldTitle = filterField.t;
                                         if (filter.v.IndexOf("|^|") > -1)
                                         {
                                             // Multiple values are joined by "|^|". A trailing
                                             // delimiter is cut first so no empty value is listed,
                                             // e.g. "a|^|b|^|" gives "a" and "b", one line each.
                                             var arr = filter.v.EndsWith("|^|") ? filter.v.Substring(0, filter.v.LastIndexOf("|^|")) : filter.v;
-                                            var fs = arr.Split(del, StringSplitOptions.None);
-                                            for (int i = 0; i < fs.Length; i++)
+                                            var filterValues = arr.Split(separators, StringSplitOptions.None);
+                                            for (int i = 0; i < filterValues.Length; i++)
                                             {
-                                                sbCsv.Append(QuoteCsvFilterLine(Convert.ToString(valueTmp.ToString() + " " + GetConditionValue(filter) + " '" + fs[i].ToString() + "'")) + "\r\n");
+                                                sbCsv.Append(QuoteCsvFilterLine(Convert.ToString(fieldTitle.ToString() + " " + GetConditionValue(filter) + " '" + filterValues[i].ToString() + "'")) + "\r\n");
                                             }
                                         }
                                         else
                                         {
-                                            sbCsv.Append(QuoteCsvFilterLine(Convert.ToString(valueTmp.ToString() + " " + GetConditionValue(filter) + " '" + filter.v + "'")) + "\r\n");
+                                            sbCsv.Append(QuoteCsvFilterLine(Convert.ToString(fieldTitle.ToString() + " " + GetConditionValue(filter) + " '" + filter.v + "'")) + "\r\n");
                                         }
                                     }
                                 }
