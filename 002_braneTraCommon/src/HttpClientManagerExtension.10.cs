@@ -40,9 +40,9 @@ namespace braneTra.Common
                 dynamic json = JsonConvert.DeserializeObject(fields);
                 globalExportFields = json as IEnumerable<dynamic>;
 
-                var web = new GridView { DataSource = dt, ShowFooter = true };
-                web.RowDataBound += ExportGridRowDataBound;
-                web.DataBind();
+                var gridView = new GridView { DataSource = dt, ShowFooter = true };
+                gridView.RowDataBound += ExportGridRowDataBound;
+                gridView.DataBind();
 
                 //Gets the headers
                 string txtHeader = string.Join("\t", dt.Columns.OfType<DataColumn>().Select(s =>
@@ -66,7 +66,7 @@ namespace braneTra.Common
 
                 // Runs over the grid rows and indexes dt.Rows in step with them, which holds only
                 // while the grid renders one row per table row with no paging.
-                for (int i = 0; i < web.Rows.Count; i++)
+                for (int i = 0; i < gridView.Rows.Count; i++)
                 {
                     for (int j = 0; j < colCount; j++)
                     {
@@ -88,11 +88,11 @@ namespace braneTra.Common
                             // The grid text carries the formatting applied by
                             // ExportGridRowDataBound in the user's number and date format, so the
                             // grid has to be bound before this loop.
-                            sb.Append(web.Rows[i].Cells[j].Text);
+                            sb.Append(gridView.Rows[i].Cells[j].Text);
                         }
                         else if (dt.Rows[i][j].GetType() == typeof(DateTime) || dto != DateTime.MinValue)
                         {
-                            sb.Append(web.Rows[i].Cells[j].Text);
+                            sb.Append(gridView.Rows[i].Cells[j].Text);
                         }
                         else
                         {
@@ -107,7 +107,7 @@ namespace braneTra.Common
                 if (!string.IsNullOrEmpty(summaryData))
                 {
                     var obj = json as IEnumerable<dynamic>;
-                    var values = JsonConvert.DeserializeObject<Dictionary<string, object>>(summaryData); //totals
+                    var totals = JsonConvert.DeserializeObject<Dictionary<string, object>>(summaryData); //totals
                     var aggregates = export.Parameter.aggregates.Split(':');
                     Dictionary<int, string> newValues = new Dictionary<int, string>();
                     string sValues;
@@ -129,32 +129,32 @@ namespace braneTra.Common
                         var columnName = colSums[0];
                         // Throws KeyNotFoundException when an aggregate names a column that is
                         // missing from the summary data.
-                        dynamic valueObj = values[columnName];
+                        dynamic valueObj = totals[columnName];
                         if (!(string.IsNullOrEmpty(valueObj.ToString()) || string.IsNullOrWhiteSpace(valueObj.ToString())))
                         {
-                            string value = obj.FirstOrDefault(s => s.c == columnName).t;
-                            string type = obj.FirstOrDefault(s => s.c == columnName).f;
-                            if (!string.IsNullOrEmpty(value))
+                            string columnTitle = obj.FirstOrDefault(s => s.c == columnName).t;
+                            string format = obj.FirstOrDefault(s => s.c == columnName).f;
+                            if (!string.IsNullOrEmpty(columnTitle))
                             {
                                 // IndexOf returns -1 for a title that no column carries, so the
                                 // index check skips a missing column.
-                                int index = dt.Columns.IndexOf(value);
+                                int index = dt.Columns.IndexOf(columnTitle);
                                 if (index >= 0)
                                 {
-                                    if (!string.IsNullOrEmpty(type))
+                                    if (!string.IsNullOrEmpty(format))
                                     {
                                         // Formats carrying %, + or , are passed through as they
                                         // are; otherwise the '$' is stripped before it is handed
                                         // to ToString, and GetFormat wraps the result.
-                                        if (Convert.ToString(type).IndexOf("%") > -1
-                                            || Convert.ToString(type).IndexOf("+") > -1
-                                            || Convert.ToString(type).IndexOf(",") > -1)
+                                        if (Convert.ToString(format).IndexOf("%") > -1
+                                            || Convert.ToString(format).IndexOf("+") > -1
+                                            || Convert.ToString(format).IndexOf(",") > -1)
                                         {
-                                            newValues[index] = string.Format(GetFormat(type), valueObj.ToString(type));
+                                            newValues[index] = string.Format(GetFormat(format), valueObj.ToString(format));
                                         }
                                         else
                                         {
-                                            newValues[index] = string.Format(GetFormat(type), valueObj.ToString(type.Replace("$", "")));
+                                            newValues[index] = string.Format(GetFormat(format), valueObj.ToString(format.Replace("$", "")));
                                         }
                                     }
                                     else
@@ -191,7 +191,7 @@ namespace braneTra.Common
                 if (filterfields != null && filterfields.Count() > 0 && filters != null)
                 {
                     json = JsonConvert.DeserializeObject(filterfields);
-                    var values = json as IEnumerable<dynamic>;
+                    var filterFieldList = json as IEnumerable<dynamic>;
                     foreach (var filter in filters)
                     {
                         if (filter.c != null)
@@ -208,10 +208,10 @@ namespace braneTra.Common
                                 // filter is left out of the list as well.
                                 if (filter.c != export.SelectedRowsKey)
                                 {
-                                    var value = values.FirstOrDefault(s => s.c == filter.c);
-                                    if (value != null)
+                                    var filterField = filterFieldList.FirstOrDefault(s => s.c == filter.c);
+                                    if (filterField != null)
                                     {
-                                        var title = value.t;
+                                        var title = filterField.t;
                                         if (filter.v.IndexOf(filterDel[0]) > -1)
                                         {
                                             // A trailing delimiter is cut off first so that Split
