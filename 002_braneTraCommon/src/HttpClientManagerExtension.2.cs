@@ -16,42 +16,42 @@ namespace braneTra.Common
             // A null input gives a null table instead of an empty one.
             if (obj == null) { return null; }
 
-            var container = new JsonSerializerSettings { 
+            var serializerSettings = new JsonSerializerSettings { 
                 Converters = new List<JsonConverter> {
                     new ExportJsonCoverter()
                 }
             };
 
-            dynamic data = JsonConvert.DeserializeObject(obj.ToString(), container);
+            dynamic data = JsonConvert.DeserializeObject(obj.ToString(), serializerSettings);
             // The fields text is deserialized twice, first to a token and then from that token's
             // text into a DataTable. Every row needs a "c" column holding the field name.
-            dynamic fld = JsonConvert.DeserializeObject(JsonConvert.DeserializeObject(fields.ToString(), container).ToString(), typeof(DataTable), container);
+            dynamic fieldTable = JsonConvert.DeserializeObject(JsonConvert.DeserializeObject(fields.ToString(), serializerSettings).ToString(), typeof(DataTable), serializerSettings);
             IList<ColumnField> columnFields = (IList<ColumnField>)Activator.CreateInstance(Type.GetType(typeof(List<ColumnField>).AssemblyQualifiedName));
 
-            foreach (dynamic c in fld.Rows)
+            foreach (dynamic c in fieldTable.Rows)
             {
-                string c1 = c["c"].ToString();
-                Type DataType = null;
+                string fieldName = c["c"].ToString();
+                Type columnType = null;
 
                 // Prefixes are case-sensitive. "ysn" maps to bool, "dtm" to DateTime, "dbl" to
                 // Double, and any other name to string.
-                if(c1.StartsWith("ysn"))
+                if(fieldName.StartsWith("ysn"))
                 {
-                    DataType = typeof(bool);
+                    columnType = typeof(bool);
                 }
-                else if ((c1.StartsWith("dtm")))
+                else if ((fieldName.StartsWith("dtm")))
                 {
-                    DataType = typeof(System.DateTime);
+                    columnType = typeof(System.DateTime);
                 }
-                else if ((c1.StartsWith("dbl")))
+                else if ((fieldName.StartsWith("dbl")))
                 {
-                    DataType = typeof(Double);
+                    columnType = typeof(Double);
                 }
                 else
                 {
-                    DataType = typeof(string);
+                    columnType = typeof(string);
                 }
-                ColumnField cf = new ColumnField (c1, DataType);
+                ColumnField cf = new ColumnField (fieldName, columnType);
 
                 columnFields.Add(cf);
             }
@@ -116,11 +116,11 @@ namespace braneTra.Common
                 }
             });
 
-            var conv = JsonConvert.SerializeObject(array);
+            var arrayJson = JsonConvert.SerializeObject(array);
 
             try
             {
-                return ToTable((System.Data.DataTable)JsonConvert.DeserializeObject(conv, typeof(System.Data.DataTable)), column);
+                return ToTable((System.Data.DataTable)JsonConvert.DeserializeObject(arrayJson, typeof(System.Data.DataTable)), column);
             }
             catch (Exception ex)
             {
@@ -138,7 +138,7 @@ namespace braneTra.Common
             // from a single value.
             v = (v.EndsWith("|^|")) ? v.Substring(0, v.LastIndexOf("|^|")) : v;
 
-            string conditionU = string.Empty;
+            string condition = string.Empty;
 
             // Codes not listed here return an empty string. Matching is case-sensitive.
             switch (o)
@@ -146,39 +146,39 @@ namespace braneTra.Common
                 case "any":
                 case "contains":
                 case "ct":
-                    conditionU = "contains";
+                    condition = "contains";
                     break;
                 case "exact":
                 case "eq":
                 case "blk":
                 case "tod":
                 case "yes":
-                    conditionU = "is equal to";
+                    condition = "is equal to";
                     break;
                 case "noteq":
-                    conditionU = "is not equal to";
+                    condition = "is not equal to";
                     break;
                 case "startswith":
                 case "sw":
-                    conditionU = "starts with";
+                    condition = "starts with";
                     break;
                 case "endswith":
                 case "ew":
-                    conditionU = "ends with";
+                    condition = "ends with";
                     break;
                 case "aft":
                 case "gt":
-                    conditionU = "is greater than";
+                    condition = "is greater than";
                     break;
                 case "bef":
                 case "lt":
-                    conditionU = "is less than";
+                    condition = "is less than";
                     break;
                 case "gte":
-                    conditionU = "is greater than or equal to";
+                    condition = "is greater than or equal to";
                     break;
                 case "lte":
-                    conditionU = "is less than or equal to";
+                    condition = "is less than or equal to";
                     break;
                 case "bw":
                 case "lw":
@@ -195,17 +195,17 @@ namespace braneTra.Common
                     // while "5|^|" becomes "5" and reads "is less than".
                     if (v.IndexOf("|^|") > -1)
                     {
-                        conditionU = "is greater than";
+                        condition = "is greater than";
                     }
                     else
                     {
-                        conditionU = "is less than";
+                        condition = "is less than";
                     }
                     break;
             }
             // The phrase is picked from the code alone; the value is only used to choose the range
             // wording.
-            return conditionU;
+            return condition;
         }
     }
 }
