@@ -28,19 +28,19 @@ namespace braneTra.Common
                 StringWriter stringWrite = new StringWriter();
                 HtmlTextWriter htmlWrite = new HtmlTextWriter(stringWrite);
 
-                GridView GridView1 = new GridView();
-                GridView1.DataSource = dt;
-                GridView1.ShowHeaderWhenEmpty = true;
-                GridView1.DataBind();
-                GridView1.RenderControl(htmlWrite);
+                GridView gridView = new GridView();
+                gridView.DataSource = dt;
+                gridView.ShowHeaderWhenEmpty = true;
+                gridView.DataBind();
+                gridView.RenderControl(htmlWrite);
 
                 using (ExcelPackage excelPkg = new ExcelPackage())
                 {
                     var worksheet = excelPkg.Workbook.Worksheets.Add("Sheet1");
 
-                    int cols = GridView1.Rows.Count > 0 ? GridView1.Rows[0].Cells.Count : GridView1.HeaderRow.Cells.Count;
-                    int rows = GridView1.Rows.Count;
-                    GridViewRow headrow = GridView1.HeaderRow;
+                    int cols = gridView.Rows.Count > 0 ? gridView.Rows[0].Cells.Count : gridView.HeaderRow.Cells.Count;
+                    int rows = gridView.Rows.Count;
+                    GridViewRow headrow = gridView.HeaderRow;
 
                     for (int j = 1; j <= cols; j++)
                     {
@@ -52,8 +52,8 @@ namespace braneTra.Common
                     {
                         for (int j = 1; j <= cols; j++)
                         {
-                            var row = worksheet.Cells[i + 1, j];
-                            row.Value = row.Value = dt.Rows[i - 1][j - 1];
+                            var cell = worksheet.Cells[i + 1, j];
+                            cell.Value = cell.Value = dt.Rows[i - 1][j - 1];
                         }
                     }
 
@@ -105,20 +105,20 @@ namespace braneTra.Common
                 StringWriter stringWrite = new StringWriter();
                 HtmlTextWriter htmlWrite = new HtmlTextWriter(stringWrite);
 
-                GridView GridView1 = new GridView();
-                GridView1.DataSource = dt;
-                GridView1.GridLines = GridLines.None;
-                GridView1.ShowHeaderWhenEmpty = true;
-                GridView1.RowDataBound += new GridViewRowEventHandler(ExportGridRowDataBound);
-                GridView1.DataBind();
+                GridView gridView = new GridView();
+                gridView.DataSource = dt;
+                gridView.GridLines = GridLines.None;
+                gridView.ShowHeaderWhenEmpty = true;
+                gridView.RowDataBound += new GridViewRowEventHandler(ExportGridRowDataBound);
+                gridView.DataBind();
 
                 using (ExcelPackage excelPkg = new ExcelPackage())
                 {
                     var worksheet = excelPkg.Workbook.Worksheets.Add("Sheet1");
 
-                    int cols = GridView1.Rows.Count > 0 ? GridView1.Rows[0].Cells.Count : GridView1.HeaderRow.Cells.Count;
-                    int rows = GridView1.Rows.Count;
-                    GridViewRow headrow = GridView1.HeaderRow;
+                    int cols = gridView.Rows.Count > 0 ? gridView.Rows[0].Cells.Count : gridView.HeaderRow.Cells.Count;
+                    int rows = gridView.Rows.Count;
+                    GridViewRow headrow = gridView.HeaderRow;
 
                     for (int j = 1; j <= cols; j++)
                     {
@@ -130,10 +130,10 @@ namespace braneTra.Common
                     {
                         for (int j = 1; j <= cols; j++)
                         {
-                            var currentRow = GridView1.Rows[i - 1];
-                            var row = worksheet.Cells[i + 1, j];
+                            var currentRow = gridView.Rows[i - 1];
+                            var cell = worksheet.Cells[i + 1, j];
                             string value = currentRow.Cells[j - 1].Text.ToString().Trim() == "&nbsp;" ? string.Empty : currentRow.Cells[j - 1].Text.ToString().Trim();
-                            row.Value = dt.Rows[i - 1][j - 1];
+                            cell.Value = dt.Rows[i - 1][j - 1];
 
                             //Export custom fields format
                             string colName = dt.Columns[j - 1].ColumnName;
@@ -151,9 +151,9 @@ namespace braneTra.Common
                                     int month = Convert.ToInt32(value.Substring(4, 2));
                                     int day = Convert.ToInt32(value.Substring(6, 2));
                                     DateTime value_date = new DateTime(year, month, day);
-                                    row.Value = value_date.ToString("MM/dd/yyyy");
-                                    row.Style.Numberformat.Format = System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortDatePattern;
-                                    row.Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
+                                    cell.Value = value_date.ToString("MM/dd/yyyy");
+                                    cell.Style.Numberformat.Format = System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortDatePattern;
+                                    cell.Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
                                     continue;
                                 }
                                 catch (Exception)
@@ -166,9 +166,9 @@ namespace braneTra.Common
                                 try
                                 {
                                     DateTime value_date = Convert.ToDateTime(value);
-                                    row.Value = value_date.ToString("MM/dd/yyyy");
-                                    row.Style.Numberformat.Format = System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortDatePattern;
-                                    row.Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
+                                    cell.Value = value_date.ToString("MM/dd/yyyy");
+                                    cell.Style.Numberformat.Format = System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortDatePattern;
+                                    cell.Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
                                     continue;
                                 }
                                 catch (Exception)
@@ -177,34 +177,34 @@ namespace braneTra.Common
                                 }
                             }
 
-                            if (row.Value.GetType() != typeof(System.DBNull) && fieldFormat != null)
+                            if (cell.Value.GetType() != typeof(System.DBNull) && fieldFormat != null)
                             {
                                 if (colType == typeof(Int16) || colType == typeof(Int32) || colType == typeof(Int64) || colType == typeof(double) || colType == typeof(decimal) || colType == typeof(float))
                                 {
-                                    row.Style.Numberformat.Format = fieldFormat;
+                                    cell.Style.Numberformat.Format = fieldFormat;
                                     if (fieldFormat.IndexOf("%") > -1)
                                     {
-                                        row.Value = Convert.ToDouble(dt.Rows[i - 1][j - 1]) / 100;
+                                        cell.Value = Convert.ToDouble(dt.Rows[i - 1][j - 1]) / 100;
                                         continue;
                                     }
 
-                                    row.Value = dt.Rows[i - 1][j - 1];
+                                    cell.Value = dt.Rows[i - 1][j - 1];
                                     continue;
                                 }
                             }
 
                             if (colType == typeof(DateTime))
                             {
-                                row.Value = value;
-                                row.Style.Numberformat.Format = System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortDatePattern;
-                                row.Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
+                                cell.Value = value;
+                                cell.Style.Numberformat.Format = System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortDatePattern;
+                                cell.Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
                             }
                             else if (fieldFormat == "Yes/No" || fieldFormat == "True/False" || fieldFormat == "Boolean")
                             {
                                 if (fieldFormat.ToString().ToLower().Contains("yes"))
-                                    row.Value = IsValidBoolean(row.Value.ToString().Trim()) ? "Yes" : "No";
+                                    cell.Value = IsValidBoolean(cell.Value.ToString().Trim()) ? "Yes" : "No";
                                 else
-                                    row.Value = IsValidBoolean(row.Value.ToString().Trim()) ? "True" : "False";
+                                    cell.Value = IsValidBoolean(cell.Value.ToString().Trim()) ? "True" : "False";
                             }
                         }
                     }
