@@ -168,10 +168,10 @@ namespace braneTra.Common
                             {
                                 // Filters on columns not present in filterFields are skipped
                                 // silently.
-                                dynamic fieldss = fieldTable.FirstOrDefault(s => s.c == filter.c);
-                                if (fieldss != null)
+                                dynamic filterField = fieldTable.FirstOrDefault(s => s.c == filter.c);
+                                if (filterField != null)
                                 {
-                                    dynamic fieldTitle = fieldss.t;
+                                    dynamic fieldTitle = filterField.t;
 
                                     //PIM-8582 added for multiple filter values
                                     if (filter.v.IndexOf("|^|") > -1)
@@ -179,11 +179,11 @@ namespace braneTra.Common
                                         // A trailing "|^|" is cut off first so that the split does
                                         // not produce an empty last value. For "a|^|b|^|" the
                                         // result is ["a","b"], giving one row per value.
-                                        string[] arrNew = (filter.v.EndsWith("|^|") ? filter.v.Substring(0, filter.v.LastIndexOf("|^|")) : filter.v).Split(separators, StringSplitOptions.None);
+                                        string[] filterValues = (filter.v.EndsWith("|^|") ? filter.v.Substring(0, filter.v.LastIndexOf("|^|")) : filter.v).Split(separators, StringSplitOptions.None);
 
-                                        for (int i = 0; i < arrNew.Length; i++)
+                                        for (int i = 0; i < filterValues.Length; i++)
                                         {
-                                            HttpContext.Current.Response.Write("<TR><TD width='400'>" + HttpUtility.HtmlEncode(Convert.ToString(fieldTitle)) + " " + GetConditionValue(filter) + " '" + HttpUtility.HtmlEncode(arrNew[i].ToString()) + "'</TD></TR>");
+                                            HttpContext.Current.Response.Write("<TR><TD width='400'>" + HttpUtility.HtmlEncode(Convert.ToString(fieldTitle)) + " " + GetConditionValue(filter) + " '" + HttpUtility.HtmlEncode(filterValues[i].ToString()) + "'</TD></TR>");
                                         }
                                     }
                                     else
