@@ -116,16 +116,16 @@ namespace braneTra.Common
                         // Grid rows and table rows are indexed together; this relies on the
                         // GridView binding exactly one row per DataTable row, with no paging.
                         GridViewRow row = gv.Rows[i];
-                        string gcell = dt.Rows[i][j].ToString().Trim();
-                        PdfPCell cell = new PdfPCell(new Phrase(gcell));
+                        string cellText = dt.Rows[i][j].ToString().Trim();
+                        PdfPCell cell = new PdfPCell(new Phrase(cellText));
 
-                        var mName = dt.Columns[j].ColumnName;
-                        var mType = dt.Columns[j].DataType;
+                        var columnName = dt.Columns[j].ColumnName;
+                        var columnType = dt.Columns[j].DataType;
                         // Throws when no field entry has a "t" equal to this column name, because
                         // .f is read from a null result; every exported column needs an entry.
-                        string dataformat = globalExportFields.FirstOrDefault(s => s.t == mName).f;
+                        string dataformat = globalExportFields.FirstOrDefault(s => s.t == columnName).f;
 
-                        if (!string.IsNullOrEmpty(dataformat) && (mType == typeof(Int16) || mType == typeof(Int32) || mType == typeof(Int64) || mType == typeof(double) || mType == typeof(decimal) || mType == typeof(float)))
+                        if (!string.IsNullOrEmpty(dataformat) && (columnType == typeof(Int16) || columnType == typeof(Int32) || columnType == typeof(Int64) || columnType == typeof(double) || columnType == typeof(decimal) || columnType == typeof(float)))
                         {
                             var formattedValue = string.Empty;
                             // A format containing "%" makes .NET multiply by 100, so the value is
@@ -149,7 +149,7 @@ namespace braneTra.Common
                             cell = new PdfPCell(new Phrase(formattedValue));
                             cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                         }
-                        else if (mType == typeof(DateTime))
+                        else if (columnType == typeof(DateTime))
                         {
                             // Dates are taken from the rendered grid cell, which holds the text
                             // set during data binding; a cell left empty renders as "&nbsp;",
@@ -162,11 +162,11 @@ namespace braneTra.Common
                             // True/False.
                             if (dataformat.ToString().ToLower().Contains("yes"))
                             {
-                                cell = new PdfPCell(new Phrase(IsValidBoolean(gcell) ? "Yes" : "No"));
+                                cell = new PdfPCell(new Phrase(IsValidBoolean(cellText) ? "Yes" : "No"));
                             }
                             else
                             {
-                                cell = new PdfPCell(new Phrase(IsValidBoolean(gcell) ? "True" : "False"));
+                                cell = new PdfPCell(new Phrase(IsValidBoolean(cellText) ? "True" : "False"));
                             }
                         }
 
@@ -250,14 +250,14 @@ namespace braneTra.Common
                 {
                     for (int j = 0; j < columnCount; j++)
                     {
-                        var gcell = dt.Rows[i][j];
+                        var cellValue = dt.Rows[i][j];
                         // Values that contain a comma, quote or line break are quoted, with
                         // embedded quotes doubled.
-                        if (gcell.ToString().IndexOfAny(new[] { ',', '"', '\r', '\n' }) > -1)
+                        if (cellValue.ToString().IndexOfAny(new[] { ',', '"', '\r', '\n' }) > -1)
                         {
-                            gcell = string.Format("\"{0}\"", gcell.ToString().Replace("\"", "\"\""));
+                            cellValue = string.Format("\"{0}\"", cellValue.ToString().Replace("\"", "\"\""));
                         }
-                        sb.Append(gcell);
+                        sb.Append(cellValue);
                         // Every field, including the last one, is followed by a comma, so each
                         // line ends with a trailing separator.
                         sb.Append(",");
