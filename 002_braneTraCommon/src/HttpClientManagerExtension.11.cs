@@ -118,7 +118,7 @@ namespace braneTra.Common
 
         #region JSON Function
 
-        private static void InvokeJProperty(JProperty property)
+        private static void RemoveJProperty(JProperty property)
         {
             if (property != null)
             {
@@ -337,7 +337,7 @@ namespace braneTra.Common
         #endregion
 
         #region Helper
-        private static bool IsValidBoolean(string value)
+        private static bool IsTrue(string value)
         {
             // Convert.ToBoolean accepts only "true" or "false" in any letter case and throws
             // FormatException for other text.

@@ -106,13 +106,13 @@ namespace braneTra.Common
             var arrayProperties = array.Children<JObject>().Select(s => s.Properties()).ToList();
             arrayProperties.ForEach(properties =>
             {
-                // Array and object values are passed to InvokeJProperty before the array is
+                // Array and object values are passed to RemoveJProperty before the array is
                 // serialized again, so the DataTable conversion sees the flattened values.
                 List<JProperty> jProperty = properties.ToList().Where(s => (s.Value.GetType() == typeof(JArray)) || (s.Value.GetType() == typeof(JObject))).Select(s => s).ToList();
 
                 if (jProperty.Any())
                 {
-                    jProperty.ForEach(InvokeJProperty);
+                    jProperty.ForEach(RemoveJProperty);
                 }
             });
 

@@ -202,9 +202,9 @@ namespace braneTra.Common
                             else if (fieldFormat == "Yes/No" || fieldFormat == "True/False" || fieldFormat == "Boolean")
                             {
                                 if (fieldFormat.ToString().ToLower().Contains("yes"))
-                                    cell.Value = IsValidBoolean(cell.Value.ToString().Trim()) ? "Yes" : "No";
+                                    cell.Value = IsTrue(cell.Value.ToString().Trim()) ? "Yes" : "No";
                                 else
-                                    cell.Value = IsValidBoolean(cell.Value.ToString().Trim()) ? "True" : "False";
+                                    cell.Value = IsTrue(cell.Value.ToString().Trim()) ? "True" : "False";
                             }
                         }
                     }

@@ -314,11 +314,11 @@ namespace braneTra.Common
                                 {
                                     if (format.ToString().ToLower().Contains("yes"))
                                     {
-                                        cell.Value = IsValidBoolean(cell.Value.ToString().Trim()) ? "Yes" : "No";
+                                        cell.Value = IsTrue(cell.Value.ToString().Trim()) ? "Yes" : "No";
                                     }
                                     else
                                     {
-                                        cell.Value = IsValidBoolean(cell.Value.ToString().Trim()) ? "True" : "False";
+                                        cell.Value = IsTrue(cell.Value.ToString().Trim()) ? "True" : "False";
                                     }
                                 }
                                 else

@@ -203,11 +203,11 @@ namespace braneTra.Common
                             // True/False.
                             if (col_format.ToString().ToLower().Contains("yes"))
                             {
-                                pdfCell = new PdfPCell(new Phrase(IsValidBoolean(value) ? "Yes" : "No"));
+                                pdfCell = new PdfPCell(new Phrase(IsTrue(value) ? "Yes" : "No"));
                             }
                             else
                             {
-                                pdfCell = new PdfPCell(new Phrase(IsValidBoolean(value) ? "True" : "False"));
+                                pdfCell = new PdfPCell(new Phrase(IsTrue(value) ? "True" : "False"));
                             }
                         }
                         else if (!string.IsNullOrEmpty(value) && col_format != null)

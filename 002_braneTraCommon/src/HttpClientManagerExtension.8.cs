@@ -162,11 +162,11 @@ namespace braneTra.Common
                             // True/False.
                             if (dataformat.ToString().ToLower().Contains("yes"))
                             {
-                                cell = new PdfPCell(new Phrase(IsValidBoolean(cellText) ? "Yes" : "No"));
+                                cell = new PdfPCell(new Phrase(IsTrue(cellText) ? "Yes" : "No"));
                             }
                             else
                             {
-                                cell = new PdfPCell(new Phrase(IsValidBoolean(cellText) ? "True" : "False"));
+                                cell = new PdfPCell(new Phrase(IsTrue(cellText) ? "True" : "False"));
                             }
                         }
 
