@@ -26,7 +26,7 @@ namespace braneTra.Common
             // The fields text is deserialized twice, first to a token and then from that token's
             // text into a DataTable. Every row needs a "c" column holding the field name.
             dynamic fieldTable = JsonConvert.DeserializeObject(JsonConvert.DeserializeObject(fields.ToString(), serializerSettings).ToString(), typeof(DataTable), serializerSettings);
-            IList<ColumnField> columnFields = (IList<ColumnField>)Activator.CreateInstance(Type.GetType(typeof(List<ColumnField>).AssemblyQualifiedName));
+            IList<ColumnField> columnFields = new List<ColumnField>();
 
             foreach (dynamic c in fieldTable.Rows)
             {
@@ -83,7 +83,7 @@ namespace braneTra.Common
                     // Each value goes through its string form first, so it must parse as the
                     // column's type or ChangeType throws.
                     string str = Convert.ToString(d[s]);
-                    object v = (string.IsNullOrEmpty(str) && prop.PropertyType != typeof(string)) ? (object)DBNull.Value : Convert.ChangeType(str, prop.PropertyType);
+                    object v = (string.IsNullOrEmpty(str) && prop.PropertyType != typeof(string)) ? DBNull.Value : Convert.ChangeType(str, prop.PropertyType);
 
                     row[s] = v;
                 }

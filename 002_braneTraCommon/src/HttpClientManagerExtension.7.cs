@@ -38,7 +38,7 @@ namespace braneTra.Common
                 }
                 // Columns are renamed to their display titles here; later lookups by "t" depend on
                 // this rename.
-                DataTableExtension.ToStandardColumnName(dt, (string)Fields);
+                DataTableExtension.ToStandardColumnName(dt, Fields);
 
                 globalExportFields = JsonConvert.DeserializeObject<dynamic>(Fields) as IEnumerable<dynamic>;
 
