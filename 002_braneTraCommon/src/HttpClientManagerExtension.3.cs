@@ -72,7 +72,7 @@ namespace braneTra.Common
                     worksheet.PrinterSettings.FitToPage = true;
                     worksheet.PrinterSettings.FitToWidth = 1;
                     worksheet.PrinterSettings.FitToHeight = 0;
-                    worksheet.PrinterSettings.RepeatRows = new ExcelAddress(1, 1, 1, 16384);
+                    worksheet.PrinterSettings.RepeatRows = new ExcelAddress(1, 1, 1, ExcelPackage.MaxColumns);
 
                     using (MemoryStream outMs = new MemoryStream())
                     {
@@ -224,7 +224,7 @@ namespace braneTra.Common
                     worksheet.PrinterSettings.FitToPage = true;
                     worksheet.PrinterSettings.FitToWidth = 1;
                     worksheet.PrinterSettings.FitToHeight = 0;
-                    worksheet.PrinterSettings.RepeatRows = new ExcelAddress(1, 1, 1, 16384);
+                    worksheet.PrinterSettings.RepeatRows = new ExcelAddress(1, 1, 1, ExcelPackage.MaxColumns);
 
                     using (MemoryStream outMs = new MemoryStream())
                     {

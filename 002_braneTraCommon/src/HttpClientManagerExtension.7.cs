@@ -231,9 +231,9 @@ namespace braneTra.Common
                                     _val = _val.Replace(",", "@").Replace(".", ",").Replace("@", ".");
                                 }
                                 pdfCell = new PdfPCell(new Phrase(_val));
-                                // Alignment 2 is right alignment, used for all numeric cells and
+                                // Right alignment is used for all numeric cells and
                                 // the matching footer cells.
-                                pdfCell.HorizontalAlignment = 2;
+                                pdfCell.HorizontalAlignment = Element.ALIGN_RIGHT;
                             }
                         }
                         pdfTable.AddCell(pdfCell);
@@ -247,7 +247,7 @@ namespace braneTra.Common
                     var footerCell = new PdfPCell(new Phrase(footerRow == null || footerRow.Cells[cols].Text.ToString().Trim() == "&nbsp;" ? string.Empty : footerRow.Cells[cols].Text.ToString().Trim()));
                     if (columnType == typeof(short) || columnType == typeof(int) || columnType == typeof(long) || columnType == typeof(double) || columnType == typeof(decimal) || columnType == typeof(float))
                     {
-                        footerCell.HorizontalAlignment = 2;
+                        footerCell.HorizontalAlignment = Element.ALIGN_RIGHT;
                     }
                     pdfTable.AddCell(footerCell);
                 }
