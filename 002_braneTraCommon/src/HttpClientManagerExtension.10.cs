@@ -49,10 +49,6 @@ namespace braneTra.Common
                     string.Join("\t", new string[] { s.ColumnName }))
                         .ToArray()
                         );
-                //Gets the rows
-                string txtRows = string.Join("\r\n", dt.Rows.OfType<DataRow>().Select(s =>
-                    string.Join(",", s.ItemArray.Select(i => i.ToString().IndexOf("\n") > -1 ? "\"" + i.ToString().Replace(",", string.Empty) + "\"" : i.ToString().Replace(",", string.Empty).Replace(",", string.Empty)))
-                ));
 
                 var sb = new StringBuilder();
                 sb.Append(name + "\r\n\r\n");

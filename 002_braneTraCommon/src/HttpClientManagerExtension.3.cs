@@ -102,9 +102,6 @@ namespace braneTra.Common
                 //fields meta format
                 globalExportFields = JsonConvert.DeserializeObject(export.Fields) as IEnumerable<Object>;
 
-                StringWriter stringWrite = new StringWriter();
-                HtmlTextWriter htmlWrite = new HtmlTextWriter(stringWrite);
-
                 GridView gridView = new GridView();
                 gridView.DataSource = dt;
                 gridView.GridLines = GridLines.None;

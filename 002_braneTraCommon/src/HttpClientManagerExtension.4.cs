@@ -48,8 +48,6 @@ namespace braneTra.Common
                 object exportFieldJson = JsonConvert.DeserializeObject<object>(exportFields);
                 globalExportFields = exportFieldJson as IEnumerable<object>;
 
-                StringWriter stringWrite = new StringWriter();
-                HtmlTextWriter htmlWrite = new HtmlTextWriter(stringWrite);
                 GridView summaryGridView = new GridView();
 
                 // The table is bound to a GridView only to get header text and a footer row. Cell
@@ -209,9 +207,7 @@ namespace braneTra.Common
                     {
                         for (int colNum = 1; colNum <= iColCount; colNum++)
                         {
-                            GridViewRow dataRow = summaryGridView.Rows[rowNum - 1];
                             ExcelRange cell = ws.Cells[rowNum + 1, colNum];
-                            var enumText = dataRow.Cells[colNum - 1].Text.ToString().Trim() == "&nbsp;" ? string.Empty : dataRow.Cells[colNum - 1].Text.ToString().Trim();
                             // The raw value is written first. Every branch below either overrides
                             // it or leaves it as is, so a cell that matches no rule keeps the
                             // database value.

@@ -42,7 +42,6 @@ namespace braneTra.Common
 
                 globalExportFields = JsonConvert.DeserializeObject<dynamic>(Fields) as IEnumerable<dynamic>;
 
-                HtmlTextWriter htmlTw = new HtmlTextWriter(new StringWriter());
                 GridView gv = new GridView()
                 {
                     DataSource = dt

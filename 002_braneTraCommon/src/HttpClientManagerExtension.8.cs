@@ -80,7 +80,6 @@ namespace braneTra.Common
                 gv.ShowHeaderWhenEmpty = true;
                 gv.DataBind();
                 gv.RenderControl(htw);
-                var sr = new StringReader(sw.ToString());
 
                 var doc = new Document(GetPdfPageSize(dt));
                 PdfWriter.GetInstance(doc, HttpContext.Current.Response.OutputStream);

@@ -54,11 +54,6 @@ namespace braneTra.Common
                 gridView.DataBind();
                 var arrHead = dt.Columns.OfType<DataColumn>().Select(h => string.Join(",", new string[] { QuoteCsvFilterLine(h.ColumnName) })).ToArray();
                 var headStr = string.Join(",", arrHead);
-                var col = string.Join("\r\n", dt.Rows.OfType<DataRow>().Select(k =>
-                    string.Join(",", k.ItemArray.Select(i =>
-                        i.ToString().IndexOf("\n") > -1 ? "\"" + i.ToString().Replace(",", string.Empty) + "\"" : i.ToString().Replace(",", string.Empty).Replace(",", string.Empty)
-                    ))
-                ));
                 var sbCsv = new StringBuilder();
                 sbCsv.Append(name + "\r\n\r\n");
                 sbCsv.Append(headStr);
