@@ -39,7 +39,7 @@ namespace braneTra.Common
                 string fields = string.IsNullOrEmpty(export.Fields) ? "" : export.Fields;
                 string filterFields = string.IsNullOrEmpty(export.FilterFields) ? "" : export.FilterFields;
                 var filters = export.Parameter.filter;
-                string[] separators = new string[] { "|^|" };//PIM-8582 added for multiple filter values                
+                string[] separators = new string[] { "|^|" };// separates multiple filter values
 
                 string filename = string.Format("{0}.doc", ReplaceInvalidFileNameCharaters(name));
 
@@ -173,7 +173,7 @@ namespace braneTra.Common
                                 {
                                     dynamic fieldTitle = filterField.t;
 
-                                    //PIM-8582 added for multiple filter values
+                                    // a filter may hold multiple values
                                     if (filter.v.IndexOf("|^|") > -1)
                                     {
                                         // A trailing "|^|" is cut off first so that the split does
