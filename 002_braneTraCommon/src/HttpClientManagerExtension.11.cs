@@ -30,7 +30,7 @@ namespace braneTra.Common
     {
         public static string summaryData = string.Empty;
 
-        #region Message Box Extensions
+        #region PDF and Excel Page Size
         /// <summary>
         /// Tiers must match GetPdfPageSize; tiers above A4 divide the page height because those
         /// pages are rotated to landscape. Example: 5 columns on A4 (595 points wide) gives (595 -
