@@ -5,10 +5,6 @@ using Newtonsoft.Json;
 
 namespace braneTra.Common
 {
-    public static partial class HttpClientManagerExtension
-    {
-    }
-
     internal static class DataTableExtension
     {
         /// <summary>
