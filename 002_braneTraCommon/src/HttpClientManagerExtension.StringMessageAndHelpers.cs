@@ -30,7 +30,7 @@ namespace braneTra.Common
     {
         public static string summaryData = string.Empty;
 
-        #region Message Box Extensions
+        #region PDF and Excel Page Size
         /// <summary>
         /// Tiers must match GetPdfPageSize; tiers above A4 divide the page height because those
         /// pages are rotated to landscape. Example: 5 columns on A4 (595 points wide) gives (595 -
@@ -118,7 +118,7 @@ namespace braneTra.Common
 
         #region JSON Function
 
-        private static void InvokeJProperty(JProperty property)
+        private static void RemoveJProperty(JProperty property)
         {
             if (property != null)
             {
@@ -337,7 +337,7 @@ namespace braneTra.Common
         #endregion
 
         #region Helper
-        private static bool IsValidBoolean(string value)
+        private static bool IsTrue(string value)
         {
             // Convert.ToBoolean accepts only "true" or "false" in any letter case and throws
             // FormatException for other text.
