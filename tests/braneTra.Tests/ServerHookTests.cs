@@ -15,7 +15,7 @@ using Xunit;
 
 namespace braneTra.Tests
 {
-    /// <summary>The 006 server hooks through the DevForce stand-in and the services host.</summary>
+    /// <summary>The braneTra.ConnectionManager server hooks through the DevForce stand-in and the services host.</summary>
     [Collection("services")]
     public class ServerHookTests
     {

@@ -18,7 +18,7 @@ namespace braneTra.Host
 
         public static List<ServiceHost> Open()
         {
-            // The DevForce server hooks (006), which the EntityServer finds among the loaded assemblies.
+            // The DevForce server hooks (braneTra.ConnectionManager), which the EntityServer finds among the loaded assemblies.
             Assembly.Load("braneTra.ConnectionManager");
             var hosts = new List<ServiceHost>();
             foreach (var service in Services)
