@@ -38,7 +38,7 @@ namespace braneTra.Common
                 {
                     var worksheet = excelPkg.Workbook.Worksheets.Add("Sheet1");
 
-                    int cols = gridView.Rows.Count > 0 ? gridView.Rows[0].Cells.Count : gridView.HeaderRow.Cells.Count;
+                    int cols = gridView.HeaderRow.Cells.Count;
                     int rows = gridView.Rows.Count;
                     GridViewRow headrow = gridView.HeaderRow;
 
@@ -113,7 +113,7 @@ namespace braneTra.Common
                 {
                     var worksheet = excelPkg.Workbook.Worksheets.Add("Sheet1");
 
-                    int cols = gridView.Rows.Count > 0 ? gridView.Rows[0].Cells.Count : gridView.HeaderRow.Cells.Count;
+                    int cols = gridView.HeaderRow.Cells.Count;
                     int rows = gridView.Rows.Count;
                     GridViewRow headrow = gridView.HeaderRow;
 
