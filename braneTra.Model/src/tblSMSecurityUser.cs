@@ -53,10 +53,10 @@ namespace braneTra.Model {
         /// <summary>
         /// Gets or sets the strPassword
         /// </summary>
-        [Bindable(true, BindingDirection.TwoWay)]
+        [Bindable(false)]
         [StringLengthVerifier(MaxValue = 50, IsRequired = false, ErrorMessageResourceName="tblSMSecurityUser_strPassword")]
-        [DataMember]
-        [System.ComponentModel.DataAnnotations.Display(Name="strPassword", AutoGenerateField = true)]
+        [IgnoreDataMember]
+        [System.ComponentModel.DataAnnotations.Display(Name="strPassword", AutoGenerateField = false)]
         [System.ComponentModel.DataAnnotations.Editable(true)]
         [Column("strPassword")]
         public string strPassword { get; set; }
@@ -64,10 +64,10 @@ namespace braneTra.Model {
         /// <summary>
         /// Gets or sets the strOverridePassword
         /// </summary>
-        [Bindable(true, BindingDirection.TwoWay)]
+        [Bindable(false)]
         [StringLengthVerifier(MaxValue = 15, IsRequired = false, ErrorMessageResourceName="tblSMSecurityUser_strOverridePassword")]
-        [DataMember]
-        [System.ComponentModel.DataAnnotations.Display(Name="strOverridePassword", AutoGenerateField = true)]
+        [IgnoreDataMember]
+        [System.ComponentModel.DataAnnotations.Display(Name="strOverridePassword", AutoGenerateField = false)]
         [System.ComponentModel.DataAnnotations.Editable(true)]
         [Column("strOverridePassword")]
         public string strOverridePassword { get; set; }

@@ -31,7 +31,7 @@ namespace braneTra.SuiteManager.BRL
             string TempPermission = "";
             var TempAccess = ContextManager
                 .GetCustomQuery<tblSMSecurityUserControl>()
-                .Where(p => p.intUserID == UserID)
+                .Where(p => p.intUserID == UserID && p.tblSMSecurityControlList.strControlName == ControlCode)
                 .Select(a => a.strPermission);
 
             foreach (string x in TempAccess)

@@ -16,7 +16,7 @@ namespace braneTra.SuiteManager.BRL
     {
         /// <summary>
         /// Shared by every instance and read by the attach handlers; set these before querying
-        /// users, since each loaded user takes these values.
+        /// users, since the loaded user whose login is UserID takes Password.
         /// </summary>
         public static string UserID;
         public static string Password;
@@ -44,14 +44,14 @@ namespace braneTra.SuiteManager.BRL
         protected override void BRLCore_EntityChanging(object sender, EntityChangingEventArgs e)
         {
             // Only entities arriving from a query are rewritten; users attached or created locally
-            // keep their own values. Every queried user gets the same static UserID and Password,
-            // so whatever was last assigned to those fields overwrites each loaded row's login.
+            // keep their own values. Only the queried user whose login is the static UserID takes
+            // the static Password; every other user keeps its own login and password.
             if (e.Action == EntityAction.AttachOnQuery)
             {
                 if (e.Entity is tblSMSecurityUser)
                 {
-                    (e.Entity as tblSMSecurityUser).strUserID = UserID;
-                    (e.Entity as tblSMSecurityUser).strPassword = Password;
+                    if ((e.Entity as tblSMSecurityUser).strUserID == UserID)
+                        (e.Entity as tblSMSecurityUser).strPassword = Password;
                     (e.Entity as tblSMSecurityUser).ysnMustChange = false;
                     (e.Entity as tblSMSecurityUser).ysnCantChange = false;
                     (e.Entity as tblSMSecurityUser).ysnDisabled = false;
@@ -72,12 +72,10 @@ namespace braneTra.SuiteManager.BRL
         {
             if (e.Action == EntityAction.AttachOnQuery)
             {
-                // This repeats the login overwrite after the attach completes, so strUserID and
-                // strPassword end up holding the static values even if attaching replaced what
-                // EntityChanging set.
-                if (e.Entity is tblSMSecurityUser)
+                // This repeats the password fill after the attach completes, so the user whose
+                // login is UserID holds Password even if attaching replaced what EntityChanging set.
+                if (e.Entity is tblSMSecurityUser && (e.Entity as tblSMSecurityUser).strUserID == UserID)
                 {
-                    (e.Entity as tblSMSecurityUser).strUserID = UserID;
                     (e.Entity as tblSMSecurityUser).strPassword = Password;
                 }
             }

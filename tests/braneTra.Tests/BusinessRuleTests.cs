@@ -126,6 +126,13 @@ namespace braneTra.Tests
             Assert.Equal(2, new SecurityUserBRL().InsertUsers(new Dictionary<string, bool> { { "jdoe", false }, { "asmith", false }, { "bjones", false } }));
             Assert.Equal(new[] { 1, 1 }, new[] { users.GetUserCount("asmith"), users.GetUserCount("bjones") });
             var user = users.GetUsers().Single(u => u.strUserID == "jdoe");
+            // A fresh rule loads each user with its own login, and its password stays off the wire.
+            Seed(new tblSMSecurityUser { strUserID = "kpass", strPassword = "s3cret" });
+            var listed = new SecurityUserBRL().GetUsers().ToList();
+            Assert.Contains(listed, u => u.strUserID == "kpass");
+            var wire = new StringWriter();
+            using (var writer = System.Xml.XmlWriter.Create(wire)) new System.Runtime.Serialization.DataContractSerializer(listed.GetType()).WriteObject(writer, listed);
+            Assert.DoesNotContain("s3cret", wire.ToString());
             Assert.Equal("Custom User", user.tblSMSecurityUserGroup.strUserGroup);
             Assert.Equal(user.intUserID, new SecurityLoginBRL().GetUserByCredentials("jdoe", "").intUserID);
 
@@ -134,6 +141,12 @@ namespace braneTra.Tests
             Assert.True(new SecurityMenuAccessBRL().IsMenuAccessExists(801, 802));
             Assert.False(new SecurityMenuAccessBRL().IsMenuAccessExists(801, 803));
             Assert.False(new SecurityFormAccessBRL().IsFormAccessExist("frmUser", 802));
+            var form = Seed(new tblSMSecurityFormList { strFormName = "frmUser" });
+            Seed(new tblSMSecurityUserForm { intUserID = 804, intFormID = form.intSecurityFormListID, strPermission = "Full" });
+            Assert.Equal(new[] { true, false }, new[] { new SecurityFormAccessBRL().IsFormAccessExist("frmUser", 804), new SecurityFormAccessBRL().IsFormAccessExist("frmOther", 804) });
+            var control = Seed(new tblSMSecurityControlList { strControlName = "btnSave" });
+            Seed(new tblSMSecurityUserControl { intUserID = 804, intControlID = control.intSecurityControlListID, strPermission = "Full" });
+            Assert.Equal(new[] { true, false }, new[] { new SecurityControlAccessBRL().IsControlAccessExist("btnSave", 804), new SecurityControlAccessBRL().IsControlAccessExist("btnDelete", 804) });
             Assert.Empty(new SecurityUserBRL().MenusFromGroups(g => g.strPermissionGroup == "No such group"));
         }
 

@@ -334,6 +334,14 @@ namespace IdeaBlade.EntityModel
             public RootReplacer(object root, IQueryable source) { this.root = root; this.source = source; }
             protected override Expression VisitConstant(ConstantExpression node) =>
                 node.Value == root ? Expression.Constant(source) : base.VisitConstant(node);
+
+            /// <summary>As in the database's join, a member read through a missing related entity gives its default, not an error.</summary>
+            protected override Expression VisitMember(MemberExpression node)
+            {
+                var read = node.Update(Visit(node.Expression));
+                if (!(read.Expression is MemberExpression) || !Meta.IsEntityType(read.Expression.Type)) return read;
+                return Expression.Condition(Expression.Equal(read.Expression, Expression.Constant(null, read.Expression.Type)), Expression.Default(read.Type), read);
+            }
         }
         #endregion
 
