@@ -373,9 +373,11 @@ namespace braneTra.Common
                                         // rows up to 2020-01-05 23:59:59 and "gt 2020-01-05"
                                         // starts after that day. The text is rebuilt with the
                                         // current culture's format and parsed again to set found.
-                                        // DateTime.Parse throws on text that is not a date, unlike
-                                        // the TryParse calls in the other branches.
-                                        DateTime newdate1 = DateTime.Parse(value);
+                                        // Text that is not a date skips this column, like an empty
+                                        // value.
+                                        DateTime newdate1;
+                                        if (!DateTime.TryParse(value, out newdate1))
+                                            continue;
                                         var addOne = newdate1.AddDays(1);
                                         addOne = addOne.AddSeconds(-1);
                                         value = addOne.ToString();
@@ -398,7 +400,9 @@ namespace braneTra.Common
 
                                     else if (operatorName == "lte" || operatorName == "gt")
                                     {
-                                        DateTime checkvalue = DateTime.Parse(value);
+                                        DateTime checkvalue;
+                                        if (!DateTime.TryParse(value, out checkvalue))
+                                            continue;
                                         var addOne = checkvalue.AddDays(1);
                                         addOne = addOne.AddSeconds(-1);
                                         value = addOne.ToString();
@@ -541,7 +545,8 @@ namespace braneTra.Common
                     // filter had the same group number. The finished group is then attached to the
                     // main expression using the previous filter's join, and the normal join below
                     // is skipped. The filter that opens a group is only stored, so it does not
-                    // reach the main expression on its own.
+                    // reach the main expression on its own, unless it is the first piece found and
+                    // so the main expression already; the group then replaces it.
                     if (pInfo != null && (pInfo.PropertyType == typeof(DateTime?) || pInfo.PropertyType == typeof(DateTime)))
                     {
                         if (group >= 50)
@@ -561,12 +566,17 @@ namespace braneTra.Common
 
                                 if (previous_group == group)
                                 {
+                                    // A group opened by the first filter is the main expression
+                                    // itself, so the grown group takes its place.
+                                    var opened_first = main_expression == group_exp;
                                     if (logic.ToLower() == "and")
                                         group_exp = group_exp.And(tempExpression);
                                     else
                                         group_exp = group_exp.Or(tempExpression);
 
-                                    if (previous_logic.ToLower() == "and")
+                                    if (opened_first)
+                                        main_expression = group_exp;
+                                    else if (previous_logic.ToLower() == "and")
                                         main_expression = main_expression.And(group_exp);
                                     else
                                         main_expression = main_expression.Or(group_exp);
@@ -753,6 +763,8 @@ namespace braneTra.Common
                         else if (pInfo.PropertyType == typeof(byte) || pInfo.PropertyType == typeof(byte?))
                         {
                             byte temp; found = byte.TryParse(value, out temp);
+                            if (found)
+                                fiterOp = FilterOperator.Equal;
                         }
                         else
                         {

@@ -453,7 +453,7 @@ namespace braneTra.Common
 
             // Only the listed extensions pass, and names that start with a space or dot are
             // rejected.
-            Regex regExAllowedFileExtension = new Regex(@"^(?!(((\.[^\\/:*?<>|]{1,3}$)|$))|[\s\.])[^\\/:*?<>|]+\.(xlsx|xls|docx|doc|csv|ppt|pptx|pdf|gif|jpeg|jpg|png|mov|rtf|tar|tif|txt|wav|zip|rar|avi|key|xml)${1,254}$");
+            Regex regExAllowedFileExtension = new Regex(@"^(?!(((\.[^\\/:*?<>|]{1,3}$)|$))|[\s\.])[^\\/:*?<>|]+\.(xlsx|xls|docx|doc|csv|ppt|pptx|pdf|gif|jpeg|jpg|png|mov|rtf|tar|tif|txt|wav|zip|rar|avi|key|xml)${1,254}$", RegexOptions.IgnoreCase);
             if (!regExAllowedFileExtension.IsMatch(value))
             {
                 throw new Exception("Contains invalid character or invalid extension in file name.");

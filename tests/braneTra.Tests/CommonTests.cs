@@ -52,6 +52,9 @@ namespace braneTra.Tests
         {
             public int intId { get; set; }
             public string strName { get; set; }
+            public DateTime dtmDate { get; set; }
+            public DateTime? dtmDue { get; set; }
+            public byte bytLevel { get; set; }
         }
 
         [Fact]
@@ -69,6 +72,12 @@ namespace braneTra.Tests
             Func<SearchFilter[], int[]> ids = filter => rows.Filter(new GetParameter { filter = filter }).Select(r => r.intId).ToArray();
             Assert.Equal(new[] { 2, 3 }, ids(new[] { new SearchFilter { c = "intId", v = "2|^|3", co = "bw" } }));
             Assert.Equal(new[] { 2 }, ids(new[] { new SearchFilter { c = "strName", v = "o", co = "ct" }, new SearchFilter { c = "intId", v = "1|^|2", co = "bw" } }));
+            foreach (var row in rows) row.dtmDate = new DateTime(2026, row.intId, 1);
+            Assert.Equal(new[] { 2 }, ids(new[] { new SearchFilter { c = "dtmDate", v = "2026-01-15", co = "gte", g = "group50" }, new SearchFilter { c = "dtmDate", v = "2026-02-15", co = "lt", g = "group50", cj = "and" } }));
+            Assert.Empty(ids(new[] { new SearchFilter { c = "dtmDate", v = "soon", co = "lte" } }));
+            Assert.Empty(ids(new[] { new SearchFilter { c = "dtmDue", v = "soon", co = "gt" } }));
+            rows.First().bytLevel = 7;
+            Assert.Equal(new[] { 1 }, rows.Where(ExpressionBuilder.GetPredicateBasedOnSearch<Row>("contains:(strName,bytLevel):7")).Select(r => r.intId).ToArray());
         }
 
         [Fact]
@@ -227,6 +236,7 @@ namespace braneTra.Tests
             Assert.Equal("Restricted path.", Assert.Throws<Exception>(() => Sanitize.ValidatePath(walking)).Message);
             Assert.DoesNotContain("../", Sanitizer.ReadIO(Sanitizer.WritePath("../../etc/passwd")));
             Assert.Equal("report.txt", Sanitizer.ReadIO(Sanitizer.WriteFullPath("report.txt")));
+            Assert.Equal("SCAN.PDF", Sanitize.ValidateFileName("SCAN.PDF"));
         }
 
         [Fact]
