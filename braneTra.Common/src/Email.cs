@@ -117,6 +117,8 @@ namespace braneTra.Common
             activity.strDetails = message;
             activity.strMessageType = messageType;
             activity.strFilter = filter;
+            activity.strScreen = screen;
+            activity.intEntityId = entityId;
             activity.tblSMEmailRecipients = AppendRecipients(toEntityIdList, ccEntityIdList, bccEntityIdList);
             values.Add(activity);
 

@@ -204,6 +204,8 @@ namespace braneTra.Tests
                 Assert.Equal(new byte[] { 1, 2, 3 }, apps.Posts[2].Body);
                 Assert.Contains("intRecordId=7", apps.Posts[2].Query);
                 Assert.Equal("?emailId=1", apps.Posts[5].Query);
+                var activity = (JObject)JArray.Parse(apps.Posts[4].Text).Single();
+                Assert.Equal("AP.view.Invoice 7", activity["strScreen"] + " " + activity["intEntityId"]);
                 Assert.Equal("True|True|SO-1|SO-2||True|True", result);
             }
             finally
@@ -220,7 +222,7 @@ namespace braneTra.Tests
                 Result(Audit.Log(AuditAction.Updated, "Invoice", "INV-7").Result, Notification.Push("Approved", "INV-7 approved", "#/invoice/7", new[] { 8, 9 }).Result,
                     Methods.GetStartingNumber(10).Result, Methods.GetStartingNumber(10).Result, Methods.GetStartingNumber(99).Result,
                     DocumentManager.Upload("a.pdf", "application/pdf", 3, "AP.view.Invoice", 7, 0, new byte[] { 1, 2, 3 }).Result,
-                    Email.Send(new[] { 8 }, new int[0], new int[0], "Hi", "Body", "AP.view.Invoice").Result);
+                    Email.Send(new[] { 8 }, new int[0], new int[0], "Hi", "Body", "AP.view.Invoice", entityId: 7).Result);
         }
     }
 }
