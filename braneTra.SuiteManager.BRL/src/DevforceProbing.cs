@@ -55,9 +55,9 @@ namespace braneTra.SuiteManager.BRL
                 // other assemblies never reach the catalog.
                 if (fileInfo.Name.Contains(".BRL.dll"))
                 {
-                    var asm = Assembly.LoadFile(fileInfo.FullName);
                     try
                     {
+                        var asm = Assembly.LoadFile(fileInfo.FullName);
                         // GetTypes forces every type to resolve now, so a library with missing
                         // dependencies fails here and is skipped instead of breaking composition
                         // later.

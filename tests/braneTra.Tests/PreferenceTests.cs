@@ -12,7 +12,10 @@ namespace braneTra.Tests
         public void DevforceProbing_runs_SpinUpBRL_which_sets_the_company_preferences()
         {
             BusinessRuleTests.Seed(new tblSMPreferencesCompany { strFieldName = "intCurrencyID", strFieldType = "int", strFieldValue = "7" });
-            new DevforceProbing().InitializeSynch();
+            // A file by a library's name that is no assembly is skipped, and the rest still run.
+            var junk = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Junk.BRL.dll");
+            System.IO.File.WriteAllText(junk, "not an assembly");
+            try { new DevforceProbing().InitializeSynch(); } finally { System.IO.File.Delete(junk); }
             Assert.Equal(7, CompanyPreference.DefaultCurrency);
         }
 
